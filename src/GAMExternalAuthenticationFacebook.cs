@@ -492,7 +492,7 @@ namespace GeneXus.Security.API {
       {
          using ( System.Security.Cryptography.HMACSHA256 hmac = new System.Security.Cryptography.HMACSHA256( System.Text.Encoding.UTF8.GetBytes( clientSecret)) )
          {
-            return Convert.ToHexString( hmac.ComputeHash( System.Text.Encoding.UTF8.GetBytes( accessToken ?? ""))).ToLowerInvariant();
+            return BitConverter.ToString( hmac.ComputeHash( System.Text.Encoding.UTF8.GetBytes( accessToken ?? ""))).Replace( "-", "").ToLowerInvariant();
          }
       }
 

@@ -1168,9 +1168,12 @@ namespace GeneXus.Security.API
 		{
 			const string chars = "ABCDEFGHJKLMNPQRSTUVWXYZabcdefghijkmnopqrstuvwxyz23456789";
 			char[] result = new char[length];
+			byte[] rnd = new byte[8];
+			System.Security.Cryptography.RandomNumberGenerator rng = System.Security.Cryptography.RandomNumberGenerator.Create( );
 			for ( int i = 0 ; i < length ; i++ )
 			{
-				result[i] = chars[System.Security.Cryptography.RandomNumberGenerator.GetInt32( chars.Length)];
+				rng.GetBytes( rnd);
+				result[i] = chars[(int)(BitConverter.ToUInt64( rnd, 0) % (ulong)chars.Length)];
 			}
 			return new string( result) ;
 		}

@@ -6,6 +6,7 @@ using GeneXus.Data;
 using GeneXus.Application;
 using GeneXus.Reorg;
 using GeneXus.Procedure;
+using GeneXus.Data.NTier;
 
 namespace GeneXus.Security.API {
    /// <summary>

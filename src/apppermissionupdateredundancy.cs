@@ -1,5 +1,7 @@
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier.ADO;
 using System;
 using System.Xml.Serialization;
 using GeneXus.Application;

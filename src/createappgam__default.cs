@@ -5,6 +5,7 @@ using GeneXus.Utils;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Application;
+using GeneXus.Data.ADO;
 namespace GeneXus.Security.API
 {
    public class createappgam__default : GeneXus.Data.NTier.DataStoreHelperBase, IDataStoreHelper

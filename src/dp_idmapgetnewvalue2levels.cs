@@ -15,6 +15,7 @@ using GeneXus.XML;
 using GeneXus.Search;
 using GeneXus.Mail;
 using GeneXus.Storage;
+using GeneXus.Data.NTier;
 #nullable disable
 namespace GeneXus.Security.API
 {

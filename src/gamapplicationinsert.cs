@@ -7,6 +7,7 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Procedure;
 using GeneXus.Utils;
+using GeneXus.Data.ADO;
 namespace GeneXus.Security.API
 {
 	public class gamapplicationinsert : GXProcedure
@@ -1332,6 +1333,8 @@ namespace GeneXus.Security.API
 		private SdtUserSDT AV41User ;
 	}
 
+	// gamapplicationinsert__gam stands again, whole, in gamdeploytool_noncloud.cs; that copy is built.
+#if GAMAPPLICATIONINSERT_GAM_REPEAT
 	/// <summary>
 	/// This data store has no cursors. It is built only so the provider exists.
 	/// </summary>
@@ -1356,6 +1359,7 @@ namespace GeneXus.Security.API
 			 UpdateCursors();
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Holds the SQL for cursors 0 to 10. Their positions must match the numbers passed to execute,
@@ -1469,7 +1473,6 @@ namespace GeneXus.Security.API
 					,new CursorDef("P00IN11", "SELECT [AppRoleAppId], [RepId], [AppRoleRoleId] FROM [AppRole] WITH (NOLOCK) WHERE ([RepId] = @AV25GAMApplicationInsertP_1__gxTpr_Copyfromrepositoryid) AND ([AppRoleAppId] = @AV9Application__gxTpr_Id) ORDER BY [RepId], [AppRoleAppId], [AppRoleRoleId] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00IN11,100, GxCacheFrequency.OFF ,true,false )
 					,new CursorDef("P00IN12", "SELECT [AppId], [RepId], [RoleAppPrmToken], [AppPrmGUID], [RoleId] FROM [RoleAppPrm] WITH (NOLOCK) WHERE ([RepId] = @AV25GAMApplicationInsertP_1__gxTpr_Copyfromrepositoryid) AND ([AppId] = @AV9Application__gxTpr_Id) ORDER BY [RepId], [RoleId], [AppId], [AppPrmGUID], [RoleAppPrmToken] ",true, GxErrorMask.GX_NOMASK, false, this,prmP00IN12,100, GxCacheFrequency.OFF ,true,false )
 				 };
-				 UpdateCursors();
 			}
 		}
 

@@ -4,6 +4,8 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Core;
 using GeneXus.Procedure;
 using GeneXus.Http;

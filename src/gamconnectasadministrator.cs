@@ -11,6 +11,7 @@ using GeneXus.Search;
 using System;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
+using GeneXus.Data.ADO;
 namespace GeneXus.Security.API
 {
    public class gamconnectasadministrator : GXProcedure

@@ -7,6 +7,7 @@ using GeneXus.Data.NTier.ADO;
 using GeneXus.Reorg;
 using GeneXus.Help;
 using GeneXus.Programs;
+using GeneXus.Procedure;
 namespace GeneXus.Security.API
 {
 	public class gamexternalauthenticationcustom : GXProcedure

@@ -4,6 +4,8 @@ using GeneXus.Utils;
 using GeneXus.Http.Client;
 using GeneXus.Programs;
 using GeneXus.Programs.genexussecuritycommon;
+using GeneXus.Data.NTier;
+using GeneXus.Application;
 namespace GeneXus.Security.API
 {
 	/// <summary>

@@ -115,11 +115,13 @@ namespace GeneXus.Security.API
             new gamgenerateguid(context ).execute( out  GXt_char1) ;
             AV17GUID = GXt_char1;
             AV17GUID = StringUtil.StringReplace( AV17GUID, "-", "");
-            // GetInt32 returns 0..99999999, so dividing by 10^8 and multiplying back gives the
-            // same integer, for example 12345678 -> 0.12345678 -> 12345678.
-            AV8NumRandom = (decimal)RandomNumberGenerator.GetInt32(100000000) / 100000000m;
+            // Each remainder of a random 64-bit number is 0..99999999, so dividing by 10^8 and
+            // multiplying back gives the same integer, for example 12345678 -> 0.12345678 -> 12345678.
+            byte[] rnd = new byte[16];
+            RandomNumberGenerator.Create( ).GetBytes( rnd);
+            AV8NumRandom = (decimal)(BitConverter.ToUInt64( rnd, 0) % 100000000UL) / 100000000m;
             AV9Token1 = (long)(AV8NumRandom*100000000);
-            AV8NumRandom = (decimal)RandomNumberGenerator.GetInt32(100000000) / 100000000m;
+            AV8NumRandom = (decimal)(BitConverter.ToUInt64( rnd, 8) % 100000000UL) / 100000000m;
             AV10Token2 = (long)(AV8NumRandom*100000000);
             GXt_char1 = AV19GUID2;
             new gamgenerateguid(context ).execute( out  GXt_char1) ;

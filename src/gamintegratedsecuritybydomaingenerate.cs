@@ -153,7 +153,7 @@ namespace GeneXus.Security.API
 						if ( AV8CacheRepository.gxTpr_Enabletracing > 0 )
 						{
 							// The token itself is masked with asterisks in the trace.
-							GX_msglist.addItem(StringUtil.Format( "GAMTrace-ISDomain SetCookie Expiration:%1 - Secure:%2 - token:%3", context.localUtil.TToC( AV10Session.gxTpr_Expires, 10, 5, (short)(StringUtil.StrCmp(context.GetLanguageProperty("time_fmt"), "12")==0 ? 1 : 0), 1, "/", ":", " "), StringUtil.LTrimStr( (decimal)(AV16HTTPRequest.Secure), 4, 0), "********", "", "", "", "", "", ""));
+							context.GX_msglist.addItem(StringUtil.Format( "GAMTrace-ISDomain SetCookie Expiration:%1 - Secure:%2 - token:%3", context.localUtil.TToC( AV10Session.gxTpr_Expires, 10, 5, (short)(StringUtil.StrCmp(context.GetLanguageProperty("time_fmt"), "12")==0 ? 1 : 0), 1, "/", ":", " "), StringUtil.LTrimStr( (decimal)(AV16HTTPRequest.Secure), 4, 0), "********", "", "", "", "", "", ""));
 						}
 					}
 				}

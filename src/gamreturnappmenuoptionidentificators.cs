@@ -5,6 +5,7 @@ using GeneXus.Utils;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.Application;
+using GeneXus.Data.ADO;
 namespace GeneXus.Security.API {
 /// <summary>
 /// Hands out the next serial number for an option of one application menu, stored in

@@ -18,6 +18,7 @@ using System.Xml.XPath;
 using GeneXus.Encryption;
 using GeneXus.Http.Server;
 using GeneXus.Http.Client;
+using GeneXus.Data.NTier;
 namespace GeneXus.Security.API {
    /// <summary>
    /// Checks whether the stored profile of one user fills every field the repository requires. An

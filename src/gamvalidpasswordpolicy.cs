@@ -7,6 +7,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
 using System.Data.Common;
+using GeneXus.Application;
 namespace GeneXus.Security.API
 {
     /// <summary>

@@ -1,0 +1,31 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API
+{
+	/// <summary>
+	/// The Browser business component as a structured type: the row that browser_bc loads, checks
+	/// and saves, with the previous values (_Z) and null flags (_N) it keeps between calls.
+	/// </summary>
+	public class SdtBrowser : GxSilentTrnSdt
+	{
+		public SdtBrowser( )
+		{
+		}
+
+		public SdtBrowser( IGxContext context ) : base( context)
+		{
+		}
+
+		public void Load( short BrwId )
+		{
+			LoadKey( BrwId);
+		}
+
+		public string gxTpr_Mode { get; set; } = "";
+		public short gxTpr_Brwid { get; set; }
+		public string gxTpr_Brwdsc { get; set; } = "";
+		public short gxTpr_Brwdsc_N { get; set; }
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API {
+   public class SdtConnection_GAM : GxUserType
+   {
+      public SdtConnection_GAM( ) : base()
+      {
+         initialize( );
+      }
+
+      public SdtConnection_GAM( IGxContext context ) : base(context)
+      {
+         initialize( );
+      }
+
+      private void initialize( )
+      {
+         gxTpr_Key = "";
+      }
+
+      public string gxTpr_Key { get; set; }
+   }
+}

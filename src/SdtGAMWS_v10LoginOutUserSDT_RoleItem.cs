@@ -1,0 +1,17 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API {
+   public class SdtGAMWS_v10LoginOutUserSDT_RoleItem : GxUserType
+   {
+      public SdtGAMWS_v10LoginOutUserSDT_RoleItem( ) : base()
+      {
+      }
+
+      public SdtGAMWS_v10LoginOutUserSDT_RoleItem( IGxContext context ) : base(context)
+      {
+      }
+
+   }
+}

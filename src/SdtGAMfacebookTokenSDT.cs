@@ -1,0 +1,26 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API
+{
+   public class SdtGAMfacebookTokenSDT : GxUserType
+   {
+      public SdtGAMfacebookTokenSDT( ) : base()
+      {
+         InitFields( );
+      }
+
+      public SdtGAMfacebookTokenSDT( IGxContext context ) : base(context)
+      {
+         InitFields( );
+      }
+
+      private void InitFields( )
+      {
+         gxTpr_Access_token = "";
+      }
+
+      public string gxTpr_Access_token { get; set; }
+   }
+}

@@ -1,0 +1,30 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API
+{
+   public class SdtPropertySDT : GxUserType
+   {
+      public SdtPropertySDT( ) : base()
+      {
+         InitFields( );
+      }
+
+      public SdtPropertySDT( IGxContext context ) : base(context)
+      {
+         InitFields( );
+      }
+
+      private void InitFields( )
+      {
+         gxTpr_Id = "";
+         gxTpr_Token = "";
+         gxTpr_Value = "";
+      }
+
+      public string gxTpr_Id { get; set; }
+      public string gxTpr_Token { get; set; }
+      public string gxTpr_Value { get; set; }
+   }
+}

@@ -1,0 +1,28 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Security.API
+{
+   public class Sdtgamwslogin_v20GAMWSLoginOutUserAttMVSDT : GxUserType
+   {
+      public Sdtgamwslogin_v20GAMWSLoginOutUserAttMVSDT( ) : base()
+      {
+         InitFields( );
+      }
+
+      public Sdtgamwslogin_v20GAMWSLoginOutUserAttMVSDT( IGxContext context ) : base(context)
+      {
+         InitFields( );
+      }
+
+      private void InitFields( )
+      {
+         gxTpr_Id = "";
+         gxTpr_Value = "";
+      }
+
+      public string gxTpr_Id { get; set; }
+      public string gxTpr_Value { get; set; }
+   }
+}

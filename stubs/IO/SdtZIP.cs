@@ -1,0 +1,91 @@
+// Stand-ins for the runtime library's zip objects (SdtZIPWriter, SdtZIPReader, in the global
+// namespace), over System.IO.Compression: a writer gathers folders and writes the archive on save;
+// a reader extracts an archive into a folder. A failure throws the System.IO exception.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using GeneXus.Application;
+
+public class SdtZIPWriter
+{
+   string archivePath = "";
+   readonly List<string> directories = new List<string>();
+
+   public SdtZIPWriter( IGxContext context)
+   {
+   }
+
+   public void open( string path)
+   {
+      archivePath = path;
+      directories.Clear();
+   }
+
+   /// <summary>Adds a folder's files, with their paths below that folder, when the archive is saved.</summary>
+   public void adddirectory( string path)
+   {
+      directories.Add( path);
+   }
+
+   /// <summary>Writes the archive, replacing a file of that name.</summary>
+   public void save( )
+   {
+      using (FileStream stream = new FileStream( archivePath, FileMode.Create))
+      using (ZipArchive zip = new ZipArchive( stream, ZipArchiveMode.Create))
+      {
+         foreach (string directory in directories)
+         {
+            string root = Path.GetFullPath( directory).TrimEnd( Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            foreach (string file in Directory.GetFiles( root, "*", SearchOption.AllDirectories))
+               zip.CreateEntryFromFile( file, file.Substring( root.Length).Replace( Path.DirectorySeparatorChar, '/'));
+         }
+      }
+   }
+
+   public void close( )
+   {
+      directories.Clear();
+   }
+}
+
+public class SdtZIPReader
+{
+   string archivePath = "";
+
+   public SdtZIPReader( IGxContext context)
+   {
+   }
+
+   public void open( string path)
+   {
+      archivePath = path;
+   }
+
+   /// <summary>Extracts every entry below a folder, replacing files of the same name.</summary>
+   public void extractall( string directory)
+   {
+      string root = Path.GetFullPath( directory).TrimEnd( Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+      using (ZipArchive zip = ZipFile.OpenRead( archivePath))
+      {
+         foreach (ZipArchiveEntry entry in zip.Entries)
+         {
+            string target = Path.GetFullPath( Path.Combine( root, entry.FullName));
+            if (!target.StartsWith( root, StringComparison.Ordinal))
+               throw new IOException( "Entry outside the target folder: " + entry.FullName);
+            if (entry.Name.Length == 0)
+            {
+               Directory.CreateDirectory( target);
+               continue;
+            }
+            Directory.CreateDirectory( Path.GetDirectoryName( target));
+            entry.ExtractToFile( target, true);
+         }
+      }
+   }
+
+   public void close( )
+   {
+      archivePath = "";
+   }
+}

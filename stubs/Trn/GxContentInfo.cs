@@ -1,0 +1,8 @@
+// Stand-in for the runtime library's search-index description of an object
+// (GeneXus.Utils.GxContentInfo). The components return none (null), so it carries nothing.
+namespace GeneXus.Utils
+{
+   public class GxContentInfo
+   {
+   }
+}

@@ -1,0 +1,222 @@
+// Stand-in for the runtime library's structured business-component type
+// (GeneXus.Utils.GxSilentTrnSdt): the row of a business component as a structured type. It
+// reaches its component class (the type's name less "Sdt", lower case, plus "_bc", in the same
+// namespace and assembly), binds itself to it and hands it the operations; it remembers the
+// values it had after the last load or save, so that UpdateDirties applies only what changed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using GeneXus.Application;
+
+namespace GeneXus.Utils
+{
+   public abstract class GxSilentTrnSdt : GxUserType
+   {
+      IGxSilentTrn trn;
+      Dictionary<string, object> clean;
+
+      protected GxSilentTrnSdt( )
+      {
+         MarkClean( );
+      }
+
+      protected GxSilentTrnSdt( IGxContext context) : base( context)
+      {
+         MarkClean( );
+      }
+
+      /// <summary>The component class bound to this row, made and initialized at first use;
+      /// null for a level type, which has none.</summary>
+      public IGxSilentTrn getTransaction( )
+      {
+         if ( trn == null)
+         {
+            string name = GetType( ).Name;
+            if ( name.StartsWith( "Sdt"))
+               name = name.Substring( 3);
+            object[] args = context == null ? new object[0] : new object[] { context };
+            trn = (IGxSilentTrn)GxClassRetrieving.FindInstance( GetType( ).Assembly, GetType( ).Namespace + "." + name.ToLowerInvariant( ) + "_bc", args);
+            if ( trn == null)
+               throw new InvalidOperationException( "No business component class for " + GetType( ).Name);
+            trn.initialize( );
+            trn.SetSDT( this, 0);
+         }
+         return trn;
+      }
+
+      public void setTransaction( IGxSilentTrn transaction)
+      {
+         trn = transaction;
+      }
+
+      /// <summary>Reads the row of the given key into this object (PrimaryKeyNotFound when
+      /// there is none).</summary>
+      protected void LoadKey( params object[] key)
+      {
+         getTransaction( ).LoadKey( key);
+         MarkClean( );
+      }
+
+      public void Save( )
+      {
+         getTransaction( ).Save( );
+         MarkClean( );
+      }
+
+      public bool Insert( )
+      {
+         bool ok = getTransaction( ).Insert( );
+         MarkClean( );
+         return ok;
+      }
+
+      public bool Update( )
+      {
+         bool ok = getTransaction( ).Update( );
+         MarkClean( );
+         return ok;
+      }
+
+      public bool InsertOrUpdate( )
+      {
+         bool ok = getTransaction( ).InsertOrUpdate( );
+         MarkClean( );
+         return ok;
+      }
+
+      /// <summary>Runs the checks of a save without writing.</summary>
+      public void Check( )
+      {
+         getTransaction( ).Check( );
+      }
+
+      /// <summary>Deletes the row of this object's key.</summary>
+      public void Delete( )
+      {
+         IGxSilentTrn t = getTransaction( );
+         t.SetMode( "DLT");
+         t.Save( );
+         MarkClean( );
+      }
+
+      public bool Success( )
+      {
+         return getTransaction( ).Errors( ) == 0;
+      }
+
+      public bool Fail( )
+      {
+         return getTransaction( ).Errors( ) != 0;
+      }
+
+      /// <summary>The messages of the last operation, as Messages items (Id, Type, Description).</summary>
+      public GXBaseCollection<SdtMessages_Message> GetMessages( )
+      {
+         GXBaseCollection<SdtMessages_Message> messages = new GXBaseCollection<SdtMessages_Message>( );
+         msglist list = getTransaction( ).GetMessages( );
+         for ( int i = 1; i <= list.ItemCount; i++)
+         {
+            SdtMessages_Message message = new SdtMessages_Message( context);
+            message.gxTpr_Id = list.getItemValue( i);
+            message.gxTpr_Type = (short)list.getItemType( i);
+            message.gxTpr_Description = list.getItemText( i);
+            messages.Add( message, 0);
+         }
+         return messages;
+      }
+
+      /// <summary>Takes every gxTpr_ value of another object of this type.</summary>
+      public void Copy( GxUserType source)
+      {
+         foreach ( PropertyInfo p in Properties( GetType( )))
+            p.SetValue( this, p.GetValue( source, null), null);
+         MarkClean( );
+      }
+
+      /// <summary>Takes the values that another object of this type changed since its last load
+      /// or save: plain values with their null flags, and the levels whose rows changed. The
+      /// previous values (_Z) and the mode stay this object's.</summary>
+      public void UpdateDirties( GxSilentTrnSdt changed)
+      {
+         foreach ( PropertyInfo p in Properties( GetType( )))
+         {
+            if ( p.Name.EndsWith( "_Z") || p.Name == "gxTpr_Mode" || p.Name == "gxTpr_Initialized")
+               continue;
+            if ( changed.IsDirty( p))
+               p.SetValue( this, p.GetValue( changed, null), null);
+         }
+      }
+
+      bool IsDirty( PropertyInfo p)
+      {
+         object now = p.GetValue( this, null);
+         object before;
+         clean.TryGetValue( p.Name, out before);
+         IEnumerable items = Items( now);
+         if ( items == null)
+            return !Equals( now, before);
+         int count = 0;
+         foreach ( object item in items)
+         {
+            count++;
+            GxSilentTrnSdt row = item as GxSilentTrnSdt;
+            if ( row != null && row.HasChanged( ))
+               return true;
+         }
+         return !Equals( count, before);
+      }
+
+      bool HasChanged( )
+      {
+         foreach ( PropertyInfo p in Properties( GetType( )))
+            if ( !p.Name.EndsWith( "_Z") && IsDirty( p))
+               return true;
+         return false;
+      }
+
+      /// <summary>Remembers the values now held (for a level, its row count) as the unchanged ones.</summary>
+      void MarkClean( )
+      {
+         clean = new Dictionary<string, object>( );
+         foreach ( PropertyInfo p in Properties( GetType( )))
+         {
+            object value = p.GetValue( this, null);
+            IEnumerable items = Items( value);
+            clean[p.Name] = value;
+            if ( items == null)
+               continue;
+            int count = 0;
+            foreach ( object item in items)
+            {
+               count++;
+               ( item as GxSilentTrnSdt)?.MarkClean( );
+            }
+            clean[p.Name] = count;
+         }
+      }
+
+      /// <summary>The rows of a level, or null for a plain value.</summary>
+      static IEnumerable Items( object value)
+      {
+         return value is string ? null : value as IEnumerable;
+      }
+
+      /// <summary>A deep copy that is bound to no component class yet and has changed what this
+      /// object has changed.</summary>
+      public override object Clone( )
+      {
+         GxSilentTrnSdt copy = (GxSilentTrnSdt)base.Clone( );
+         copy.trn = null;
+         copy.clean = new Dictionary<string, object>( clean);
+         return copy;
+      }
+
+      static IEnumerable<PropertyInfo> Properties( Type type)
+      {
+         foreach ( PropertyInfo p in type.GetProperties( BindingFlags.Public | BindingFlags.Instance))
+            if ( p.Name.StartsWith( "gxTpr_") && p.CanRead && p.CanWrite && p.GetIndexParameters( ).Length == 0)
+               yield return p;
+      }
+   }
+}

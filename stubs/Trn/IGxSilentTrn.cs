@@ -1,0 +1,30 @@
+// Stand-in for the runtime library's business-component interface (GeneXus.Utils.IGxSilentTrn):
+// what a structured business-component type and its callers ask of the component class that
+// loads, checks and saves its rows.
+using GeneXus.Application;
+
+namespace GeneXus.Utils
+{
+   public interface IGxSilentTrn
+   {
+      void initialize( );
+      void cleanup( );
+      void SetSDT( GxSilentTrnSdt sdt, short sdtToBc);
+      void LoadKey( object[] key);
+      void Load( );
+      void Save( );
+      bool Insert( );
+      bool Update( );
+      bool InsertOrUpdate( );
+      void Check( );
+      int Errors( );
+      msglist GetMessages( );
+      string GetMode( );
+      void SetMode( string mode);
+      void ReloadFromSDT( );
+      void GetInsDefault( );
+      void ForceCommitOnExit( );
+      GxContentInfo GetContentInfo( );
+      bool Reindex( );
+   }
+}

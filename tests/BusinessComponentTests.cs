@@ -1,0 +1,97 @@
+using System;
+using System.IO;
+using GeneXus.Application;
+using GeneXus.Configuration;
+using GeneXus.Programs.genexussecuritycommon;
+using GeneXus.Security.API;
+using Xunit;
+
+namespace Security.Tests
+{
+   // [P4] Business components through their structured types, on a temporary database.
+   [Collection( "database")]
+   public class BusinessComponentTests : IDisposable
+   {
+      readonly string file = Path.Combine( Path.GetTempPath(), "gambc-" + Guid.NewGuid().ToString( "N") + ".db");
+
+      public BusinessComponentTests( )
+      {
+         Config.SetValue( "DatabaseFile", file);
+      }
+
+      public void Dispose( )
+      {
+         foreach (string f in new[] { file, file + "-wal", file + "-shm" })
+            if (File.Exists( f))
+               File.Delete( f);
+      }
+
+      static SdtSysConnectionConfig Save( string name, string json)
+      {
+         IGxContext context = new GxContext();
+         SdtSysConnectionConfig config = new SdtSysConnectionConfig( context);
+         config.gxTpr_Sysconncfgkey = "key";
+         config.gxTpr_Sysconncfgrep = "repository";
+         config.gxTpr_Sysconncfgname = name;
+         config.gxTpr_Sysconncfgjson = json;
+         config.Save();
+         context.CommitDataStores( "test", null);
+         return config;
+      }
+
+      static SdtSysConnectionConfig Load( string name)
+      {
+         SdtSysConnectionConfig config = new SdtSysConnectionConfig( new GxContext());
+         config.Load( "key", "repository", name);
+         return config;
+      }
+
+      [Fact]
+      public void SavedRowLoadsBackInAnotherContext( )
+      {
+         Assert.True( Save( "main", "{\"a\":1}").Success());
+
+         SdtSysConnectionConfig loaded = Load( "main");
+         Assert.True( loaded.Success());
+         Assert.Equal( "{\"a\":1}", loaded.gxTpr_Sysconncfgjson);
+         Assert.Equal( "UPD", loaded.gxTpr_Mode);
+      }
+
+      [Fact]
+      public void SecondInsertOfTheSameKeyReportsTheDuplicate( )
+      {
+         Save( "main", "first");
+
+         SdtSysConnectionConfig again = Save( "main", "second");
+         Assert.True( again.Fail());
+         Assert.Equal( "DuplicatePrimaryKey", again.GetMessages().Item( 1).gxTpr_Id);
+         Assert.Equal( "first", Load( "main").gxTpr_Sysconncfgjson);
+      }
+
+      [Fact]
+      public void RowWithoutNameFailsWithItsMessage( )
+      {
+         SdtSysConnectionConfig config = Save( "", "{}");
+         Assert.True( config.Fail());
+         Assert.Equal( gxdomaingamerrormessages.getDescription( new GxContext(), 179), config.GetMessages().Item( 1).gxTpr_Description);
+         Assert.True( Load( "").Fail());
+      }
+
+      [Fact]
+      public void DeleteRemovesTheRow( )
+      {
+         Save( "main", "{}");
+
+         IGxContext context = new GxContext();
+         SdtSysConnectionConfig config = new SdtSysConnectionConfig( context);
+         config.Load( "key", "repository", "main");
+         config.Delete();
+         Assert.True( config.Success());
+         context.CommitDataStores( "test", null);
+
+         SdtSysConnectionConfig gone = Load( "main");
+         Assert.True( gone.Fail());
+         Assert.Equal( "PrimaryKeyNotFound", gone.GetMessages().Item( 1).gxTpr_Id);
+      }
+   }
+}
