@@ -107,8 +107,9 @@ namespace GeneXus.Data.NTier
                store.BeginWrite();
                try
                {
-                  cmd.ExecuteNonQuery();
-                  c.Status = 0;
+                  // A write that touches no row reports 101, as the callers test after an
+                  // UPDATE that stands for "the row exists".
+                  c.Status = cmd.ExecuteNonQuery() == 0 ? 101 : 0;
                }
                catch (SqliteException e) when (IsDuplicate( e))
                {
