@@ -45,7 +45,7 @@ namespace GeneXus.Security.API
 				Object[] prmBC000X11 = new Object[] {
 				new ParDef("@AutTypeName",GXType.NChar,60,0) ,
 				new ParDef("@AutTypeType",GXType.NChar,30,0) ,
-				new ParDef("@AutTypeFunc",GXType.NChar,1,0) ,
+				new ParDef("@AutTypeFunc",GXType.NChar,30,0) ,
 				new ParDef("@AutTypeIsEna",GXType.Boolean,4,0) ,
 				new ParDef("@AutTypeDsc",GXType.NVarChar,254,0){Nullable=true} ,
 				new ParDef("@AutTypeCreDate",GXType.DateTime,10,5) ,
@@ -56,7 +56,7 @@ namespace GeneXus.Security.API
 				};
 				Object[] prmBC000X12 = new Object[] {
 				new ParDef("@AutTypeType",GXType.NChar,30,0) ,
-				new ParDef("@AutTypeFunc",GXType.NChar,1,0) ,
+				new ParDef("@AutTypeFunc",GXType.NChar,30,0) ,
 				new ParDef("@AutTypeIsEna",GXType.Boolean,4,0) ,
 				new ParDef("@AutTypeDsc",GXType.NVarChar,254,0){Nullable=true} ,
 				new ParDef("@AutTypeCreDate",GXType.DateTime,10,5) ,
@@ -179,7 +179,7 @@ namespace GeneXus.Security.API
 				case 13 :
 					((string[]) buf[0])[0] = rslt.getString(1, 60);
 					((string[]) buf[1])[0] = rslt.getString(2, 30);
-					((string[]) buf[2])[0] = rslt.getString(3, 1);
+					((string[]) buf[2])[0] = rslt.getString(3, 30);
 					((bool[]) buf[3])[0] = rslt.getBool(4);
 					((string[]) buf[4])[0] = rslt.getVarchar(5);
 					((bool[]) buf[5])[0] = rslt.wasNull(5);

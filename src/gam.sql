@@ -2,10 +2,17 @@
 -- of src/ names, with the columns it reads and writes. The data layer creates a missing database
 -- file from this script and attaches it as schema gam.
 PRAGMA journal_mode = WAL;
+CREATE TABLE [AppAuthReq] (
+   [AppAuthReqId],
+   [AppId] INTEGER,
+   [AppPrmGUID] TEXT,
+   [RepId] INTEGER
+);
 CREATE TABLE [AppEnvironment] (
    [AppEnvId] INTEGER,
    [AppId] INTEGER,
    [RepId] INTEGER,
+   [AppCurEnvOrder],
    [AppEnvCreDate] TEXT,
    [AppEnvCreUser] TEXT,
    [AppEnvGUID] TEXT,
@@ -19,27 +26,69 @@ CREATE TABLE [AppEnvironment] (
    [AppEnvSrvVirDir] TEXT,
    [AppEnvUpdDate] TEXT,
    [AppEnvUpdUser] TEXT,
+   [AppPrmCurEnvOrder],
    PRIMARY KEY ([RepId], [AppId], [AppEnvId])
 );
-CREATE TABLE [Application] (
-   [AppId] NUMERIC,
+CREATE TABLE [AppEnvironmentLng] (
+   [AppEnvId] INTEGER,
+   [AppEnvLngId] TEXT,
+   [AppId] INTEGER,
    [RepId] INTEGER,
+   [AppEnvDscLng],
+   [AppEnvNameLng],
+   PRIMARY KEY ([RepId], [AppId], [AppEnvId], [AppEnvLngId])
+);
+CREATE TABLE [Application] (
+   [AppId] INTEGER,
+   [RepId] INTEGER,
+   [AppAccessReqPrm],
+   [AppBaseAppId] INTEGER,
+   [AppCliAccessUniqueByUser],
+   [AppCliAllowGetUserAdditionalDa],
+   [AppCliAllowGetUserRoles],
+   [AppCliAllowRemoteAuth],
+   [AppCliAutoRegAnomymousUser],
+   [AppCliDefPrmGUID],
+   [AppCliEncKey],
+   [AppCliId] TEXT,
+   [AppCliImageURL],
+   [AppCliLocalLoginURL],
+   [AppCliRevoked],
+   [AppCliSecret],
+   [AppCliSiteDomain],
+   [AppCliSiteURL],
+   [AppCliUserGUID],
+   [AppComName],
+   [AppCopyright],
    [AppCreDate] TEXT,
    [AppCreUser],
-   [AppCurEnvId],
+   [AppCurEnvId] INTEGER,
+   [AppDsc],
    [AppEnvCreUser],
    [AppEnvUpdUser],
-   [AppGUID],
+   [AppGUID] TEXT,
    [AppIsBaseApplication],
    [AppName],
    [AppOrder],
+   [AppParAppId] INTEGER,
+   [AppRetMnuOptWithoutPrm],
    [AppType] INTEGER,
+   [AppTypeId],
    [AppUpdDate] TEXT,
    [AppUpdUser],
+   [AppVer],
    PRIMARY KEY ([RepId], [AppId])
 );
+CREATE TABLE [ApplicationLng] (
+   [AppId] INTEGER,
+   [AppLngId] TEXT,
+   [RepId] INTEGER,
+   [AppDscLng],
+   [AppNameLng],
+   PRIMARY KEY ([RepId], [AppId], [AppLngId])
+);
 CREATE TABLE [ApplicationNum] (
-   [AppId] NUMERIC,
+   [AppId] INTEGER,
    [AppNumId] TEXT,
    [RepId] INTEGER,
    [AppNumDate] TEXT,
@@ -47,73 +96,126 @@ CREATE TABLE [ApplicationNum] (
    PRIMARY KEY ([RepId], [AppId], [AppNumId])
 );
 CREATE TABLE [ApplicationProp] (
-   [AppId],
-   [AppPropId],
-   [AppPropToken],
-   [RepId],
-   [AppPropValue],
+   [AppId] INTEGER,
+   [AppPropId] TEXT,
+   [AppPropToken] TEXT,
+   [RepId] INTEGER,
+   [AppPropValue] TEXT,
    PRIMARY KEY ([RepId], [AppId], [AppPropId], [AppPropToken])
 );
 CREATE TABLE [AppMenu] (
    [AppId] INTEGER,
    [AppMnuId] INTEGER,
    [RepId] INTEGER,
-   [AppMnuGUID],
+   [AppMnuCreDate] TEXT,
+   [AppMnuCreUser],
+   [AppMnuDsc],
+   [AppMnuGUID] TEXT,
    [AppMnuName],
    [AppMnuSerOpt] INTEGER,
+   [AppMnuToken] TEXT,
+   [AppMnuUpdDate] TEXT,
+   [AppMnuUpdUser],
    PRIMARY KEY ([RepId], [AppId], [AppMnuId])
 );
 CREATE TABLE [AppMenuLng] (
    [AppId] INTEGER,
    [AppMnuId] INTEGER,
-   [RepId] INTEGER
+   [AppMnuLngId] TEXT,
+   [RepId] INTEGER,
+   [AppMnuDscLng],
+   [AppMnuNameLng],
+   PRIMARY KEY ([RepId], [AppId], [AppMnuId], [AppMnuLngId])
 );
 CREATE TABLE [AppMenuOption] (
    [AppId] INTEGER,
-   [AppMnuId],
-   [AppMnuOptId],
+   [AppMnuId] INTEGER,
+   [AppMnuOptId] INTEGER,
    [RepId] INTEGER,
+   [AppMnuOptCreDate] TEXT,
+   [AppMnuOptCreUser],
+   [AppMnuOptDsc],
    [AppMnuOptGUID],
    [AppMnuOptName],
+   [AppMnuOptOrder],
+   [AppMnuOptRelAppId] INTEGER,
+   [AppMnuOptRelMnuId] INTEGER,
+   [AppMnuOptRelPrmGUID] TEXT,
+   [AppMnuOptRelPrmPar],
+   [AppMnuOptResource],
+   [AppMnuOptType],
+   [AppMnuOptUpdDate] TEXT,
+   [AppMnuOptUpdUser],
    PRIMARY KEY ([RepId], [AppId], [AppMnuId], [AppMnuOptId])
 );
 CREATE TABLE [AppMenuOptionLng] (
-   [AppId],
-   [AppMnuId],
-   [AppMnuOptId],
-   [RepId]
+   [AppId] INTEGER,
+   [AppMnuId] INTEGER,
+   [AppMnuOptId] INTEGER,
+   [AppMnuOptLngId] TEXT,
+   [RepId] INTEGER,
+   [AppMnuOptDscLng],
+   [AppMnuOptNameLng],
+   PRIMARY KEY ([RepId], [AppId], [AppMnuId], [AppMnuOptId], [AppMnuOptLngId])
 );
 CREATE TABLE [AppMenuOptionProp] (
-   [AppId],
-   [AppMnuId],
-   [AppMnuOptId],
-   [RepId]
+   [AppId] INTEGER,
+   [AppMnuId] INTEGER,
+   [AppMnuOptId] INTEGER,
+   [AppMnuOptPropId] TEXT,
+   [AppMnuOptPropToken] TEXT,
+   [RepId] INTEGER,
+   [AppMnuOptPropValue],
+   PRIMARY KEY ([RepId], [AppId], [AppMnuId], [AppMnuOptId], [AppMnuOptPropId], [AppMnuOptPropToken])
 );
 CREATE TABLE [AppMenuProp] (
    [AppId] INTEGER,
    [AppMnuId] INTEGER,
-   [RepId] INTEGER
+   [AppMnuPropId] TEXT,
+   [AppMnuPropToken] TEXT,
+   [RepId] INTEGER,
+   [APPMnuPropValue],
+   PRIMARY KEY ([RepId], [AppId], [AppMnuId], [AppMnuPropId], [AppMnuPropToken])
 );
 CREATE TABLE [AppPermission] (
    [AppId] INTEGER,
    [AppPrmGUID] TEXT,
    [RepId] INTEGER,
+   [AppPrmCreDate] TEXT,
    [AppPrmCreUser],
+   [AppPrmCurEnvId] INTEGER,
+   [AppPrmDefType],
    [AppPrmDsc],
+   [AppPrmIsGXAuto],
    [AppPrmName] TEXT,
+   [AppPrmPgmName],
+   [AppPrmPgmPar],
    [AppPrmTokenTypeGUID],
+   [AppPrmUpdDate] TEXT,
    [AppPrmUpdUser],
    PRIMARY KEY ([RepId], [AppId], [AppPrmGUID])
 );
 CREATE TABLE [AppPermissionLng] (
-   [AppId] NUMERIC,
+   [AppId] INTEGER,
    [AppPrmGUID] TEXT,
-   [RepId] INTEGER
+   [AppPrmLngId] TEXT,
+   [RepId] INTEGER,
+   [AppPrmDscLng],
+   [AppPrmNameLng],
+   PRIMARY KEY ([RepId], [AppId], [AppPrmGUID], [AppPrmLngId])
 );
 CREATE TABLE [AppPermissionProp] (
-   [AppId] NUMERIC,
+   [AppId] INTEGER,
    [AppPrmGUID] TEXT,
-   [RepId] INTEGER
+   [AppPrmPropId] TEXT,
+   [AppPrmPropToken] TEXT,
+   [RepId] INTEGER,
+   [AppPrmPropCreDate] TEXT,
+   [AppPrmPropCreUser],
+   [AppPrmPropUpdDate] TEXT,
+   [AppPrmPropUpdUser],
+   [AppPrmPropValue],
+   PRIMARY KEY ([RepId], [AppId], [AppPrmGUID], [AppPrmPropId], [AppPrmPropToken])
 );
 CREATE TABLE [AppPrmMemPrm] (
    [AppId] INTEGER,
@@ -127,9 +229,9 @@ CREATE TABLE [AppPrmMemPrm] (
    PRIMARY KEY ([RepId], [AppId], [AppPrmMemPrmParent], [AppPrmMemPrmChild])
 );
 CREATE TABLE [AppPrmTokenType] (
-   [AppId],
-   [AppPrmTokenTypeGUID],
-   [RepId],
+   [AppId] INTEGER,
+   [AppPrmTokenTypeGUID] TEXT,
+   [RepId] INTEGER,
    [AppPrmTokenTypeCreDate] TEXT,
    [AppPrmTokenTypeCreUser],
    [AppPrmTokenTypeDsc],
@@ -139,10 +241,10 @@ CREATE TABLE [AppPrmTokenType] (
    PRIMARY KEY ([RepId], [AppId], [AppPrmTokenTypeGUID])
 );
 CREATE TABLE [AppPrmTokenTypeEle] (
-   [AppId],
+   [AppId] INTEGER,
    [AppPrmTokenEleName],
-   [AppPrmTokenTypeGUID],
-   [RepId],
+   [AppPrmTokenTypeGUID] TEXT,
+   [RepId] INTEGER,
    [AppPrmTokenEleDsc],
    [AppPrmTokenEleOrder],
    [AppPrmTokenEleWSHost],
@@ -150,10 +252,10 @@ CREATE TABLE [AppPrmTokenTypeEle] (
    PRIMARY KEY ([RepId], [AppId], [AppPrmTokenTypeGUID], [AppPrmTokenEleName])
 );
 CREATE TABLE [AppPrmTokenTypeLng] (
-   [AppId],
-   [AppPrmTokenTypeGUID],
+   [AppId] INTEGER,
+   [AppPrmTokenTypeGUID] TEXT,
    [AppPrmTokenTypeLngId],
-   [RepId],
+   [RepId] INTEGER,
    [AppPrmTokenTypeDscLng],
    [AppPrmTokenTypeNameLng],
    PRIMARY KEY ([RepId], [AppId], [AppPrmTokenTypeGUID], [AppPrmTokenTypeLngId])
@@ -162,34 +264,86 @@ CREATE TABLE [AppRole] (
    [AppRoleAppId] INTEGER,
    [AppRoleRoleId] INTEGER,
    [RepId] INTEGER,
+   [AppRoleCreDate] TEXT,
+   [AppRoleCreUser],
    [AppRoleTokenTypeGUID],
+   [AppRoleUpdDate] TEXT,
+   [AppRoleUpdUser],
    PRIMARY KEY ([RepId], [AppRoleAppId], [AppRoleRoleId])
 );
 CREATE TABLE [AppRoleRest] (
    [AppRoleAppId] INTEGER,
+   [AppRoleRestToken] TEXT,
    [AppRoleRoleId] INTEGER,
+   [RepId] INTEGER,
+   PRIMARY KEY ([RepId], [AppRoleAppId], [AppRoleRoleId], [AppRoleRestToken])
+);
+CREATE TABLE [AppType] (
+   [AppTypeId],
    [RepId] INTEGER
 );
+CREATE TABLE [Auditory] (
+   [AudId],
+   [RepId] INTEGER
+);
+CREATE TABLE [AuditoryAction] (
+   [AudActDsc],
+   [AudActId]
+);
+CREATE TABLE [AuditoryActionLng] (
+   [AudActDscLng],
+   [AudActId] NUMERIC,
+   [AudActLngId]
+);
 CREATE TABLE [AuthenticationType] (
-   [AutTypeName],
-   [RepId],
+   [AutTypeName] TEXT,
+   [RepId] INTEGER,
+   [AutTypeCreDate] TEXT,
    [AutTypeCreUser],
+   [AutTypeDsc],
+   [AutTypeFunc],
+   [AutTypeIsEna] INTEGER,
    [AutTypeType],
+   [AutTypeUpdDate] TEXT,
    [AutTypeUpdUser],
    PRIMARY KEY ([RepId], [AutTypeName])
 );
+CREATE TABLE [AuthenticationTypeLng] (
+   [AutTypeLngId] TEXT,
+   [AutTypeName] TEXT,
+   [RepId] INTEGER,
+   [AutTypeDscLng],
+   [AutTypeNameLng],
+   PRIMARY KEY ([RepId], [AutTypeName], [AutTypeLngId])
+);
 CREATE TABLE [AuthenticationTypeProp] (
-   [AutTypeName],
-   [AutTypePropId],
-   [AutTypePropToken],
-   [RepId],
+   [AutTypeName] TEXT,
+   [AutTypePropId] TEXT,
+   [AutTypePropToken] TEXT,
+   [RepId] INTEGER,
    [AutTypePropValue],
    PRIMARY KEY ([RepId], [AutTypeName], [AutTypePropId], [AutTypePropToken])
 );
+CREATE TABLE [Browser] (
+   [BrwId] INTEGER,
+   [BrwDsc],
+   PRIMARY KEY ([BrwId])
+);
 CREATE TABLE [Country] (
    [CountryId] TEXT,
+   [Country_iso_3],
+   [CountryCreDate] TEXT,
+   [CountryCreUser],
    [CountryName],
+   [CountryUpdDate] TEXT,
+   [CountryUpdUser],
    PRIMARY KEY ([CountryId])
+);
+CREATE TABLE [CountryLng] (
+   [CountryId] TEXT,
+   [CountryLngId] TEXT,
+   [CountryNameLng],
+   PRIMARY KEY ([CountryId], [CountryLngId])
 );
 CREATE TABLE [EventSuscription] (
    [EveSusId],
@@ -264,21 +418,83 @@ CREATE TABLE [LoginTmp] (
    PRIMARY KEY ([LoginTmpTokenState])
 );
 CREATE TABLE [OauthGrantUserApp] (
+   [OGUserAppCode] TEXT,
+   [RepId] INTEGER,
+   [AppId] INTEGER,
+   [AppPrmGUID] TEXT,
+   [OGUserAppCreDate] TEXT,
+   [OGUserAppCreUser],
+   [OGUserAppExpire],
+   [OGUserAppGrantDate] TEXT,
+   [OGUserAppRefreshToken],
    [OGUserAppRevokedDate] TEXT,
+   [OGUserAppSesToken],
    [OGUserAppStatus],
    [OGUserAppUpdDate] TEXT,
    [OGUserAppUpdUser] TEXT,
-   [RepId] INTEGER,
-   [UserGUID] TEXT
+   [UserGUID] TEXT,
+   PRIMARY KEY ([RepId], [OGUserAppCode])
+);
+CREATE TABLE [OperatingSystem] (
+   [OpeSysId] INTEGER,
+   [OpeSysCreDate] TEXT,
+   [OpeSysCreUser],
+   [OpeSysDsc],
+   [OpeSysUpdDate] TEXT,
+   [OpeSysUpdUser],
+   [OpeSysVer],
+   PRIMARY KEY ([OpeSysId])
 );
 CREATE TABLE [Repository] (
    [RepId] INTEGER,
+   [RepAllowOauthAccess],
+   [RepAnoUserGUID],
+   [RepAnoUserSDRoleId] NUMERIC,
    [RepCanRegUser],
+   [RepCreDate] TEXT,
    [RepCreUser],
+   [RepDefAutTypeName] TEXT,
+   [RepDefRoleId] NUMERIC,
+   [RepDefSecPolId] INTEGER,
+   [RepDsc],
+   [RepGenAud],
+   [RepGenSesSta],
+   [RepGiveAnoSes],
    [RepGUID] TEXT,
+   [RepKeepSesOnlyOriIP],
    [RepName],
+   [RepNameSpace] TEXT,
+   [RepUpdDate] TEXT,
    [RepUpdUser],
    [RepUpg] TEXT,
+   [RepUserActTimeOut],
+   [RepUserActType],
+   [RepUserAttLogLockSession],
+   [RepUserAttLogLockUser],
+   [RepUserChrMinLog],
+   [RepUserEmailSecAdm],
+   [RepUserEmailUnique],
+   [RepUserIdentification],
+   [RepUserRecPwdKeyTimeOut],
+   [RepUserRemMeTimeOut],
+   [RepUserRemMeType],
+   [RepUserReqAddress],
+   [RepUserReqBir],
+   [RepUserReqCity],
+   [RepUserReqCountry],
+   [RepUserReqEmail],
+   [RepUserReqFirstName],
+   [RepUserReqGen],
+   [RepUserReqLastName],
+   [RepUserReqLng],
+   [RepUserReqPhone],
+   [RepUserReqPhoto],
+   [RepUserReqPostCode],
+   [RepUserReqPwd],
+   [RepUserReqState],
+   [RepUserReqTimeZone],
+   [RepUserSessionCacheTimeout],
+   [RepUserTimeToUnblock],
    [RepVer] TEXT,
    PRIMARY KEY ([RepId])
 );
@@ -316,6 +532,13 @@ CREATE TABLE [RepositoryCountry] (
    [RepCountryUpdUser],
    PRIMARY KEY ([RepId], [CountryId])
 );
+CREATE TABLE [RepositoryLng] (
+   [RepId] INTEGER,
+   [RepLngId] TEXT,
+   [RepDscLng],
+   [RepNameLng],
+   PRIMARY KEY ([RepId], [RepLngId])
+);
 CREATE TABLE [RepositoryNum] (
    [RepId] INTEGER,
    [RepNumId] TEXT,
@@ -323,18 +546,69 @@ CREATE TABLE [RepositoryNum] (
    [RepNumLast] INTEGER,
    PRIMARY KEY ([RepId], [RepNumId])
 );
+CREATE TABLE [RepositoryProp] (
+   [RepId] INTEGER,
+   [RepPropId] TEXT,
+   [RepPropToken] TEXT,
+   [RepPropVal],
+   PRIMARY KEY ([RepId], [RepPropId], [RepPropToken])
+);
+CREATE TABLE [RepQuestionUser] (
+   [QstUserId] INTEGER,
+   [RepId] INTEGER,
+   [QstUserCreDate] TEXT,
+   [QstUserCreUser],
+   [QstUserDsc],
+   [QstUserGUID] TEXT,
+   [QstUserName],
+   [QstUserUpdDate] TEXT,
+   [QstUserUpdUser],
+   PRIMARY KEY ([RepId], [QstUserId])
+);
+CREATE TABLE [RepQuestionUserLng] (
+   [QstUserId] INTEGER,
+   [QstUserLngId] TEXT,
+   [RepId] INTEGER,
+   [QstUserDscLng],
+   [QstUserNameLng],
+   PRIMARY KEY ([RepId], [QstUserId], [QstUserLngId])
+);
 CREATE TABLE [Role] (
    [RepId] INTEGER,
    [RoleId] INTEGER,
+   [AppRoleRoleDsc],
+   [AppRoleRoleExtId],
+   [AppRoleRoleGUID],
+   [AppRoleRoleName],
+   [AppRoleRoleSecPolId],
    [RoleCreDate] TEXT,
+   [RoleCreDateChild],
    [RoleCreUser],
+   [RoleCreUserChild],
+   [RoleDsc],
    [RoleExtId] TEXT,
-   [RoleGUID],
+   [RoleExtIdChild],
+   [RoleGUID] TEXT,
+   [RoleGUIDChild],
    [RoleName],
-   [RoleSecPolId],
+   [RoleNameChild],
+   [RoleSecPolId] INTEGER,
+   [RoleSecPolIdChild],
    [RoleUpdDate] TEXT,
+   [RoleUpdDateChild],
    [RoleUpdUser],
+   [RoleUpdUserChild],
    [SecPolId],
+   [UserMemAppRoleRoleDsc],
+   [UserMemAppRoleRoleExtId],
+   [UserMemAppRoleRoleGUID],
+   [UserMemAppRoleRoleName],
+   [UserMemAppRoleRoleSecPolId],
+   [UserMemRoleRoleDsc],
+   [UserMemRoleRoleExtId],
+   [UserMemRoleRoleGUID],
+   [UserMemRoleRoleName],
+   [UserMemRoleRoleSecPolId],
    PRIMARY KEY ([RepId], [RoleId])
 );
 CREATE TABLE [RoleAppPrm] (
@@ -367,11 +641,37 @@ CREATE TABLE [RoleAppPrmProp] (
    [RoleAppPrmPropValue],
    PRIMARY KEY ([RepId], [RoleId], [AppId], [AppPrmGUID], [RoleAppPrmToken], [RoleAppPrmPropId], [RoleAppPrmPropToken])
 );
+CREATE TABLE [RoleAppTypePrm] (
+   [AppTypeId],
+   [AppTypePrmId],
+   [RepId] INTEGER,
+   [RoleId] NUMERIC
+);
+CREATE TABLE [RoleLng] (
+   [RepId] INTEGER,
+   [RoleId] NUMERIC,
+   [RoleLngId] TEXT,
+   [RoleDscLng],
+   [RoleNameLng],
+   PRIMARY KEY ([RepId], [RoleId], [RoleLngId])
+);
 CREATE TABLE [RoleMemRole] (
-   [RepId],
-   [RoleMemRoleChild],
-   [RoleMemRoleParent],
+   [RepId] INTEGER,
+   [RoleMemRoleChild] NUMERIC,
+   [RoleMemRoleParent] NUMERIC,
+   [RoleMemRoleCreDate] TEXT,
+   [RoleMemRoleCreUser],
+   [RoleMemRoleUpdDate] TEXT,
+   [RoleMemRoleUpdUser],
    PRIMARY KEY ([RepId], [RoleMemRoleParent], [RoleMemRoleChild])
+);
+CREATE TABLE [RoleProp] (
+   [RepId] INTEGER,
+   [RoleId] NUMERIC,
+   [RolePropId] TEXT,
+   [RolePropToken] TEXT,
+   [RolePropValue],
+   PRIMARY KEY ([RepId], [RoleId], [RolePropId], [RolePropToken])
 );
 CREATE TABLE [SecurityPolicy] (
    [RepId] INTEGER,
@@ -383,10 +683,12 @@ CREATE TABLE [SecurityPolicy] (
    [SecPolAmoHisPwd],
    [SecPolCreDate] TEXT,
    [SecPolCreUser],
+   [SecPolDsc],
    [SecPolFrecMinChangePwdDays],
    [SecPolGUID],
    [SecPolMinLenPwd],
    [SecPolName],
+   [SecPolOauthGrantExpire],
    [SecPolOauthTokenExpire],
    [SecPolOauthTokenMaxRenew],
    [SecPolPerChgPwd],
@@ -395,11 +697,19 @@ CREATE TABLE [SecurityPolicy] (
    [SecPolUpdUser],
    PRIMARY KEY ([RepId], [SecPolId])
 );
+CREATE TABLE [SecurityPolicyLng] (
+   [RepId] INTEGER,
+   [SecPolId] INTEGER,
+   [SecPolLngId] TEXT,
+   [SecPolDscLng],
+   [SecPolNameLng],
+   PRIMARY KEY ([RepId], [SecPolId], [SecPolLngId])
+);
 CREATE TABLE [SecurityPolicyProperty] (
-   [RepId],
-   [SecPolId],
-   [SecPolPropId],
-   [SecPolPropToken],
+   [RepId] INTEGER,
+   [SecPolId] INTEGER,
+   [SecPolPropId] TEXT,
+   [SecPolPropToken] TEXT,
    [SecPolPropValue],
    PRIMARY KEY ([RepId], [SecPolId], [SecPolPropId], [SecPolPropToken])
 );
@@ -443,6 +753,33 @@ CREATE TABLE [Session] (
    [UserGUID] TEXT,
    PRIMARY KEY ([RepId], [SesToken])
 );
+CREATE TABLE [SessionHistory] (
+   [RepId] INTEGER,
+   [SesHisToken],
+   [BrwId] INTEGER,
+   [OpeSysId] INTEGER,
+   [UserGUID] TEXT,
+   PRIMARY KEY ([RepId], [SesHisToken])
+);
+CREATE TABLE [SessionHistoryLog] (
+   [RepId] INTEGER,
+   [SesHisLogGuid],
+   [SesHisToken]
+);
+CREATE TABLE [SessionHistoryLogAtt] (
+   [RepId] INTEGER,
+   [SesHisAttUserLog],
+   [SesHisToken]
+);
+CREATE TABLE [SessionLog] (
+   [RepId] INTEGER,
+   [SesLogGuid],
+   [SesToken] TEXT,
+   [SesLogDateTime] TEXT,
+   [SesLogDetail],
+   [SesLogType],
+   PRIMARY KEY ([RepId], [SesToken], [SesLogGuid])
+);
 CREATE TABLE [SessionLogAtt] (
    [RepId] INTEGER,
    [SesAttUserLog] TEXT,
@@ -467,66 +804,66 @@ CREATE TABLE [SysPar] (
 );
 CREATE TABLE [User] (
    [UserGUID] TEXT,
-   [CountryId],
+   [CountryId] TEXT,
    [RepId],
    [UserActDate] TEXT,
-   [UserActKey],
-   [UserAddress],
-   [UserAddress2],
+   [UserActKey] TEXT,
+   [UserAddress] TEXT,
+   [UserAddress2] TEXT,
    [UserAutTypeName] TEXT,
-   [UserBirthday],
+   [UserBirthday] TEXT,
    [UserBlkLastDate] TEXT,
-   [UserChgPwdNexLog],
-   [UserCity],
+   [UserChgPwdNexLog] INTEGER,
+   [UserCity] TEXT,
    [UserCreDate] TEXT,
-   [UserCreUser],
+   [UserCreUser] TEXT,
    [UserDataReqComplete] INTEGER,
    [UserDataReqCompleteKey] TEXT,
    [UserDateLastAuth] TEXT,
-   [UserDateLastChgPwd],
+   [UserDateLastChgPwd] TEXT,
    [UserEMail] TEXT,
    [UserEnableTwoFactorAuth] INTEGER,
    [UserExtId] TEXT,
    [UserFailedLoginAttempts] INTEGER,
-   [UserFirstName],
-   [UserGender],
+   [UserFirstName] TEXT,
+   [UserGender] TEXT,
    [UserIsAct] INTEGER,
    [UserIsBlk] INTEGER,
-   [UserIsDevice],
-   [UserIsDlt],
-   [UserLastFailedLoginAttempt],
-   [UserLastName],
-   [UserLng],
-   [UserName],
+   [UserIsDevice] INTEGER,
+   [UserIsDlt] INTEGER,
+   [UserLastFailedLoginAttempt] TEXT,
+   [UserLastName] TEXT,
+   [UserLng] TEXT,
+   [UserName] TEXT,
    [UserNameSpace] TEXT,
-   [UserNotChgPwd],
-   [UserNotRcvInf],
+   [UserNotChgPwd] INTEGER,
+   [UserNotRcvInf] INTEGER,
    [UserOTPDailyNumberCodes] INTEGER,
    [UserOTPFailedAttempts] INTEGER,
    [UserOTPLastDateRequestCode] TEXT,
    [UserOTPLastLockedDate] TEXT,
    [UserOTPNumberLocked] INTEGER,
-   [UserPhone],
-   [UserPhoto],
-   [UserPhoto_GXI],
-   [UserPostCode],
-   [UserPwd],
-   [UserPwdEncryption],
-   [UserPwdNevExp] TEXT,
-   [UserRecPwdKey],
+   [UserPhone] TEXT,
+   [UserPhoto] TEXT,
+   [UserPhoto_GXI] TEXT,
+   [UserPostCode] TEXT,
+   [UserPwd] TEXT,
+   [UserPwdEncryption] TEXT,
+   [UserPwdNevExp] INTEGER,
+   [UserRecPwdKey] TEXT,
    [UserRecPwdKeyDailyNumber] INTEGER,
    [UserRecPwdKeyExp] TEXT,
    [UserRecPwdKeyLastDate] TEXT,
    [UserRecPwdKeyMonthNumber] INTEGER,
    [UserRepMainRoleId],
-   [UserState],
-   [UserTimeZone],
+   [UserState] TEXT,
+   [UserTimeZone] TEXT,
    [UserTOTPEnable] INTEGER,
-   [UserTOTPSecretKey],
+   [UserTOTPSecretKey] TEXT,
    [UserUpdDate] TEXT,
-   [UserUpdUser],
-   [UserURLImage],
-   [UserURLProf],
+   [UserUpdUser] TEXT,
+   [UserURLImage] TEXT,
+   [UserURLProf] TEXT,
    PRIMARY KEY ([UserGUID])
 );
 CREATE TABLE [UserAppPrm] (
@@ -574,19 +911,68 @@ CREATE TABLE [UserAttMultiValue] (
    [UserAttMVVal] TEXT,
    PRIMARY KEY ([UserGUID], [UserAttId], [UserAttMVId])
 );
+CREATE TABLE [UserAttribute] (
+   [UserAttId],
+   [UserGUID] TEXT
+);
 CREATE TABLE [UserHisPwd] (
    [UserGUID] TEXT,
    [UserHisPwdDate] TEXT,
    [UserHisPwdPwd] TEXT,
    PRIMARY KEY ([UserGUID], [UserHisPwdDate])
 );
+CREATE TABLE [UserMemAppRole] (
+   [RepId] INTEGER,
+   [UserGUID] TEXT,
+   [UserMemAppRoleAppId] INTEGER,
+   [UserMemAppRoleRoleId] NUMERIC,
+   [UserMemAppRoleCreDate] TEXT,
+   [UserMemAppRoleCreUser],
+   [UserMemAppRoleUpdDate] TEXT,
+   [UserMemAppRoleUpdUser],
+   PRIMARY KEY ([UserGUID], [RepId], [UserMemAppRoleAppId], [UserMemAppRoleRoleId])
+);
+CREATE TABLE [UserMemAppRoleProp] (
+   [RepId] INTEGER,
+   [UserGUID] TEXT,
+   [UserMemAppRoleAppId] NUMERIC,
+   [UserMemAppRolePropId] TEXT,
+   [UserMemAppRolePropToken] TEXT,
+   [UserMemAppRoleRoleId] NUMERIC,
+   [UserMemAppRolePropValue],
+   PRIMARY KEY ([UserGUID], [RepId], [UserMemAppRoleAppId], [UserMemAppRoleRoleId], [UserMemAppRolePropId], [UserMemAppRolePropToken])
+);
+CREATE TABLE [UserMemAppRoleRest] (
+   [RepId] INTEGER,
+   [UserGUID] TEXT,
+   [UserMemAppRoleAppId] NUMERIC,
+   [UserMemAppRoleRestToken] TEXT,
+   [UserMemAppRoleRoleId] NUMERIC,
+   PRIMARY KEY ([UserGUID], [RepId], [UserMemAppRoleAppId], [UserMemAppRoleRoleId], [UserMemAppRoleRestToken])
+);
 CREATE TABLE [UserMemRole] (
    [RepId] INTEGER,
    [UserGUID] TEXT,
    [UserMemRoleRoleId] NUMERIC,
+   [UserMemRoleCreDate] TEXT,
    [UserMemRoleCreUser],
+   [UserMemRoleUpdDate] TEXT,
    [UserMemRoleUpdUser],
    PRIMARY KEY ([UserGUID], [RepId], [UserMemRoleRoleId])
+);
+CREATE TABLE [UserMemRoleProp] (
+   [RepId] INTEGER,
+   [UserGUID] TEXT,
+   [UserMemRolePropId] TEXT,
+   [UserMemRolePropToken] TEXT,
+   [UserMemRoleRoleId] NUMERIC,
+   [UserMemRolePropValue],
+   PRIMARY KEY ([UserGUID], [RepId], [UserMemRoleRoleId], [UserMemRolePropId], [UserMemRolePropToken])
+);
+CREATE TABLE [UserProp] (
+   [UserGUID] TEXT,
+   [UserPropID],
+   [UserPropToken]
 );
 CREATE TABLE [UserRepository] (
    [RepId] INTEGER,
@@ -595,10 +981,18 @@ CREATE TABLE [UserRepository] (
    [UserRepCreDate] TEXT,
    [UserRepCreUser],
    [UserRepMainRoleId] NUMERIC,
-   [UserRepQstUserId],
+   [UserRepQstUserId] INTEGER,
    [UserRepRecPwdAns],
    [UserRepSecPolId] INTEGER,
    [UserRepUpdDate] TEXT,
    [UserRepUpdUser] TEXT,
    PRIMARY KEY ([UserGUID], [RepId])
+);
+CREATE TABLE [UserRepositoryProp] (
+   [RepId] INTEGER,
+   [UserGUID] TEXT,
+   [UserRepPropId] TEXT,
+   [UserRepPropToken] TEXT,
+   [UserRepPropValue],
+   PRIMARY KEY ([UserGUID], [RepId], [UserRepPropId], [UserRepPropToken])
 );

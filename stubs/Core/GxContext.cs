@@ -70,13 +70,16 @@ namespace GeneXus.Application
       {
       }
 
-      /// <summary>A copy of this context with its own messages and its own connection, for a
-      /// procedure that runs in a unit of work of its own.</summary>
+      /// <summary>A copy of this context with its own messages, for a procedure that runs in a
+      /// unit of work of its own. SQLite has one writer at a time, so the copy shares this
+      /// context's connection: its commit ends the shared transaction, and closing it leaves the
+      /// connection to this context.</summary>
       public IGxContext UtlClone( )
       {
+         GetDataStore( "GAM");
          GxContext clone = (GxContext)MemberwiseClone();
          clone._msglist = new msglist();
-         clone.dataStore = null;
+         clone.borrowsDataStore = true;
          return clone;
       }
 

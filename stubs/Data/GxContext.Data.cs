@@ -9,6 +9,7 @@ namespace GeneXus.Application
    public partial class GxContext
    {
       GxDataStore dataStore;
+      bool borrowsDataStore;
 
       public IGxDataStore GetDataStore( string name)
       {
@@ -31,7 +32,7 @@ namespace GeneXus.Application
 
       public void CloseConnections( )
       {
-         if (dataStore != null)
+         if (dataStore != null && !borrowsDataStore)
             dataStore.Close();
       }
    }
