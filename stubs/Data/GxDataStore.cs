@@ -155,12 +155,12 @@ namespace GeneXus.Data
             {
                part = hints.Replace( part, "");
                part = convertValue.Replace( part, "$2");
-               part = convertBinary.Replace( part, "X''");
                part = forUpdate.Replace( part, "");
                part = option.Replace( part, "");
                return offset.Replace( part, " LIMIT $2 OFFSET $1");
             });
             s = convertDate.Replace( s, "'$1-$2-$3 00:00:00.000'");
+            s = convertBinary.Replace( s, "X''");
             if (limit != null)
             {
                s = s.TrimEnd();

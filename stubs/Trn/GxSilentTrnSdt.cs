@@ -60,12 +60,14 @@ namespace GeneXus.Utils
 
       public void Save( )
       {
+         MarkSetValues( );
          getTransaction( ).Save( );
          MarkClean( );
       }
 
       public bool Insert( )
       {
+         MarkSetValues( );
          bool ok = getTransaction( ).Insert( );
          MarkClean( );
          return ok;
@@ -73,6 +75,7 @@ namespace GeneXus.Utils
 
       public bool Update( )
       {
+         MarkSetValues( );
          bool ok = getTransaction( ).Update( );
          MarkClean( );
          return ok;
@@ -80,6 +83,7 @@ namespace GeneXus.Utils
 
       public bool InsertOrUpdate( )
       {
+         MarkSetValues( );
          bool ok = getTransaction( ).InsertOrUpdate( );
          MarkClean( );
          return ok;
@@ -88,6 +92,7 @@ namespace GeneXus.Utils
       /// <summary>Runs the checks of a save without writing.</summary>
       public void Check( )
       {
+         MarkSetValues( );
          getTransaction( ).Check( );
       }
 
@@ -165,6 +170,33 @@ namespace GeneXus.Utils
                return true;
          }
          return !Equals( count, before);
+      }
+
+      /// <summary>What setting a value does: a value set since the last load or save is no
+      /// longer null (its _N twin goes to 0), and a level row with a value set is marked
+      /// modified, so that the component writes it.</summary>
+      void MarkSetValues( )
+      {
+         PropertyInfo modified = GetType( ).GetProperty( "gxTpr_Modified");
+         foreach ( PropertyInfo p in Properties( GetType( )))
+         {
+            if ( p.Name.EndsWith( "_Z") || p.Name.EndsWith( "_N") || p.Name == "gxTpr_Mode" || p.Name == "gxTpr_Initialized" || p == modified)
+               continue;
+            IEnumerable items = Items( p.GetValue( this, null));
+            if ( items != null)
+            {
+               foreach ( object item in items)
+                  ( item as GxSilentTrnSdt)?.MarkSetValues( );
+               continue;
+            }
+            if ( !IsDirty( p))
+               continue;
+            PropertyInfo nullFlag = GetType( ).GetProperty( p.Name + "_N");
+            if ( nullFlag != null)
+               nullFlag.SetValue( this, Convert.ChangeType( 0, nullFlag.PropertyType), null);
+            if ( modified != null)
+               modified.SetValue( this, Convert.ChangeType( 1, modified.PropertyType), null);
+         }
       }
 
       bool HasChanged( )
