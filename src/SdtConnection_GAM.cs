@@ -3,6 +3,7 @@ using GeneXus.Application;
 using GeneXus.Utils;
 
 namespace GeneXus.Security.API {
+   [System.Xml.Serialization.XmlRoot( "Connection")]
    public class SdtConnection_GAM : GxUserType
    {
       public SdtConnection_GAM( ) : base()
@@ -20,6 +21,7 @@ namespace GeneXus.Security.API {
          gxTpr_Key = "";
       }
 
+      [System.Xml.Serialization.XmlElement( "key")]
       public string gxTpr_Key { get; set; }
    }
 }

@@ -450,6 +450,9 @@ namespace GeneXus.Security.API
 		{
 			cursorDefinitions();
 			return new Cursor[] {
+				 new ForEachCursor(def[0])
+				,new UpdateCursor(def[1])
+				,new UpdateCursor(def[2])
 			};
 		}
 

@@ -55,8 +55,9 @@ namespace GeneXus.Data.NTier
       }
 
       /// <summary>Binds the values given to execute through the cursor's ParDefs: a nullable
-      /// definition takes a null flag and then the value; a definition that the dynamic statement
-      /// marked as dropped is skipped.</summary>
+      /// definition takes a null flag and then the value where the caller passes flags (an
+      /// attribute; a variable comes alone); a definition that the dynamic statement marked as
+      /// dropped is skipped.</summary>
       public virtual void setParameters( int cursor, IFieldSetter stmt, Object[] parms)
       {
          FieldSetter setter = stmt as FieldSetter;
@@ -65,12 +66,16 @@ namespace GeneXus.Data.NTier
          Object[] defs = setter.Defs;
          List<KeyValuePair<ParDef, object>> values = new List<KeyValuePair<ParDef, object>>();
          int p = 0;
+         int flags = parms.Length - defs.Length;
          for (int i = 0; i < defs.Length && p < parms.Length; i++)
          {
             ParDef def = (ParDef)defs[i];
             bool isNull = false;
-            if (def.Nullable)
+            if (def.Nullable && flags > 0 && parms[p] is bool)
+            {
                isNull = (bool)parms[p++];
+               flags--;
+            }
             object value = p < parms.Length ? parms[p++] : null;
             if (setter.Skip != null && i < setter.Skip.Length && setter.Skip[i] == 1)
                continue;
@@ -281,8 +286,9 @@ namespace GeneXus.Data.NTier
          p.Value = ToDb( value, def);
       }
 
-      /// <summary>The value as stored: booleans as 1/0, dates as sortable text, fixed-length text
-      /// without its trailing blanks (they don't count in comparisons of the SQL's own dialect).</summary>
+      /// <summary>The value as stored: booleans as 1/0, dates as sortable text, text without its
+      /// trailing blanks (they don't count in comparisons of the SQL's own dialect, and the
+      /// program pads fixed-length values that it passes on to other columns).</summary>
       internal static object ToDb( object value, ParDef def)
       {
          switch (value)
@@ -290,7 +296,7 @@ namespace GeneXus.Data.NTier
             case null:
                return DBNull.Value;
             case string s:
-               return def != null && (def.Type == GXType.Char || def.Type == GXType.NChar) ? s.TrimEnd( ' ') : s;
+               return s.TrimEnd( ' ');
             case bool b:
                return b ? 1L : 0L;
             case DateTime d:

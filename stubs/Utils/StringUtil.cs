@@ -121,10 +121,12 @@ namespace GeneXus.Utils
          return (s ?? "").EndsWith( what ?? "", StringComparison.Ordinal);
       }
 
-      /// <summary>Pads on the left to the length; a longer text is kept whole.</summary>
+      /// <summary>Pads on the left to the length; of a longer text the last length characters are
+      /// kept (gamgeneraterefreshtoken pads a 4-wide Str to 3, gamsessionapi reads 3 back).</summary>
       public static string PadL( string s, int length, string fill)
       {
-         return (s ?? "").PadLeft( length, string.IsNullOrEmpty( fill) ? ' ' : fill[0]);
+         s = (s ?? "").PadLeft( length, string.IsNullOrEmpty( fill) ? ' ' : fill[0]);
+         return s.Substring( s.Length - Math.Max( length, 0));
       }
 
       public static string PadR( string s, int length, string fill)

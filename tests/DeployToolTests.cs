@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using GeneXus.Configuration;
+using GeneXus.Security.API;
+using Xunit;
+
+namespace Security.Tests
+{
+   // [P6] [J1] The deploy tool's actions, run through pelvenia.executeCmdLine as Main runs them,
+   // on a temporary database and folder.
+   public class DeployToolTests : IDisposable
+   {
+      readonly string folder = Path.Combine( Path.GetTempPath(), "gamdeploy-" + Guid.NewGuid().ToString( "N"));
+
+      public DeployToolTests( )
+      {
+         Directory.CreateDirectory( folder);
+         Config.SetValue( "DatabaseFile", Path.Combine( folder, "gam.db"));
+      }
+
+      public void Dispose( )
+      {
+         Directory.Delete( folder, true);
+      }
+
+      static string Run( params string[] args)
+      {
+         TextWriter console = Console.Out;
+         StringWriter output = new StringWriter();
+         Console.SetOut( output);
+         try
+         {
+            new pelvenia().executeCmdLine( args);
+         }
+         finally
+         {
+            Console.SetOut( console);
+         }
+         return output.ToString();
+      }
+
+      [Fact]
+      public void HelpListsTheActions( )
+      {
+         string output = Run( "-help");
+         foreach (string action in new[] { "-import", "-initialize", "-upgradegam", "-export", "-getconnections", "-updateconnectionfile", "-generatexml", "-xml_config_file" })
+            Assert.Contains( action, output);
+      }
+
+      [Fact]
+      public void GenerateXmlPrintsTheExampleParametersFile( )
+      {
+         string output = Run( "-generatexml");
+         Assert.Contains( "<DP_Parms>", output);
+         Assert.Contains( "<Processtype>export</Processtype>", output);
+      }
+
+      [Fact]
+      public void AnUnknownActionIsReported( )
+      {
+         Assert.Contains( "Action not supported: frobnicate", Run( "-frobnicate"));
+      }
+
+      [Fact]
+      public void InitializeCreatesTheRepositoryOnceAndAnActionLists( )
+      {
+         string output = Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123", "-connection_gam_file_path", folder);
+         Assert.Contains( ">>> Success", output);
+         Assert.Contains( ">>> Success - Already exists", Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123"));
+         Assert.Contains( "Flag not supported: frobnicate", Run( "-initialize", "-frobnicate"));
+         Assert.Contains( "-admin_pass", Run( "-initialize", "-help"));
+      }
+
+      [Fact]
+      public void UpgradeGamSignsInAsTheAdministratorFirst( )
+      {
+         Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123");
+         Assert.Contains( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123"));
+         Assert.Contains( ">>> Error", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Wrong"));
+      }
+   }
+}
