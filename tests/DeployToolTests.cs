@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using GeneXus.Configuration;
-using GeneXus.Security.API;
 using Xunit;
 
 namespace Security.Tests
@@ -10,33 +7,16 @@ namespace Security.Tests
    // on a temporary database and folder.
    public class DeployToolTests : IDisposable
    {
-      readonly string folder = Path.Combine( Path.GetTempPath(), "gamdeploy-" + Guid.NewGuid().ToString( "N"));
-
-      public DeployToolTests( )
-      {
-         Directory.CreateDirectory( folder);
-         Config.SetValue( "DatabaseFile", Path.Combine( folder, "gam.db"));
-      }
+      readonly TestRepository repository = new TestRepository();
 
       public void Dispose( )
       {
-         Directory.Delete( folder, true);
+         repository.Dispose();
       }
 
-      static string Run( params string[] args)
+      string Run( params string[] args)
       {
-         TextWriter console = Console.Out;
-         StringWriter output = new StringWriter();
-         Console.SetOut( output);
-         try
-         {
-            new pelvenia().executeCmdLine( args);
-         }
-         finally
-         {
-            Console.SetOut( console);
-         }
-         return output.ToString();
+         return repository.Run( args);
       }
 
       [Fact]
@@ -62,10 +42,9 @@ namespace Security.Tests
       }
 
       [Fact]
-      public void InitializeCreatesTheRepositoryOnceAndAnActionLists( )
+      public void InitializeCreatesTheRepositoryOnceAndAnActionListsItsFlags( )
       {
-         string output = Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123", "-connection_gam_file_path", folder);
-         Assert.Contains( ">>> Success", output);
+         Assert.Contains( ">>> Success", Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123", "-connection_gam_file_path", repository.Folder));
          Assert.Contains( ">>> Success - Already exists", Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123"));
          Assert.Contains( "Flag not supported: frobnicate", Run( "-initialize", "-frobnicate"));
          Assert.Contains( "-admin_pass", Run( "-initialize", "-help"));
