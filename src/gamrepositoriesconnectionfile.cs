@@ -211,7 +211,7 @@ namespace GeneXus.Security.API
 				new gamgivenrepconngetconnectionconfig(context ).execute(  AV10CacheRepository,  AV41SysConnCfgKey,  AV32RepositoryConnectionFile.gxTpr_Guid,  AV32RepositoryConnectionFile.gxTpr_Name, ref  AV42SysConnectionConfigSDTColl, out  AV20Errors ) ;
 				AV47GXV1 = (int)(AV47GXV1+1);
 			}
-			// Nothing is saved unless the last lookup reported no errors.
+			// Nothing is saved, and the result is not OK, unless the last lookup reported no errors.
 			if ( AV20Errors.Count == 0 )
 			{
 				new savesysconnectionconfigs(context ).execute(  AV42SysConnectionConfigSDTColl, out  AV22isOK, out  AV20Errors ) ;
@@ -224,6 +224,10 @@ namespace GeneXus.Security.API
 					new generateconnectiongamxml(context ).execute(  AV41SysConnCfgKey, out  GXt_char1) ;
 					AV27TextXML = GXt_char1;
 				}
+			}
+			else
+			{
+				AV22isOK = false;
 			}
 			cleanup();
 		}

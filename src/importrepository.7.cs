@@ -265,7 +265,12 @@ namespace GeneXus.Security.API
       /// </summary>
       private void ImportFindRepository( )
       {
+         // The deploy tool passes "__invalid_guid__" when no repository GUID was given.
          AV99RepGUID = StringUtil.Trim( AV138UsedRepositoryGUID);
+         if ( StringUtil.StrCmp(AV99RepGUID, "__invalid_guid__") == 0 )
+         {
+            AV99RepGUID = "";
+         }
          ImportReadFile( "Repositories.json", ( ) => {
             AV106Repository = new SdtRepository(context);
             AV106Repository.FromJSonString(AV69json, null);
@@ -277,7 +282,10 @@ namespace GeneXus.Security.API
          }
          if ( AV52CreateNewRepository )
          {
-            AV110RepositoryCreate.gxTpr_Guid = AV99RepGUID;
+            if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV99RepGUID)) )
+            {
+               AV110RepositoryCreate.gxTpr_Guid = AV99RepGUID;
+            }
             new gamrepositorynewinternal(context ).execute(  AV110RepositoryCreate,  AV242EnableTracing,  true,  true, out  AV112RepositoryNew, out  AV67isOK, out  AV56Errors) ;
             if ( ! AV67isOK )
             {
@@ -1157,6 +1165,9 @@ namespace GeneXus.Security.API
          ImportReadFile( "AppPermissions.json", ( ) => {
             AV27AppPermission = new SdtAppPermission(context);
             AV27AppPermission.FromJSonString(AV69json, null);
+            // The exported name carries the blanks of its fixed-length column; S321 checks it
+            // without them.
+            AV27AppPermission.gxTpr_Appprmname = StringUtil.RTrim( AV27AppPermission.gxTpr_Appprmname);
             AV13AppId = AV27AppPermission.gxTpr_Appid;
             S221( ) ;
             if ( ! AV66isIn )

@@ -78,7 +78,7 @@ namespace GeneXus.Utils
          dfrclose();
          try
          {
-            reader = new StreamReader( fileName, EncodingOf( encoding));
+            reader = new StreamReader( GxFile.HostPath( fileName), EncodingOf( encoding));
          }
          catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is NotSupportedException)
          {

@@ -2,6 +2,8 @@
 // global namespace as the program names them), over System.IO. A relative Source is taken from the
 // folder that the object was made with (the program's folder). A failed file operation sets
 // ErrCode 1 and ErrDescription (0 and "" on success); a failed folder operation does nothing.
+// The program writes its paths for Windows: on this machine a "\" in a path is taken as the
+// folder separator.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -33,7 +35,13 @@ public class GxFile
 
    internal string FullName
    {
-      get { return Path.Combine( baseDirectory, source); }
+      get { return Path.Combine( baseDirectory, HostPath( source)); }
+   }
+
+   /// <summary>The path with "\" read as the folder separator of this machine.</summary>
+   internal static string HostPath( string path)
+   {
+      return path.Replace( '\\', Path.DirectorySeparatorChar);
    }
 
    public bool Exists( )
@@ -98,7 +106,7 @@ public class GxDirectory
 
    string FullName
    {
-      get { return Path.Combine( baseDirectory, source); }
+      get { return Path.Combine( baseDirectory, GxFile.HostPath( source)); }
    }
 
    public void Create( )

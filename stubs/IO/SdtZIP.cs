@@ -22,7 +22,7 @@ public class SdtZIPWriter
       directories.Clear();
    }
 
-   /// <summary>Adds a folder's files, with their paths below that folder, when the archive is saved.</summary>
+   /// <summary>Adds a folder and its files, under the folder's own name, when the archive is saved.</summary>
    public void adddirectory( string path)
    {
       directories.Add( path);
@@ -36,8 +36,9 @@ public class SdtZIPWriter
       {
          foreach (string directory in directories)
          {
-            string root = Path.GetFullPath( directory).TrimEnd( Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-            foreach (string file in Directory.GetFiles( root, "*", SearchOption.AllDirectories))
+            string folder = Path.GetFullPath( directory).TrimEnd( Path.DirectorySeparatorChar);
+            string root = Path.GetDirectoryName( folder).TrimEnd( Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            foreach (string file in Directory.GetFiles( folder, "*", SearchOption.AllDirectories))
                zip.CreateEntryFromFile( file, file.Substring( root.Length).Replace( Path.DirectorySeparatorChar, '/'));
          }
       }

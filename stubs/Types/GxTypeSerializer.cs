@@ -31,7 +31,7 @@ namespace GeneXus.Utils
       object CloneItems( );
    }
 
-   /// <summary>One gxTpr_ property: its JSON key, XML name, and whether it is state.</summary>
+   /// <summary>One gxTpr_ property: its JSON key, XML name, and whether it is state (Mode and Initialized of a business component, any _Z or _N twin).</summary>
    internal sealed class GxProp
    {
       public PropertyInfo Info;
@@ -81,7 +81,7 @@ namespace GeneXus.Utils
                Backing = p.DeclaringType.GetField( "<" + p.Name + ">k__BackingField", BindingFlags.Instance | BindingFlags.NonPublic),
                Key = key,
                XmlName = ( xe != null && !String.IsNullOrEmpty( xe.ElementName)) ? xe.ElementName : key,
-               IsState = name == "Mode" || name == "Initialized" || name.EndsWith( "_Z", StringComparison.Ordinal) || name.EndsWith( "_N", StringComparison.Ordinal)
+               IsState = ( ( name == "Mode" || name == "Initialized") && typeof( GxSilentTrnSdt).IsAssignableFrom( t)) || name.EndsWith( "_Z", StringComparison.Ordinal) || name.EndsWith( "_N", StringComparison.Ordinal)
             });
          }
          list.Reverse();

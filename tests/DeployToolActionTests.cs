@@ -1,0 +1,156 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using GeneXus.Application;
+using GeneXus.Security.API;
+using Xunit;
+
+namespace Security.Tests
+{
+   // [J1] The deploy tool's actions on a repository that -initialize created: export, import into
+   // a second database, the connections and the connection file, and the parameters file.
+   public class DeployToolActionTests
+   {
+      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
+      const string Admin = "-admin_name admin -admin_pass Secret123";
+
+      static string Run( TestRepository repository, string args)
+      {
+         return repository.Run( args.Split( ' '));
+      }
+
+      static string Export( TestRepository repository, string pass)
+      {
+         return Run( repository, "-export -admin_name admin -admin_pass " + pass + " -target " + repository.Folder + " -pkg_name pkg -rep_guid " + RepositoryGuid + " -exp_users true -exp_roles true");
+      }
+
+      static object Sql( TestRepository repository, string sql, params object[] values)
+      {
+         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
+         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
+         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
+         {
+            c.Open();
+            using (IDbCommand cmd = c.CreateCommand())
+            {
+               cmd.CommandText = sql;
+               for (int i = 0; i < values.Length; i++)
+               {
+                  IDbDataParameter p = cmd.CreateParameter();
+                  p.ParameterName = "@p" + i;
+                  p.Value = values[i];
+                  cmd.Parameters.Add( p);
+               }
+               return cmd.ExecuteScalar();
+            }
+         }
+      }
+
+      [Fact]
+      public void ExportWritesTheRepositoryIntoThePackage( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            string output = Export( repository, "Secret123");
+            Assert.Contains( "2 record(s) exported from Table Role", output);
+            Assert.EndsWith( ">>> Success", output.Trim());
+            new unzipfile( new GxContext()).execute( "pkg.gpkg", repository.Folder);
+            Assert.Contains( "\"Username\":\"admin\"", File.ReadAllText( Path.Combine( repository.Folder, "Data", "Users.json")));
+         }
+      }
+
+      [Fact]
+      public void ExportWithAWrongPasswordStopsWithTheSignInError( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            string output = Export( repository, "Wrong");
+            Assert.Contains( "The user name or password is not valid.", output);
+            Assert.DoesNotContain( "Export of data started", output);
+         }
+      }
+
+      [Fact]
+      public void ImportBringsTheExportedUsersAndRolesIntoASecondDatabaseAndKeepsItsSettings( )
+      {
+         using (TestRepository source = TestRepository.Initialized())
+         {
+            // A role, a user of it, and a repository setting that the target doesn't share.
+            Sql( source, "CREATE TABLE t AS SELECT * FROM Role WHERE RoleId = 2; UPDATE t SET RoleId = 3, RoleGUID = @p0, RoleName = 'Editor', RoleExtId = ''; INSERT INTO Role SELECT * FROM t; DROP TABLE t", "bbbbbbbb-0000-4000-8000-000000000002");
+            Sql( source, "CREATE TABLE t AS SELECT * FROM User WHERE UserName = 'admin'; UPDATE t SET UserGUID = @p0, UserName = 'jdoe', UserEMail = 'jdoe@example.com'; INSERT INTO User SELECT * FROM t; DROP TABLE t", "aaaaaaaa-0000-4000-8000-000000000001");
+            Sql( source, "CREATE TABLE t AS SELECT * FROM UserRepository WHERE UserRepMainRoleId = 2; UPDATE t SET UserGUID = @p0, UserRepMainRoleId = 3; INSERT INTO UserRepository SELECT * FROM t; DROP TABLE t", "aaaaaaaa-0000-4000-8000-000000000001");
+            Sql( source, "INSERT INTO UserMemRole (RepId, UserGUID, UserMemRoleRoleId) VALUES (1, @p0, 3); UPDATE Repository SET RepUserActTimeOut = 99", "aaaaaaaa-0000-4000-8000-000000000001");
+            Assert.EndsWith( ">>> Success", Export( source, "Secret123").Trim());
+            using (TestRepository target = TestRepository.Initialized())
+            {
+               File.Copy( Path.Combine( source.Folder, "pkg.gpkg"), Path.Combine( target.Folder, "pkg.gpkg"));
+               object timeOut = Sql( target, "SELECT RepUserActTimeOut FROM Repository");
+               // The tool splits the package path at a "\", as on Windows.
+               string output = Run( target, "-import " + Admin + " -file_path_package " + target.Folder + "\\pkg.gpkg -connection_gam_file_path " + target.Folder + " -upd_rep false");
+               Assert.EndsWith( ">>> Success", output.Trim());
+               Assert.Equal( "Editor", Sql( target, "SELECT RoleName FROM Role WHERE RoleGUID = @p0", "bbbbbbbb-0000-4000-8000-000000000002"));
+               Assert.Equal( "jdoe", Sql( target, "SELECT UserName FROM User WHERE UserGUID = @p0", "aaaaaaaa-0000-4000-8000-000000000001"));
+               Assert.Equal( 1L, Sql( target, "SELECT COUNT(*) FROM UserMemRole m JOIN Role r ON r.RepId = m.RepId AND r.RoleId = m.UserMemRoleRoleId WHERE m.UserGUID = @p0 AND r.RoleName = 'Editor'", "aaaaaaaa-0000-4000-8000-000000000001"));
+               Assert.Equal( timeOut, Sql( target, "SELECT RepUserActTimeOut FROM Repository"));
+            }
+         }
+      }
+
+      [Fact]
+      public void GetConnectionsListsTheRepositoryAndItsConnections( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            string output = Run( repository, "-getconnections " + Admin);
+            Assert.Contains( "Repository-> Name: GAM-Manager / GUID: " + RepositoryGuid, output);
+            Assert.Contains( "Name: GAM-Manager / Type: LAN", output);
+         }
+      }
+
+      [Fact]
+      public void UpdateConnectionFileWritesTheKeyOfTheChosenConnectionAndRefusesAnUnknownOne( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            string file = Path.Combine( repository.Folder, "connection.gam");
+            string output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + RepositoryGuid + ",GAM-Manager");
+            Assert.EndsWith( ">>> Success", output.Trim());
+            string key = XDocument.Load( file).Root.Element( "key").Value;
+            Assert.Equal( "GAM-Manager", Sql( repository, "SELECT SysConnCfgName FROM SysConnectionConfig WHERE SysConnCfgKey = @p0", key));
+            output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + RepositoryGuid + ",Nope");
+            Assert.Contains( "\"Code\":30", output);
+            Assert.EndsWith( ">>> Error", output.Trim());
+            Assert.Equal( key, XDocument.Load( file).Root.Element( "key").Value);
+         }
+      }
+
+      [Fact]
+      public void XmlConfigFileRunsTheActionsOfTheEditedParametersFile( )
+      {
+         using (TestRepository repository = new TestRepository())
+         {
+            XDocument parms = XDocument.Parse( repository.Run( "-generatexml").Trim());
+            string path = Path.Combine( repository.Folder, "parms.xml");
+            Action<string, string> set = ( element, value) => parms.Descendants( element).First().Value = value;
+            set( "Processtype", "initialize");
+            set( "Gamadminname", "admin");
+            set( "Gamadminpass", "Secret123");
+            set( "Verbose", "false");
+            parms.Save( path);
+            Assert.Contains( ">>> Success", repository.Run( "-xml_config_file", path));
+            set( "Processtype", "export");
+            set( "Exporttype", "custom");
+            set( "Packagefilepath", repository.Folder);
+            set( "Packagename", "pkg");
+            parms.Descendants( "Exportsettings").Elements( "Repositoryguid").First().Value = RepositoryGuid;
+            parms.Descendants( "Exportsettings").Descendants( "item").Remove();
+            parms.Save( path);
+            Assert.EndsWith( ">>> Success", repository.Run( "-xml_config_file", path).Trim());
+            Assert.True( File.Exists( Path.Combine( repository.Folder, "pkg.gpkg")));
+         }
+      }
+   }
+}
