@@ -1,0 +1,203 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using GeneXus.Application;
+using GeneXus.Utils;
+using GeneXus.Security.API;
+using Xunit;
+
+namespace Security.Tests
+{
+   // [J2] Local sign-in and the session API, called as an application's security runtime calls
+   // them: with its own context, on the repository that -initialize creates.
+   public class SignInAndSessionTests : IDisposable
+   {
+      // The deploy tool lower-cases each flag with its value, so -admin_pass stores the password so.
+      static readonly string Password = TestRepository.AdminPassword.ToLowerInvariant();
+
+      readonly TestRepository repository = TestRepository.Initialized();
+      readonly IGxContext context = new GxContext();
+
+      public void Dispose( )
+      {
+         context.CloseConnections();
+         repository.Dispose();
+      }
+
+      SdtCacheRepository Repository( )
+      {
+         SdtCacheRepository cache;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamloadrepositorycache( context).execute( "92b783a2-2a50-4261-8ba7-684fb780967d", false, out cache, out errors);
+         Assert.Empty( errors);
+         return cache;
+      }
+
+      GXBaseCollection<SdtErrorSDT> SignIn( SdtCacheRepository cache, string password, out SdtUserSDT user)
+      {
+         SdtGAMAuthenticationLoginParSDT par = new SdtGAMAuthenticationLoginParSDT( context);
+         par.gxTpr_Sessiontype = 1;
+         par.gxTpr_Userauthtypename = "local";
+         par.gxTpr_Username = TestRepository.AdminName;
+         par.gxTpr_Userpassword = password;
+         SdtCacheRepository_Authentication type, type2FA;
+         SdtSecurityPolicySDT policy;
+         string redirect;
+         SdtGAMExternalAuthenticationOutputSDT external;
+         SdtGAMAuthenticationUserExecuteEventsSDT events;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamauthenticationloginnewluw( context).execute( cache, "", ref par, out type, out type2FA, out user, out policy, out redirect, out external, out events, out errors);
+         return errors;
+      }
+
+      SdtSessionSDT SessionApi( SdtCacheRepository cache, string mode, SdtUserSDT user, string token, out GXBaseCollection<SdtErrorSDT> errors)
+      {
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT( context);
+         par.gxTpr_Mode = mode;
+         par.gxTpr_Type = 1;
+         par.gxTpr_Accesstoken = token;
+         if (user != null)
+            par.gxTpr_User = user;
+         SdtSessionSDT session = new SdtSessionSDT( context);
+         new gamsessionapi( context).execute( cache, par, ref session, out errors);
+         return session;
+      }
+
+      SdtSessionSDT SignedIn( SdtCacheRepository cache)
+      {
+         SdtUserSDT user;
+         Assert.Empty( SignIn( cache, Password, out user));
+         GXBaseCollection<SdtErrorSDT> errors;
+         SdtSessionSDT session = SessionApi( cache, "LOGIN", user, "", out errors);
+         Assert.Empty( errors);
+         return session;
+      }
+
+      static string Codes( GXBaseCollection<SdtErrorSDT> errors)
+      {
+         return string.Join( ",", errors.Cast<SdtErrorSDT>().Select( e => e.gxTpr_Code.ToString()));
+      }
+
+      object Query( string sql, params object[] values)
+      {
+         context.CloseConnections();
+         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
+         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
+         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
+         {
+            c.Open();
+            using (IDbCommand cmd = c.CreateCommand())
+            {
+               cmd.CommandText = sql;
+               for (int i = 0; i < values.Length; i++)
+               {
+                  IDbDataParameter p = cmd.CreateParameter();
+                  p.ParameterName = "@p" + i;
+                  p.Value = values[i];
+                  cmd.Parameters.Add( p);
+               }
+               return cmd.ExecuteScalar();
+            }
+         }
+      }
+
+      [Fact]
+      public void TheRightPasswordGivesASessionWithATokenInTheDatabase( )
+      {
+         SdtSessionSDT session = SignedIn( Repository());
+         Assert.NotEqual( "", session.gxTpr_Token);
+         Assert.False( session.gxTpr_Isanonymous);
+         Assert.Equal( "A", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0 AND [UserGUID] = @p1", session.gxTpr_Token, session.gxTpr_User.gxTpr_Guid));
+      }
+
+      [Fact]
+      public void AWrongPasswordIsRefusedAndCountedInTheAnonymousWebSession( )
+      {
+         SdtCacheRepository cache = Repository();
+         SdtUserSDT user;
+         GXBaseCollection<SdtErrorSDT> errors = SignIn( cache, "wrong", out user);
+         Assert.Equal( "11", Codes( errors));
+         Assert.Equal( "The user name or password is not valid.", ((SdtErrorSDT)errors.Item( 1)).gxTpr_Message);
+         Assert.Equal( "", user.gxTpr_Guid);
+         SessionApi( cache, "LOGINFAILED", user, "", out errors);
+         Assert.Empty( errors);
+         SdtSessionSDT session;
+         new gamreadwebsessionsession( context).execute( out session);
+         Assert.True( session.gxTpr_Isanonymous);
+         Assert.Equal( cache.gxTpr_Anonymoususerguid, session.gxTpr_User.gxTpr_Guid);
+         Assert.Equal( 1, session.gxTpr_Loginretrycount);
+      }
+
+      [Fact]
+      public void AUserIsBlockedAfterTheRepositorysFailedAttemptsUntilTheTimeToUnblock( )
+      {
+         Query( "UPDATE [Repository] SET [RepUserAttLogLockUser] = 2");
+         SdtCacheRepository cache = Repository();
+         SdtUserSDT user;
+         GXBaseCollection<SdtErrorSDT> errors;
+         for (int attempt = 1; attempt <= 2; attempt++)
+         {
+            SignIn( cache, "wrong", out user);
+            SessionApi( cache, "LOGINFAILED", user, "", out errors);
+            Assert.Equal( attempt < 2 ? "" : "10", Codes( errors));
+         }
+         Assert.Equal( "10", Codes( SignIn( cache, Password, out user)));
+         Query( "UPDATE [User] SET [UserBlkLastDate] = @p0 WHERE [UserName] = 'admin'", DateTime.Now.AddMinutes( -11).ToString( "yyyy-MM-dd HH:mm:ss.fff"));
+         Assert.Empty( SignIn( cache, Password, out user));
+         Assert.Equal( 0L, Query( "SELECT [UserIsBlk] FROM [User] WHERE [UserName] = 'admin'"));
+         Query( "UPDATE [User] SET [UserIsAct] = 0 WHERE [UserName] = 'admin'");
+         Assert.Equal( "9", Codes( SignIn( cache, Password, out user)));
+      }
+
+      [Fact]
+      public void TheSessionIsReadFromTheWebSessionAndByItsTokenWithTheUsersRoles( )
+      {
+         SdtCacheRepository cache = Repository();
+         SdtSessionSDT session = SignedIn( cache);
+         SdtAPISessionParSDT par = new SdtAPISessionParSDT( context);
+         par.gxTpr_Mode = "READ";
+         SdtSessionSDT read;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamsessionapiread( context).execute( cache, par, out read, out errors);
+         Assert.Empty( errors);
+         Assert.Equal( session.gxTpr_Token, read.gxTpr_Token);
+         read = SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
+         Assert.Empty( errors);
+         Assert.Equal( "admin", read.gxTpr_User.gxTpr_Name);
+         Assert.Equal( "Administrator", ((SdtSessionRoleSDT)read.gxTpr_Roles.Item( 1)).gxTpr_Name);
+      }
+
+      [Fact]
+      public void AnIdleSessionExpiresAndItsTokenIsRefused( )
+      {
+         SdtCacheRepository cache = Repository();
+         SdtSessionSDT session = SignedIn( cache);
+         session.gxTpr_Securitypolicy.gxTpr_Websessiontimeout = 1;
+         session.gxTpr_Lastaccess = DateTime.Now.AddMinutes( -2);
+         bool updated, expired, expiredNow;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamvalidsessionexpired( context).execute( cache, false, false, "A", ref session, out updated, out expired, out expiredNow, out errors);
+         Assert.True( expired);
+         Assert.Equal( "13", Codes( errors));
+         context.CommitDataStores( "test", null);
+         Assert.Equal( "E", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
+         SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
+         Assert.Equal( "13", Codes( errors));
+      }
+
+      [Fact]
+      public void AnEndedSessionsTokenIsNoLongerValid( )
+      {
+         SdtCacheRepository cache = Repository();
+         SdtSessionSDT session = SignedIn( cache);
+         GXBaseCollection<SdtErrorSDT> errors;
+         SessionApi( cache, "FINISH", null, "", out errors);
+         Assert.Empty( errors);
+         Assert.Equal( "F", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
+         SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
+         Assert.Equal( "21", Codes( errors));
+      }
+   }
+}
