@@ -106,6 +106,8 @@ namespace GeneXus.Http.Client
                using (Stream s = request.GetRequestStream())
                   s.Write( body, 0, body.Length);
             }
+            else if (!formInQuery)
+               request.ContentLength = 0;
             HttpWebResponse response;
             try
             {
