@@ -1,0 +1,177 @@
+// Stand-in for the outside sign-in services that the OAuth 2.0 / OpenID Connect and Apple
+// authentication procedures call: one HTTP listener on 127.0.0.1 (see StandInListener), started
+// by the tests. The setting HttpHostMap (see GxHttpClient) sends the provider host names there;
+// HostMap() gives that setting's value.
+//
+// It keeps one registered client (id and secret) and an RSA key with a self-signed certificate
+// (written to CertificatePath, DER), with which it signs every id_token (RS256).
+// - /authorize (the user's sign-in, see Authorize): checks the client and sends the browser back
+//   to redirect_uri with a fresh code and the state.
+// - /token and /auth/token (Apple): trade a code of the registered client for an access token, a
+//   refresh token and an id_token (iss = Issuer, aud = client id, sub = "sub-" + login); a code of
+//   a login that starts with "denied" is refused with the error answer.
+// - /userinfo: the user of a bearer token (email login@example.com, verified unless the login
+//   starts with "unverified").
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+
+namespace SignIn.Stubs
+{
+   public class OpenIdStandIns : StandInListener
+   {
+      public static readonly string[] Hosts = { "idp.example.com", "appleid.apple.com" };
+      public const string Issuer = "https://idp.example.com";
+
+      readonly ConcurrentDictionary<string, string> codes = new ConcurrentDictionary<string, string>();
+      readonly ConcurrentDictionary<string, string> tokens = new ConcurrentDictionary<string, string>();
+      readonly RSA key = RSA.Create();
+
+      public string ClientId { get; }
+      public string ClientSecret { get; }
+      public string CertificatePath { get; }
+
+      public OpenIdStandIns( string clientId, string clientSecret, string certificatePath)
+      {
+         ClientId = clientId;
+         ClientSecret = clientSecret;
+         CertificatePath = certificatePath;
+         File.WriteAllBytes( certificatePath, Certificate());
+      }
+
+      /// <summary>The HttpHostMap value that sends every provider host to this listener.</summary>
+      public string HostMap( )
+      {
+         return string.Join( ";", Hosts.Select( HostMap));
+      }
+
+      /// <summary>The user signs in as login at the sign-in URL: gives where the provider sends the browser back to.</summary>
+      public string Authorize( string signInUrl, string login)
+      {
+         HttpWebRequest request = (HttpWebRequest)WebRequest.Create( "http://127.0.0.1:" + Port + new Uri( signInUrl).PathAndQuery + "&login=" + Uri.EscapeDataString( login));
+         request.AllowAutoRedirect = false;
+         using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            return response.Headers["Location"];
+      }
+
+      protected override void Answer( HttpListenerContext http, string path, IDictionary<string, string> query, IDictionary<string, string> form)
+      {
+         if (path.EndsWith( "/authorize"))
+         {
+            if (Get( query, "client_id") != ClientId || Get( query, "response_type") != "code")
+            {
+               Send( http, 400, new { error = "invalid_request", error_description = "Unknown client " + Get( query, "client_id") });
+               return;
+            }
+            string code = "c-" + Guid.NewGuid().ToString( "N");
+            codes[code] = Get( query, "login");
+            string back = Get( query, "redirect_uri");
+            http.Response.RedirectLocation = back + (back.Contains( "?") ? "&" : "?") + "code=" + code + "&state=" + Uri.EscapeDataString( Get( query, "state"));
+            Send( http, 302, "");
+         }
+         else if (path.EndsWith( "/token"))
+            Token( http, form);
+         else if (path.EndsWith( "/userinfo"))
+         {
+            string login;
+            string header = http.Request.Headers["Authorization"] ?? "";
+            if (!header.StartsWith( "Bearer ") || !tokens.TryGetValue( header.Substring( 7), out login))
+               Send( http, 401, new { error = "invalid_token", error_description = "The access token is not valid" });
+            else
+               Send( http, 200, User( login, null));
+         }
+         else
+            Send( http, 404, new { error = "not_found", error_description = "No such call: " + path });
+      }
+
+      void Token( HttpListenerContext http, IDictionary<string, string> form)
+      {
+         string login;
+         string clientId = Get( form, "client_id");
+         if (Get( form, "grant_type") != "authorization_code" || clientId != ClientId || Get( form, "client_secret") != ClientSecret)
+            Send( http, 400, new { error = "invalid_client", error_description = "Unknown client " + clientId });
+         else if (!codes.TryRemove( Get( form, "code"), out login) || login.StartsWith( "denied"))
+            Send( http, 400, new { error = "invalid_grant", error_description = "The code '" + Get( form, "code") + "' was refused" });
+         else
+         {
+            string token = "at-" + Guid.NewGuid().ToString( "N");
+            tokens[token] = login;
+            Send( http, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600, refresh_token = "rt-" + token, id_token = IdToken( login, clientId) });
+         }
+      }
+
+      Dictionary<string, object> User( string login, string audience)
+      {
+         Dictionary<string, object> user = new Dictionary<string, object> { { "sub", "sub-" + login }, { "email", login + "@example.com" }, { "email_verified", !login.StartsWith( "unverified") }, { "given_name", login }, { "family_name", "Provider" }, { "nickname", login }, { "locale", "en" } };
+         if (audience != null)
+         {
+            long now = (long)(DateTime.UtcNow - new DateTime( 1970, 1, 1)).TotalSeconds;
+            user["iss"] = Issuer;
+            user["aud"] = audience;
+            user["iat"] = now;
+            user["exp"] = now + 3600;
+         }
+         return user;
+      }
+
+      /// <summary>The id_token of a login for a client: a JWT signed RS256 with the stand-in's key.</summary>
+      string IdToken( string login, string audience)
+      {
+         string signed = Base64Url( Encoding.UTF8.GetBytes( JsonConvert.SerializeObject( new { alg = "RS256", typ = "JWT", kid = "k1" })))
+            + "." + Base64Url( Encoding.UTF8.GetBytes( JsonConvert.SerializeObject( User( login, audience))));
+         return signed + "." + Base64Url( key.SignData( Encoding.ASCII.GetBytes( signed), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+      }
+
+      static string Base64Url( byte[] bytes)
+      {
+         return Convert.ToBase64String( bytes).TrimEnd( '=').Replace( '+', '-').Replace( '/', '_');
+      }
+
+      /// <summary>A self-signed X.509 v3 certificate (DER) of the key, written out field by field.</summary>
+      byte[] Certificate( )
+      {
+         RSAParameters p = key.ExportParameters( false);
+         byte[] algorithm = Der( 0x30, new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x0B, 0x05, 0x00 });
+         byte[] name = Der( 0x30, Der( 0x31, Der( 0x30, new byte[] { 0x06, 0x03, 0x55, 0x04, 0x03 }, Der( 0x0C, Encoding.UTF8.GetBytes( "idp.example.com")))));
+         byte[] validity = Der( 0x30, Der( 0x17, Encoding.ASCII.GetBytes( DateTime.UtcNow.AddDays( -1).ToString( "yyMMddHHmmss") + "Z")), Der( 0x17, Encoding.ASCII.GetBytes( DateTime.UtcNow.AddYears( 1).ToString( "yyMMddHHmmss") + "Z")));
+         byte[] publicKey = Der( 0x30, Der( 0x30, new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x01, 0x05, 0x00 }),
+            Der( 0x03, new byte[] { 0 }, Der( 0x30, Integer( p.Modulus), Integer( p.Exponent))));
+         byte[] tbs = Der( 0x30, Der( 0xA0, Integer( new byte[] { 2 })), Integer( new byte[] { 1 }), algorithm, name, validity, name, publicKey);
+         return Der( 0x30, tbs, algorithm, Der( 0x03, new byte[] { 0 }, key.SignData( tbs, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)));
+      }
+
+      static byte[] Integer( byte[] unsigned)
+      {
+         return Der( 0x02, (unsigned[0] & 0x80) != 0 ? new byte[] { 0 } : new byte[0], unsigned);
+      }
+
+      static byte[] Der( byte tag, params byte[][] parts)
+      {
+         byte[] content = parts.SelectMany( b => b).ToArray();
+         List<byte> result = new List<byte> { tag };
+         if (content.Length < 0x80)
+            result.Add( (byte)content.Length);
+         else
+         {
+            byte[] length = Enumerable.Reverse( BitConverter.GetBytes( content.Length)).SkipWhile( b => b == 0).ToArray();
+            result.Add( (byte)(0x80 | length.Length));
+            result.AddRange( length);
+         }
+         result.AddRange( content);
+         return result.ToArray();
+      }
+
+      public new void Dispose( )
+      {
+         base.Dispose();
+         key.Dispose();
+         File.Delete( CertificatePath);
+      }
+   }
+}
