@@ -725,8 +725,8 @@ namespace GeneXus.Security.API
 					AV29RepositoryAuth.gxTpr_Description = StringUtil.Trim( A356AutTypeDsc);
 					AV29RepositoryAuth.gxTpr_Isotp = false;
 					AV29RepositoryAuth.gxTpr_Istotp = false;
-					// The property cursors filter on the "*" token. The OAuth 2.0 and SAML 2.0 name
-					// cursors (P00CL12, P00CL16) take the other rows, whose token holds a name.
+					// The property cursors filter on the "*" token. Only OAuth 2.0 reads a
+					// meaningful name from the token column.
 					AV25RepAutTypePropToken = "*";
 					if ( StringUtil.StrCmp(AV29RepositoryAuth.gxTpr_Type, "AppleID") == 0 )
 					{
