@@ -65,6 +65,7 @@ namespace GeneXus.Security.API
          if ( ! AV54Error ) ImportSysPars( ) ;
          if ( ! AV54Error ) ImportBrowsers( ) ;
          if ( ! AV54Error ) ImportOperatingSystems( ) ;
+         if ( ! AV54Error ) ImportAuthenticationTypes( ) ;
          if ( ! AV54Error ) ImportSecurityPolicies( ) ;
          if ( ! AV54Error ) ImportRoles( ) ;
          if ( ! AV54Error ) ImportRoleMemRoles( ) ;
@@ -77,8 +78,12 @@ namespace GeneXus.Security.API
             if ( ! AV54Error ) ImportUserMemRoles( ) ;
          }
          if ( ! AV54Error ) ImportApplications( ) ;
+         if ( ! AV54Error ) ImportAppPrmTokenTypes( ) ;
          if ( ! AV54Error ) ImportAppRoles( ) ;
          if ( ! AV54Error ) ImportPermissions( ) ;
+         if ( ! AV54Error ) ImportAppMenus( ) ;
+         if ( ! AV54Error ) ImportAppMenuOptions( ) ;
+         if ( ! AV54Error && AV136UpdateUser ) ImportUserAppPrms( ) ;
          if ( ! AV54Error ) ImportRoleAppPrms( ) ;
          if ( ! AV54Error && AV136UpdateUser ) ImportUserMemAppRoles( ) ;
          if ( ! AV54Error && AV237UpdateEventSubscriptions && ! AV235FileNotFound ) ImportEventSubscriptions( ) ;
@@ -1327,6 +1332,382 @@ namespace GeneXus.Security.API
                else
                {
                   ImportSaveFailed( AV116RoleAppPrm) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Authentication types by name: a missing one is inserted with its languages and
+      /// properties; one the target holds is updated (cursors 15-17) with UpdateAuthenticationTypes.
+      /// </summary>
+      private void ImportAuthenticationTypes( )
+      {
+         ImportReadFile( "AuthenticationTypes.json", ( ) => {
+            AV42AuthenticationType = new SdtAuthenticationType(context);
+            AV42AuthenticationType.FromJSonString(AV69json, null);
+            AV218Exist = false;
+            /* Using cursor P00DJ16 */
+            pr_default.execute(14, new Object[] {AV100RepId, AV42AuthenticationType.gxTpr_Auttypename});
+            while ( (pr_default.getStatus(14) != 101) )
+            {
+               A1RepId = P00DJ16_A1RepId[0];
+               A344AutTypeName = P00DJ16_A344AutTypeName[0];
+               AV218Exist = true;
+               if ( AV157UpdateAuthenticationTypes )
+               {
+                  A340AutTypeType = AV42AuthenticationType.gxTpr_Auttypetype;
+                  A272AutTypeFunc = AV42AuthenticationType.gxTpr_Auttypefunc;
+                  A357AutTypeIsEna = AV42AuthenticationType.gxTpr_Auttypeisena;
+                  A356AutTypeDsc = AV42AuthenticationType.gxTpr_Auttypedsc;
+                  n356AutTypeDsc = false;
+                  /* Using cursor P00DJ17 */
+                  pr_default.execute(15, new Object[] {A340AutTypeType, A272AutTypeFunc, A357AutTypeIsEna, n356AutTypeDsc, A356AutTypeDsc, A1RepId, A344AutTypeName});
+                  pr_default.close(15);
+                  for ( int i = 1 ; i <= AV42AuthenticationType.gxTpr_Lng.Count ; i++ )
+                  {
+                     AV43AutLng = ((SdtAuthenticationType_Language)AV42AuthenticationType.gxTpr_Lng.Item(i));
+                     A749AutTypeLngId = AV43AutLng.gxTpr_Auttypelngid;
+                     A750AutTypeNameLng = AV43AutLng.gxTpr_Auttypenamelng;
+                     n750AutTypeNameLng = false;
+                     A751AutTypeDscLng = AV43AutLng.gxTpr_Auttypedsclng;
+                     n751AutTypeDscLng = false;
+                     /* Using cursor P00DJ18 */
+                     pr_default.execute(16, new Object[] {n750AutTypeNameLng, A750AutTypeNameLng, n751AutTypeDscLng, A751AutTypeDscLng, A1RepId, A344AutTypeName, A749AutTypeLngId});
+                     pr_default.close(16);
+                  }
+                  for ( int i = 1 ; i <= AV42AuthenticationType.gxTpr_Prop.Count ; i++ )
+                  {
+                     AV44AutProp = ((SdtAuthenticationType_Property)AV42AuthenticationType.gxTpr_Prop.Item(i));
+                     A341AutTypePropId = AV44AutProp.gxTpr_Auttypepropid;
+                     A752AutTypePropToken = AV44AutProp.gxTpr_Auttypeproptoken;
+                     A343AutTypePropValue = AV44AutProp.gxTpr_Auttypepropvalue;
+                     n343AutTypePropValue = false;
+                     /* Using cursor P00DJ19 */
+                     pr_default.execute(17, new Object[] {n343AutTypePropValue, A343AutTypePropValue, A1RepId, A344AutTypeName, A341AutTypePropId, A752AutTypePropToken});
+                     pr_default.close(17);
+                  }
+                  pr_default.SmartCacheProvider.SetUpdated("AuthenticationType");
+                  ImportCountUpdate( AV69json) ;
+               }
+               break;
+            }
+            pr_default.close(14);
+            if ( ! AV218Exist )
+            {
+               AV42AuthenticationType.gxTpr_Mode = "INS";
+               AV42AuthenticationType.gxTpr_Repid = AV100RepId;
+               AV42AuthenticationType.Insert();
+               if ( AV42AuthenticationType.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV42AuthenticationType) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Token types of the chosen applications, by GUID under the application's new id: updated
+      /// when S381 says so, inserted when missing.
+      /// </summary>
+      private void ImportAppPrmTokenTypes( )
+      {
+         ImportReadFile( "AppPrmTokenTypes.json", ( ) => {
+            AV31AppPrmTokenType = new SdtAppPrmTokenType(context);
+            AV31AppPrmTokenType.FromJSonString(AV69json, null);
+            AV13AppId = AV31AppPrmTokenType.gxTpr_Appid;
+            S221( ) ;
+            AV248AppIDEnv = ImportNewId( AV15AppIdMap, AV13AppId);
+            if ( ! AV66isIn || ( AV248AppIDEnv == 0 ) )
+            {
+               return ;
+            }
+            AV218Exist = false;
+            /* Using cursor P00DJ55 */
+            pr_default.execute(53, new Object[] {AV100RepId, AV248AppIDEnv, AV31AppPrmTokenType.gxTpr_Appprmtokentypeguid});
+            while ( (pr_default.getStatus(53) != 101) )
+            {
+               A1RepId = P00DJ55_A1RepId[0];
+               A131AppId = P00DJ55_A131AppId[0];
+               A880AppPrmTokenTypeGUID = P00DJ55_A880AppPrmTokenTypeGUID[0];
+               A311AppGUID = P00DJ55_A311AppGUID[0];
+               AV218Exist = true;
+               AV12AppGUID = StringUtil.Trim( A311AppGUID);
+               S381( ) ;
+               if ( AV185MustUpdateApp )
+               {
+                  A881AppPrmTokenTypeName = AV31AppPrmTokenType.gxTpr_Appprmtokentypename;
+                  A882AppPrmTokenTypeDsc = AV31AppPrmTokenType.gxTpr_Appprmtokentypedsc;
+                  n882AppPrmTokenTypeDsc = false;
+                  /* Using cursor P00DJ56 */
+                  pr_default.execute(54, new Object[] {A881AppPrmTokenTypeName, n882AppPrmTokenTypeDsc, A882AppPrmTokenTypeDsc, A1RepId, A131AppId, A880AppPrmTokenTypeGUID});
+                  pr_default.close(54);
+                  pr_default.SmartCacheProvider.SetUpdated("AppPrmTokenType");
+                  ImportCountUpdate( AV69json) ;
+               }
+               break;
+            }
+            pr_default.close(53);
+            if ( ! AV218Exist )
+            {
+               AV31AppPrmTokenType.gxTpr_Mode = "INS";
+               AV31AppPrmTokenType.gxTpr_Repid = AV100RepId;
+               AV31AppPrmTokenType.gxTpr_Appid = AV248AppIDEnv;
+               AV31AppPrmTokenType.Insert();
+               if ( AV31AppPrmTokenType.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV31AppPrmTokenType) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Menus of the chosen applications, by GUID: updated when S381 says so, inserted under a
+      /// new id when missing. Old and new ids go to AV20AppMenuIdMap; an inserted application's
+      /// "MainMenuId" property (cursors 68, 69) is moved to the new id.
+      /// </summary>
+      private void ImportAppMenus( )
+      {
+         ImportReadFile( "AppMenus.json", ( ) => {
+            AV19AppMenu = new SdtAppMenu(context);
+            AV19AppMenu.FromJSonString(AV69json, null);
+            AV13AppId = AV19AppMenu.gxTpr_Appid;
+            S221( ) ;
+            AV248AppIDEnv = ImportNewId( AV15AppIdMap, AV13AppId);
+            if ( ! AV66isIn || ( AV248AppIDEnv == 0 ) )
+            {
+               return ;
+            }
+            AV210OldMnuID = AV19AppMenu.gxTpr_Appmnuid;
+            AV218Exist = false;
+            /* Using cursor P00DJ66 */
+            pr_default.execute(64, new Object[] {AV100RepId, AV248AppIDEnv, AV19AppMenu.gxTpr_Appmnuguid});
+            while ( (pr_default.getStatus(64) != 101) )
+            {
+               A1RepId = P00DJ66_A1RepId[0];
+               A131AppId = P00DJ66_A131AppId[0];
+               A604AppMnuId = P00DJ66_A604AppMnuId[0];
+               A311AppGUID = P00DJ66_A311AppGUID[0];
+               AV218Exist = true;
+               AV207NewMnuID = A604AppMnuId;
+               AV12AppGUID = StringUtil.Trim( A311AppGUID);
+               S381( ) ;
+               if ( AV185MustUpdateApp )
+               {
+                  A606AppMnuName = AV19AppMenu.gxTpr_Appmnuname;
+                  n606AppMnuName = false;
+                  A612AppMnuDsc = AV19AppMenu.gxTpr_Appmnudsc;
+                  n612AppMnuDsc = false;
+                  /* Using cursor P00DJ67 */
+                  pr_default.execute(65, new Object[] {n606AppMnuName, A606AppMnuName, n612AppMnuDsc, A612AppMnuDsc, A1RepId, A131AppId, A604AppMnuId});
+                  pr_default.close(65);
+                  pr_default.SmartCacheProvider.SetUpdated("AppMenu");
+                  ImportCountUpdate( AV69json) ;
+               }
+               break;
+            }
+            pr_default.close(64);
+            if ( ! AV218Exist )
+            {
+               AV19AppMenu.gxTpr_Mode = "INS";
+               AV19AppMenu.gxTpr_Repid = AV100RepId;
+               AV19AppMenu.gxTpr_Appid = AV248AppIDEnv;
+               AV19AppMenu.Insert();
+               if ( ! AV19AppMenu.Success() )
+               {
+                  ImportSaveFailed( AV19AppMenu) ;
+                  return ;
+               }
+               AV207NewMnuID = AV19AppMenu.gxTpr_Appmnuid;
+               ImportCountInsert( AV69json) ;
+               if ( ( AV207NewMnuID != AV210OldMnuID ) && System.Linq.Enumerable.Contains( AV249AppIDsInserted, AV248AppIDEnv) )
+               {
+                  /* Using cursor P00DJ70 */
+                  pr_default.execute(68, new Object[] {AV100RepId, AV248AppIDEnv, "MainMenuId"});
+                  while ( (pr_default.getStatus(68) != 101) )
+                  {
+                     A699AppPropToken = P00DJ70_A699AppPropToken[0];
+                     A345AppPropId = P00DJ70_A345AppPropId[0];
+                     A1RepId = P00DJ70_A1RepId[0];
+                     A347AppPropValue = P00DJ70_A347AppPropValue[0];
+                     A131AppId = P00DJ70_A131AppId[0];
+                     AV220TmpAppPropValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV210OldMnuID), 12, 0));
+                     if ( StringUtil.StrCmp(StringUtil.Trim( A347AppPropValue), AV220TmpAppPropValue) == 0 )
+                     {
+                        A347AppPropValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV207NewMnuID), 12, 0));
+                        n347AppPropValue = false;
+                        /* Using cursor P00DJ71 */
+                        pr_default.execute(69, new Object[] {n347AppPropValue, A347AppPropValue, A1RepId, A131AppId, A345AppPropId, A699AppPropToken});
+                        pr_default.close(69);
+                        pr_default.SmartCacheProvider.SetUpdated("ApplicationProp");
+                     }
+                     pr_default.readNext(68);
+                  }
+                  pr_default.close(68);
+               }
+            }
+            AV198DP_IdMap_Map2Levels = new SdtDP_IdMap2Levels_Map(context);
+            AV198DP_IdMap_Map2Levels.gxTpr_Originalappid = AV13AppId;
+            AV198DP_IdMap_Map2Levels.gxTpr_Originalvalue = AV210OldMnuID;
+            AV198DP_IdMap_Map2Levels.gxTpr_Newvalue = AV207NewMnuID;
+            AV20AppMenuIdMap.Add(AV198DP_IdMap_Map2Levels, 0);
+         });
+      }
+
+      private long ImportNewMenuId( long oldAppId ,
+                                    long oldMnuId )
+      {
+         GXt_int2 = 0;
+         new dp_idmapgetnewvalue2levels(context ).execute(  AV20AppMenuIdMap,  oldAppId,  oldMnuId, out  GXt_int2) ;
+         return GXt_int2 ;
+      }
+
+      /// <summary>
+      /// Options of the imported menus, by GUID under the menu's new id. The application, menu
+      /// and permission they point to are mapped (S111); an option is updated when S381 says so.
+      /// </summary>
+      private void ImportAppMenuOptions( )
+      {
+         ImportReadFile( "AppMenuOptions.json", ( ) => {
+            AV21AppMenuOption = new SdtAppMenuOption(context);
+            AV21AppMenuOption.FromJSonString(AV69json, null);
+            AV248AppIDEnv = ImportNewId( AV15AppIdMap, AV21AppMenuOption.gxTpr_Appid);
+            A604AppMnuId = ImportNewMenuId( AV21AppMenuOption.gxTpr_Appid, AV21AppMenuOption.gxTpr_Appmnuid);
+            if ( ( AV248AppIDEnv == 0 ) || ( A604AppMnuId == 0 ) )
+            {
+               return ;
+            }
+            A718AppMnuOptRelAppId = 0;
+            A719AppMnuOptRelMnuId = 0;
+            A939AppMnuOptRelPrmGUID = AV21AppMenuOption.gxTpr_Appmnuoptrelprmguid;
+            if ( AV21AppMenuOption.gxTpr_Appmnuoptrelappid != 0 )
+            {
+               AV199AppMnuOptRelAppId = ImportNewId( AV15AppIdMap, AV21AppMenuOption.gxTpr_Appmnuoptrelappid);
+               A718AppMnuOptRelAppId = AV199AppMnuOptRelAppId;
+               A719AppMnuOptRelMnuId = ImportNewMenuId( AV21AppMenuOption.gxTpr_Appmnuoptrelappid, AV21AppMenuOption.gxTpr_Appmnuoptrelmnuid);
+               AV13AppId = AV199AppMnuOptRelAppId;
+               AV211OldPrmGUID = A939AppMnuOptRelPrmGUID;
+               S111( ) ;
+               A939AppMnuOptRelPrmGUID = AV208NewPrmGUID;
+            }
+            n718AppMnuOptRelAppId = (A718AppMnuOptRelAppId==0);
+            n719AppMnuOptRelMnuId = (A719AppMnuOptRelMnuId==0);
+            n939AppMnuOptRelPrmGUID = String.IsNullOrEmpty(StringUtil.RTrim( A939AppMnuOptRelPrmGUID));
+            AV218Exist = false;
+            /* Using cursor P00DJ72 */
+            pr_default.execute(70, new Object[] {AV100RepId, AV248AppIDEnv, A604AppMnuId, AV21AppMenuOption.gxTpr_Appmnuoptguid});
+            while ( (pr_default.getStatus(70) != 101) )
+            {
+               A614AppMnuOptId = P00DJ72_A614AppMnuOptId[0];
+               A131AppId = P00DJ72_A131AppId[0];
+               A1RepId = P00DJ72_A1RepId[0];
+               AV218Exist = true;
+               AV13AppId = A131AppId;
+               S121( ) ;
+               S381( ) ;
+               if ( AV185MustUpdateApp )
+               {
+                  A616AppMnuOptName = AV21AppMenuOption.gxTpr_Appmnuoptname;
+                  n616AppMnuOptName = false;
+                  A617AppMnuOptDsc = AV21AppMenuOption.gxTpr_Appmnuoptdsc;
+                  n617AppMnuOptDsc = false;
+                  A639AppMnuOptType = AV21AppMenuOption.gxTpr_Appmnuopttype;
+                  A721AppMnuOptRelPrmPar = AV21AppMenuOption.gxTpr_Appmnuoptrelprmpar;
+                  n721AppMnuOptRelPrmPar = false;
+                  A707AppMnuOptOrder = AV21AppMenuOption.gxTpr_Appmnuoptorder;
+                  /* Using cursor P00DJ73 */
+                  pr_default.execute(71, new Object[] {n616AppMnuOptName, A616AppMnuOptName, n617AppMnuOptDsc, A617AppMnuOptDsc, A639AppMnuOptType, n718AppMnuOptRelAppId, A718AppMnuOptRelAppId, n719AppMnuOptRelMnuId, A719AppMnuOptRelMnuId, n939AppMnuOptRelPrmGUID, A939AppMnuOptRelPrmGUID, n721AppMnuOptRelPrmPar, A721AppMnuOptRelPrmPar, A707AppMnuOptOrder, A1RepId, A131AppId, A604AppMnuId, A614AppMnuOptId});
+                  pr_default.close(71);
+                  pr_default.SmartCacheProvider.SetUpdated("AppMenuOption");
+                  ImportCountUpdate( AV69json) ;
+               }
+               break;
+            }
+            pr_default.close(70);
+            if ( ! AV218Exist )
+            {
+               AV21AppMenuOption.gxTpr_Mode = "INS";
+               AV21AppMenuOption.gxTpr_Repid = AV100RepId;
+               AV21AppMenuOption.gxTpr_Appid = AV248AppIDEnv;
+               AV21AppMenuOption.gxTpr_Appmnuid = A604AppMnuId;
+               AV21AppMenuOption.gxTpr_Appmnuoptrelappid = A718AppMnuOptRelAppId;
+               AV21AppMenuOption.gxTpr_Appmnuoptrelmnuid = A719AppMnuOptRelMnuId;
+               AV21AppMenuOption.gxTpr_Appmnuoptrelprmguid = A939AppMnuOptRelPrmGUID;
+               AV21AppMenuOption.Insert();
+               if ( AV21AppMenuOption.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV21AppMenuOption) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Users' own permissions (UpdateUser), for a mapped user, application and permission: the
+      /// type and inheritance of one the target holds are updated, a missing one is inserted.
+      /// </summary>
+      private void ImportUserAppPrms( )
+      {
+         ImportReadFile( "UserAppPrms.json", ( ) => {
+            AV141UserAppPrm = new SdtUserAppPrm(context);
+            AV141UserAppPrm.FromJSonString(AV69json, null);
+            AV145UserGUID = ImportNewUserGUID( AV141UserAppPrm.gxTpr_Userguid);
+            AV13AppId = ImportNewId( AV15AppIdMap, AV141UserAppPrm.gxTpr_Appid);
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV145UserGUID)) || ( AV13AppId == 0 ) )
+            {
+               return ;
+            }
+            AV211OldPrmGUID = AV141UserAppPrm.gxTpr_Appprmguid;
+            S111( ) ;
+            AV218Exist = false;
+            /* Using cursor P00DJ79 */
+            pr_default.execute(77, new Object[] {AV100RepId, AV145UserGUID, AV13AppId, AV208NewPrmGUID, AV141UserAppPrm.gxTpr_Userappprmtoken});
+            while ( (pr_default.getStatus(77) != 101) )
+            {
+               A1RepId = P00DJ79_A1RepId[0];
+               A286UserGUID = P00DJ79_A286UserGUID[0];
+               A131AppId = P00DJ79_A131AppId[0];
+               A596AppPrmGUID = P00DJ79_A596AppPrmGUID[0];
+               A1005UserAppPrmToken = P00DJ79_A1005UserAppPrmToken[0];
+               AV218Exist = true;
+               A1006UserAppPrmType = AV141UserAppPrm.gxTpr_Userappprmtype;
+               A1007UserAppPrmInh = AV141UserAppPrm.gxTpr_Userappprminh;
+               /* Using cursor P00DJ80 */
+               pr_default.execute(78, new Object[] {A1006UserAppPrmType, A1007UserAppPrmInh, A1RepId, A286UserGUID, A131AppId, A596AppPrmGUID, A1005UserAppPrmToken});
+               pr_default.close(78);
+               pr_default.SmartCacheProvider.SetUpdated("UserAppPrm");
+               ImportCountUpdate( AV69json) ;
+               break;
+            }
+            pr_default.close(77);
+            if ( ! AV218Exist )
+            {
+               AV141UserAppPrm.gxTpr_Mode = "INS";
+               AV141UserAppPrm.gxTpr_Repid = AV100RepId;
+               AV141UserAppPrm.gxTpr_Userguid = AV145UserGUID;
+               AV141UserAppPrm.gxTpr_Appid = AV13AppId;
+               AV141UserAppPrm.gxTpr_Appprmguid = AV208NewPrmGUID;
+               AV141UserAppPrm.Insert();
+               if ( AV141UserAppPrm.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV141UserAppPrm) ;
                }
             }
          });

@@ -100,6 +100,104 @@ namespace GeneXus.Security.API {
             new ParDef("@OpeSysCreDate",GXType.DateTime,10,5) ,
             new ParDef("@OpeSysCreUser",GXType.NVarChar,2048,0)
             };
+            Object[] prmP00DJ16 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AutTypeName",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ17 = new Object[] {
+            new ParDef("@AutTypeType",GXType.NVarChar,2048,0) ,
+            new ParDef("@AutTypeFunc",GXType.NVarChar,2048,0) ,
+            new ParDef("@AutTypeIsEna",GXType.Boolean,4,0) ,
+            new ParDef("@AutTypeDsc",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AutTypeName",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ18 = new Object[] {
+            new ParDef("@AutTypeNameLng",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AutTypeDscLng",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AutTypeName",GXType.NVarChar,2048,0) ,
+            new ParDef("@AutTypeLngId",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ19 = new Object[] {
+            new ParDef("@AutTypePropValue",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AutTypeName",GXType.NVarChar,2048,0) ,
+            new ParDef("@AutTypePropId",GXType.NVarChar,2048,0) ,
+            new ParDef("@AutTypePropToken",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ55 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPrmTokenTypeGUID",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ56 = new Object[] {
+            new ParDef("@AppPrmTokenTypeName",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppPrmTokenTypeDsc",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPrmTokenTypeGUID",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ66 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuGUID",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ67 = new Object[] {
+            new ParDef("@AppMnuName",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AppMnuDsc",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuId",GXType.Decimal,12,0)
+            };
+            Object[] prmP00DJ70 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPropId",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ71 = new Object[] {
+            new ParDef("@AppPropValue",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPropId",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppPropToken",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ72 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuOptGUID",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ73 = new Object[] {
+            new ParDef("@AppMnuOptName",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AppMnuOptDsc",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AppMnuOptType",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppMnuOptRelAppId",GXType.Decimal,12,0){Nullable=true} ,
+            new ParDef("@AppMnuOptRelMnuId",GXType.Decimal,12,0){Nullable=true} ,
+            new ParDef("@AppMnuOptRelPrmGUID",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AppMnuOptRelPrmPar",GXType.NVarChar,2048,0){Nullable=true} ,
+            new ParDef("@AppMnuOptOrder",GXType.Int32,9,0) ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuId",GXType.Decimal,12,0) ,
+            new ParDef("@AppMnuOptId",GXType.Decimal,12,0)
+            };
+            Object[] prmP00DJ79 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@UserGUID",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPrmGUID",GXType.NVarChar,2048,0) ,
+            new ParDef("@UserAppPrmToken",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ80 = new Object[] {
+            new ParDef("@UserAppPrmType",GXType.NVarChar,2048,0) ,
+            new ParDef("@UserAppPrmInh",GXType.Boolean,4,0) ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@UserGUID",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPrmGUID",GXType.NVarChar,2048,0) ,
+            new ParDef("@UserAppPrmToken",GXType.NVarChar,2048,0)
+            };
             Object[] prmP00DJ20 = new Object[] {
             new ParDef("@RepId",GXType.Int32,9,0) ,
             new ParDef("@SecPolGUID",GXType.NVarChar,2048,0)
@@ -410,10 +508,10 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ13", "INSERT INTO gam.[Browser]([BrwId], [BrwDsc]) VALUES(@BrwId, @BrwDsc)", GxErrorMask.GX_NOMASK,prmP00DJ13)
                ,                new CursorDef("P00DJ14", "SELECT [OpeSysId], [OpeSysDsc], [OpeSysVer] FROM gam.[OperatingSystem] WITH (NOLOCK) WHERE [OpeSysId] = @OpeSysId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ14,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ15", "INSERT INTO gam.[OperatingSystem]([OpeSysId], [OpeSysDsc], [OpeSysVer], [OpeSysCreDate], [OpeSysCreUser]) VALUES(@OpeSysId, @OpeSysDsc, @OpeSysVer, @OpeSysCreDate, @OpeSysCreUser)", GxErrorMask.GX_NOMASK,prmP00DJ15)
-               ,                new CursorDef("P00DJ16", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ17", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ18", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ19", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ16", "SELECT [RepId], [AutTypeName], [AutTypeType], [AutTypeFunc], [AutTypeIsEna], [AutTypeDsc] FROM gam.[AuthenticationType] WITH (UPDLOCK) WHERE [RepId] = @RepId AND [AutTypeName] = @AutTypeName",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ16,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ17", "UPDATE gam.[AuthenticationType] SET [AutTypeType]=@AutTypeType, [AutTypeFunc]=@AutTypeFunc, [AutTypeIsEna]=@AutTypeIsEna, [AutTypeDsc]=@AutTypeDsc  WHERE [RepId] = @RepId AND [AutTypeName] = @AutTypeName", GxErrorMask.GX_NOMASK,prmP00DJ17)
+               ,                new CursorDef("P00DJ18", "UPDATE gam.[AuthenticationTypeLng] SET [AutTypeNameLng]=@AutTypeNameLng, [AutTypeDscLng]=@AutTypeDscLng  WHERE [RepId] = @RepId AND [AutTypeName] = @AutTypeName AND [AutTypeLngId] = @AutTypeLngId", GxErrorMask.GX_NOMASK,prmP00DJ18)
+               ,                new CursorDef("P00DJ19", "UPDATE gam.[AuthenticationTypeProp] SET [AutTypePropValue]=@AutTypePropValue  WHERE [RepId] = @RepId AND [AutTypeName] = @AutTypeName AND [AutTypePropId] = @AutTypePropId AND [AutTypePropToken] = @AutTypePropToken", GxErrorMask.GX_NOMASK,prmP00DJ19)
                ,                new CursorDef("P00DJ20", "SELECT [SecPolGUID], [RepId], [SecPolId], [SecPolSesTimeOut], [SecPolOauthTokenExpire], [SecPolOauthGrantExpire], [SecPolActSesPerUser], [SecPolPerChgPwd], [SecPolMinLenPwd], [SecPolAmoCharNumericPwd], [SecPolAmoCharUpperCasePwd], [SecPolAmoCharSpecialPwd], [SecPolAmoHisPwd], [SecPolName], [SecPolDsc] FROM gam.[SecurityPolicy] WITH (UPDLOCK) WHERE [RepId] = @RepId AND [SecPolGUID] = @SecPolGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ20,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ21", "UPDATE gam.[SecurityPolicy] SET [SecPolSesTimeOut]=@SecPolSesTimeOut, [SecPolOauthTokenExpire]=@SecPolOauthTokenExpire, [SecPolOauthGrantExpire]=@SecPolOauthGrantExpire, [SecPolActSesPerUser]=@SecPolActSesPerUser, [SecPolPerChgPwd]=@SecPolPerChgPwd, [SecPolMinLenPwd]=@SecPolMinLenPwd, [SecPolAmoCharNumericPwd]=@SecPolAmoCharNumericPwd, [SecPolAmoCharUpperCasePwd]=@SecPolAmoCharUpperCasePwd, [SecPolAmoCharSpecialPwd]=@SecPolAmoCharSpecialPwd, [SecPolAmoHisPwd]=@SecPolAmoHisPwd, [SecPolName]=@SecPolName, [SecPolDsc]=@SecPolDsc  WHERE [RepId] = @RepId AND [SecPolId] = @SecPolId", GxErrorMask.GX_NOMASK,prmP00DJ21)
                ,                new CursorDef("P00DJ22", "", GxErrorMask.GX_NOMASK,new Object[] {})
@@ -449,8 +547,8 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ52", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ53", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ54", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ55", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ56", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ55", "SELECT T1.[RepId], T1.[AppId], T1.[AppPrmTokenTypeGUID], T2.[AppGUID], T1.[AppPrmTokenTypeName], T1.[AppPrmTokenTypeDsc] FROM (gam.[AppPrmTokenType] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[AppId] = @AppId AND T1.[AppPrmTokenTypeGUID] = @AppPrmTokenTypeGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ55,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ56", "UPDATE gam.[AppPrmTokenType] SET [AppPrmTokenTypeName]=@AppPrmTokenTypeName, [AppPrmTokenTypeDsc]=@AppPrmTokenTypeDsc  WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppPrmTokenTypeGUID] = @AppPrmTokenTypeGUID", GxErrorMask.GX_NOMASK,prmP00DJ56)
                ,                new CursorDef("P00DJ57", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ58", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ59", "SELECT T1.[RepId], T1.[AppId], T1.[AppPrmGUID], T1.[AppPrmName], T2.[AppGUID], T1.[AppPrmPgmName], T1.[AppPrmDsc], T1.[AppPrmCurEnvId], T1.[AppPrmPgmPar], T1.[AppPrmDefType], T1.[AppPrmTokenTypeGUID] FROM (gam.[AppPermission] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[AppId] = @AppId AND T1.[AppPrmName] = @AppPrmName",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ59,1, GxCacheFrequency.OFF ,true,false )
@@ -460,21 +558,21 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ63", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ64", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ65", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ66", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ67", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ66", "SELECT T1.[RepId], T1.[AppId], T1.[AppMnuGUID], T1.[AppMnuId], T2.[AppGUID], T1.[AppMnuName], T1.[AppMnuDsc] FROM (gam.[AppMenu] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[AppId] = @AppId AND T1.[AppMnuGUID] = @AppMnuGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ66,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ67", "UPDATE gam.[AppMenu] SET [AppMnuName]=@AppMnuName, [AppMnuDsc]=@AppMnuDsc  WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppMnuId] = @AppMnuId", GxErrorMask.GX_NOMASK,prmP00DJ67)
                ,                new CursorDef("P00DJ68", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ69", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ70", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ71", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ72", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ73", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ70", "SELECT [AppPropToken], [AppPropId], [RepId], [AppPropValue], [AppId] FROM gam.[ApplicationProp] WITH (UPDLOCK) WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppPropId] = @AppPropId ORDER BY [RepId], [AppId], [AppPropId], [AppPropToken]",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ70,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ71", "UPDATE gam.[ApplicationProp] SET [AppPropValue]=@AppPropValue  WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppPropId] = @AppPropId AND [AppPropToken] = @AppPropToken", GxErrorMask.GX_NOMASK,prmP00DJ71)
+               ,                new CursorDef("P00DJ72", "SELECT [AppMnuOptId], [AppMnuId], [AppId], [RepId], [AppMnuOptGUID], [AppMnuOptName], [AppMnuOptDsc], [AppMnuOptType], [AppMnuOptRelAppId], [AppMnuOptRelMnuId], [AppMnuOptRelPrmGUID], [AppMnuOptRelPrmPar], [AppMnuOptOrder] FROM gam.[AppMenuOption] WITH (UPDLOCK) WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppMnuId] = @AppMnuId AND [AppMnuOptGUID] = @AppMnuOptGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ72,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ73", "UPDATE gam.[AppMenuOption] SET [AppMnuOptName]=@AppMnuOptName, [AppMnuOptDsc]=@AppMnuOptDsc, [AppMnuOptType]=@AppMnuOptType, [AppMnuOptRelAppId]=@AppMnuOptRelAppId, [AppMnuOptRelMnuId]=@AppMnuOptRelMnuId, [AppMnuOptRelPrmGUID]=@AppMnuOptRelPrmGUID, [AppMnuOptRelPrmPar]=@AppMnuOptRelPrmPar, [AppMnuOptOrder]=@AppMnuOptOrder  WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppMnuId] = @AppMnuId AND [AppMnuOptId] = @AppMnuOptId", GxErrorMask.GX_NOMASK,prmP00DJ73)
                ,                new CursorDef("P00DJ74", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ75", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ76", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ77", "SELECT T1.[RepId], T1.[AppRoleAppId], T1.[AppRoleRoleId], T2.[AppGUID] FROM (gam.[AppRole] T1 WITH (NOLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppRoleAppId]) WHERE T1.[RepId] = @RepId AND T1.[AppRoleAppId] = @AppRoleAppId AND T1.[AppRoleRoleId] = @AppRoleRoleId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ77,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ78", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ79", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ80", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ79", "SELECT T1.[RepId], T1.[UserGUID], T1.[AppId], T1.[AppPrmGUID], T1.[UserAppPrmToken], T2.[AppGUID], T1.[UserAppPrmType], T1.[UserAppPrmInh] FROM (gam.[UserAppPrm] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[UserGUID] = @UserGUID AND T1.[AppId] = @AppId AND T1.[AppPrmGUID] = @AppPrmGUID AND T1.[UserAppPrmToken] = @UserAppPrmToken",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ79,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ80", "UPDATE gam.[UserAppPrm] SET [UserAppPrmType]=@UserAppPrmType, [UserAppPrmInh]=@UserAppPrmInh  WHERE [RepId] = @RepId AND [UserGUID] = @UserGUID AND [AppId] = @AppId AND [AppPrmGUID] = @AppPrmGUID AND [UserAppPrmToken] = @UserAppPrmToken", GxErrorMask.GX_NOMASK,prmP00DJ80)
                ,                new CursorDef("P00DJ81", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ82", "SELECT T1.[RepId], T1.[AppId], T1.[RoleId], T1.[AppPrmGUID], T1.[RoleAppPrmToken], T2.[AppGUID], T1.[RoleAppPrmType], T1.[RoleAppPrmInh] FROM (gam.[RoleAppPrm] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[RoleId] = @RoleId AND T1.[AppId] = @AppId AND T1.[AppPrmGUID] = @AppPrmGUID AND T1.[RoleAppPrmToken] = @RoleAppPrmToken",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ82,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ83", "UPDATE gam.[RoleAppPrm] SET [RoleAppPrmType]=@RoleAppPrmType, [RoleAppPrmInh]=@RoleAppPrmInh  WHERE [RepId] = @RepId AND [RoleId] = @RoleId AND [AppId] = @AppId AND [AppPrmGUID] = @AppPrmGUID AND [RoleAppPrmToken] = @RoleAppPrmToken", GxErrorMask.GX_NOMASK,prmP00DJ83)
@@ -584,6 +682,15 @@ namespace GeneXus.Security.API {
                   ((short[]) buf[0])[0] = rslt.getShort(1);
                   ((string[]) buf[1])[0] = rslt.getVarchar(2);
                   ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  return;
+               case 14 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[4])[0] = rslt.getBool(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(6);
                   return;
                case 18 :
                   ((string[]) buf[0])[0] = rslt.getVarchar(1);
@@ -772,6 +879,15 @@ namespace GeneXus.Security.API {
                   ((long[]) buf[48])[0] = rslt.getLong(31);
                   ((bool[]) buf[49])[0] = rslt.wasNull(31);
                   return;
+               case 53 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(6);
+                  return;
                case 57 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
@@ -790,12 +906,62 @@ namespace GeneXus.Security.API {
                   ((string[]) buf[14])[0] = rslt.getVarchar(11);
                   ((bool[]) buf[15])[0] = rslt.wasNull(11);
                   return;
+               case 64 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((long[]) buf[3])[0] = rslt.getLong(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(6);
+                  ((string[]) buf[7])[0] = rslt.getVarchar(7);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(7);
+                  return;
+               case 68 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((int[]) buf[2])[0] = rslt.getInt(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  ((long[]) buf[5])[0] = rslt.getLong(5);
+                  return;
+               case 70 :
+                  ((long[]) buf[0])[0] = rslt.getLong(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((int[]) buf[3])[0] = rslt.getInt(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((bool[]) buf[6])[0] = rslt.wasNull(6);
+                  ((string[]) buf[7])[0] = rslt.getVarchar(7);
+                  ((bool[]) buf[8])[0] = rslt.wasNull(7);
+                  ((string[]) buf[9])[0] = rslt.getVarchar(8);
+                  ((long[]) buf[10])[0] = rslt.getLong(9);
+                  ((bool[]) buf[11])[0] = rslt.wasNull(9);
+                  ((long[]) buf[12])[0] = rslt.getLong(10);
+                  ((bool[]) buf[13])[0] = rslt.wasNull(10);
+                  ((string[]) buf[14])[0] = rslt.getVarchar(11);
+                  ((bool[]) buf[15])[0] = rslt.wasNull(11);
+                  ((string[]) buf[16])[0] = rslt.getVarchar(12);
+                  ((bool[]) buf[17])[0] = rslt.wasNull(12);
+                  ((int[]) buf[18])[0] = rslt.getInt(13);
+                  return;
                case 75 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((long[]) buf[1])[0] = rslt.getLong(2);
                   ((long[]) buf[2])[0] = rslt.getLong(3);
                   ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   ((bool[]) buf[4])[0] = rslt.wasNull(4);
+                  return;
+               case 77 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  ((long[]) buf[2])[0] = rslt.getLong(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(5);
+                  ((string[]) buf[5])[0] = rslt.getVarchar(6);
+                  ((string[]) buf[6])[0] = rslt.getVarchar(7);
+                  ((bool[]) buf[7])[0] = rslt.getBool(8);
                   return;
                case 80 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
