@@ -16,6 +16,8 @@ namespace GeneXus.Security.API
    public partial class importrepository : GXProcedure
    {
       private int AV255GXV2 ;
+      /// <summary>The exported current environment of each application this import inserts, by its old id.</summary>
+      private GXBaseCollection<SdtDP_IdMap_Map> AV252AppCurEnvIdMap ;
 
       void executePrivate( )
       {
@@ -74,13 +76,17 @@ namespace GeneXus.Security.API
          if ( ! AV54Error && AV136UpdateUser )
          {
             ImportUsers( ) ;
+            if ( ! AV54Error ) ImportQuestionUsers( ) ;
             if ( ! AV54Error ) ImportUserRepositories( ) ;
             if ( ! AV54Error ) ImportUserMemRoles( ) ;
          }
+         AV252AppCurEnvIdMap = new GXBaseCollection<SdtDP_IdMap_Map>( context, "Map", "genexus.security") ;
          if ( ! AV54Error ) ImportApplications( ) ;
+         if ( ! AV54Error ) ImportAppEnvironments( ) ;
          if ( ! AV54Error ) ImportAppPrmTokenTypes( ) ;
          if ( ! AV54Error ) ImportAppRoles( ) ;
          if ( ! AV54Error ) ImportPermissions( ) ;
+         if ( ! AV54Error ) ImportAppPrmMemPrms( ) ;
          if ( ! AV54Error ) ImportAppMenus( ) ;
          if ( ! AV54Error ) ImportAppMenuOptions( ) ;
          if ( ! AV54Error && AV136UpdateUser ) ImportUserAppPrms( ) ;
@@ -1099,6 +1105,7 @@ namespace GeneXus.Security.API
                AV16Application.gxTpr_Repid = AV100RepId;
                AV16Application.gxTpr_Appparappid = ImportNewId( AV15AppIdMap, AV16Application.gxTpr_Appparappid);
                AV16Application.gxTpr_Appbaseappid = ImportNewId( AV15AppIdMap, AV16Application.gxTpr_Appbaseappid);
+               ImportAddId( AV252AppCurEnvIdMap, AV13AppId, AV16Application.gxTpr_Appcurenvid) ;
                AV16Application.gxTpr_Appcurenvid = 0;
                AV16Application.Insert();
                if ( AV16Application.Success() )
@@ -1794,6 +1801,137 @@ namespace GeneXus.Security.API
                else
                {
                   ImportSaveFailed( AV233EventSubscription) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Environments of the applications that this import inserted (the target's own applications
+      /// keep theirs): each is inserted under the application's new id, and the one that was the
+      /// exported application's current environment becomes its current one.
+      /// </summary>
+      private void ImportAppEnvironments( )
+      {
+         ImportReadFile( "AppEnvironments.json", ( ) => {
+            AV10AppEnvironment = new SdtAppEnvironment(context);
+            AV10AppEnvironment.FromJSonString(AV69json, null);
+            AV13AppId = AV10AppEnvironment.gxTpr_Appid;
+            AV248AppIDEnv = ImportNewId( AV15AppIdMap, AV13AppId);
+            if ( ( AV248AppIDEnv == 0 ) || ! System.Linq.Enumerable.Contains( AV249AppIDsInserted, AV248AppIDEnv) )
+            {
+               return ;
+            }
+            A576AppEnvId = AV10AppEnvironment.gxTpr_Appenvid;
+            AV10AppEnvironment.gxTpr_Mode = "INS";
+            AV10AppEnvironment.gxTpr_Repid = AV100RepId;
+            AV10AppEnvironment.gxTpr_Appid = AV248AppIDEnv;
+            AV10AppEnvironment.Insert();
+            if ( ! AV10AppEnvironment.Success() )
+            {
+               ImportSaveFailed( AV10AppEnvironment) ;
+               return ;
+            }
+            ImportCountInsert( AV69json) ;
+            AV244AppIDsEnvironmentOK.Add(AV248AppIDEnv, 0);
+            if ( A576AppEnvId == ImportNewId( AV252AppCurEnvIdMap, AV13AppId) )
+            {
+               AV130TmpApplication = new SdtApplication(context);
+               AV130TmpApplication.Load(AV100RepId, AV248AppIDEnv);
+               AV130TmpApplication.gxTpr_Appcurenvid = AV10AppEnvironment.gxTpr_Appenvid;
+               AV130TmpApplication.Save();
+               if ( ! AV130TmpApplication.Success() )
+               {
+                  ImportSaveFailed( AV130TmpApplication) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Question users (UpdateUser) that the target repository lacks, under their exported ids,
+      /// which the users' rows in the repository point to.
+      /// </summary>
+      private void ImportQuestionUsers( )
+      {
+         ImportReadFile( "RepositoryQuestionUsers.json", ( ) => {
+            AV113RepositoryQuestionUser = new SdtRepositoryQuestionUser(context);
+            AV113RepositoryQuestionUser.FromJSonString(AV69json, null);
+            if ( AV113RepositoryQuestionUser.gxTpr_Qstuserid == 0 )
+            {
+               return ;
+            }
+            AV218Exist = false;
+            /* Using cursor P00DJ38 */
+            pr_default.execute(36, new Object[] {AV100RepId, AV113RepositoryQuestionUser.gxTpr_Qstuserid});
+            while ( (pr_default.getStatus(36) != 101) )
+            {
+               A754QstUserId = P00DJ38_A754QstUserId[0];
+               AV218Exist = true;
+               break;
+            }
+            pr_default.close(36);
+            if ( ! AV218Exist )
+            {
+               AV113RepositoryQuestionUser.gxTpr_Mode = "INS";
+               AV113RepositoryQuestionUser.gxTpr_Repid = AV100RepId;
+               AV113RepositoryQuestionUser.Insert();
+               if ( AV113RepositoryQuestionUser.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV113RepositoryQuestionUser) ;
+               }
+            }
+         });
+      }
+
+      /// <summary>
+      /// Permission-in-permission links of the imported applications, between the permissions'
+      /// mapped GUIDs (S111) under the application's new id, that the target lacks.
+      /// </summary>
+      private void ImportAppPrmMemPrms( )
+      {
+         ImportReadFile( "AppPrmMemPrms.json", ( ) => {
+            AV29AppPrmMemPrm = new SdtAppPrmMemPrm(context);
+            AV29AppPrmMemPrm.FromJSonString(AV69json, null);
+            AV13AppId = ImportNewId( AV15AppIdMap, AV29AppPrmMemPrm.gxTpr_Appid);
+            if ( AV13AppId == 0 )
+            {
+               return ;
+            }
+            AV211OldPrmGUID = AV29AppPrmMemPrm.gxTpr_Appprmmemprmparent;
+            S111( ) ;
+            A671AppPrmMemPrmParent = AV208NewPrmGUID;
+            AV211OldPrmGUID = AV29AppPrmMemPrm.gxTpr_Appprmmemprmchild;
+            S111( ) ;
+            A672AppPrmMemPrmChild = AV208NewPrmGUID;
+            AV218Exist = false;
+            /* Using cursor P00DJ65 */
+            pr_default.execute(63, new Object[] {AV100RepId, AV13AppId, A671AppPrmMemPrmParent, A672AppPrmMemPrmChild});
+            while ( (pr_default.getStatus(63) != 101) )
+            {
+               AV218Exist = true;
+               break;
+            }
+            pr_default.close(63);
+            if ( ! AV218Exist )
+            {
+               AV29AppPrmMemPrm.gxTpr_Mode = "INS";
+               AV29AppPrmMemPrm.gxTpr_Repid = AV100RepId;
+               AV29AppPrmMemPrm.gxTpr_Appid = AV13AppId;
+               AV29AppPrmMemPrm.gxTpr_Appprmmemprmparent = A671AppPrmMemPrmParent;
+               AV29AppPrmMemPrm.gxTpr_Appprmmemprmchild = A672AppPrmMemPrmChild;
+               AV29AppPrmMemPrm.Insert();
+               if ( AV29AppPrmMemPrm.Success() )
+               {
+                  ImportCountInsert( AV69json) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV29AppPrmMemPrm) ;
                }
             }
          });

@@ -276,6 +276,16 @@ namespace GeneXus.Security.API {
             new ParDef("@UserNotRcvInf",GXType.Boolean,4,0) ,
             new ParDef("@UserGUID",GXType.NVarChar,2048,0)
             };
+            Object[] prmP00DJ38 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@QstUserId",GXType.Int32,9,0)
+            };
+            Object[] prmP00DJ65 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@AppId",GXType.Decimal,12,0) ,
+            new ParDef("@AppPrmMemPrmParent",GXType.NVarChar,2048,0) ,
+            new ParDef("@AppPrmMemPrmChild",GXType.NVarChar,2048,0)
+            };
             Object[] prmP00DJ41 = new Object[] {
             new ParDef("@RepId",GXType.Int32,9,0) ,
             new ParDef("@SecPolId",GXType.Int32,9,0)
@@ -530,7 +540,7 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ35", "SELECT [RepId], [CountryId] FROM gam.[RepositoryCountry] WITH (NOLOCK) WHERE [RepId] = @RepId AND [CountryId] = @CountryId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ35,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ36", "SELECT [UserGUID], [UserPhoto_GXI], [UserNameSpace], [UserName], [UserAutTypeName], [UserEMail], [UserExtId], [UserFirstName], [UserLastName], [UserBirthday], [UserGender], [UserURLImage], [UserURLProf], [UserPhone], [UserAddress], [UserAddress2], [UserCity], [UserState], [CountryId], [UserPostCode], [UserLng], [UserTimeZone], [UserNotRcvInf], [UserPhoto] FROM gam.[User] WITH (UPDLOCK) WHERE [UserGUID] = @UserGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ36,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ37", "UPDATE gam.[User] SET [UserName]=@UserName, [UserEMail]=@UserEMail, [UserExtId]=@UserExtId, [UserFirstName]=@UserFirstName, [UserLastName]=@UserLastName, [UserBirthday]=@UserBirthday, [UserGender]=@UserGender, [UserURLImage]=@UserURLImage, [UserURLProf]=@UserURLProf, [UserPhone]=@UserPhone, [UserAddress]=@UserAddress, [UserAddress2]=@UserAddress2, [UserCity]=@UserCity, [UserState]=@UserState, [CountryId]=@CountryId, [UserPostCode]=@UserPostCode, [UserLng]=@UserLng, [UserTimeZone]=@UserTimeZone, [UserNotRcvInf]=@UserNotRcvInf  WHERE [UserGUID] = @UserGUID", GxErrorMask.GX_NOMASK,prmP00DJ37)
-               ,                new CursorDef("P00DJ38", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ38", "SELECT [RepId], [QstUserId], [QstUserName], [QstUserDsc] FROM gam.[RepQuestionUser] WITH (NOLOCK) WHERE [RepId] = @RepId AND [QstUserId] = @QstUserId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ38,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ39", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ40", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ41", "SELECT [SecPolId], [SecPolMinLenPwd], [RepId] FROM gam.[SecurityPolicy] WITH (NOLOCK) WHERE [RepId] = @RepId AND [SecPolId] = @SecPolId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ41,1, GxCacheFrequency.OFF ,true,false )
@@ -557,7 +567,7 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ62", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ63", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ64", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ65", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ65", "SELECT [RepId], [AppId], [AppPrmMemPrmParent], [AppPrmMemPrmChild] FROM gam.[AppPrmMemPrm] WITH (NOLOCK) WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppPrmMemPrmParent] = @AppPrmMemPrmParent AND [AppPrmMemPrmChild] = @AppPrmMemPrmChild",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ65,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ66", "SELECT T1.[RepId], T1.[AppId], T1.[AppMnuGUID], T1.[AppMnuId], T2.[AppGUID], T1.[AppMnuName], T1.[AppMnuDsc] FROM (gam.[AppMenu] T1 WITH (UPDLOCK) INNER JOIN gam.[Application] T2 WITH (NOLOCK) ON T2.[RepId] = T1.[RepId] AND T2.[AppId] = T1.[AppId]) WHERE T1.[RepId] = @RepId AND T1.[AppId] = @AppId AND T1.[AppMnuGUID] = @AppMnuGUID",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ66,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ67", "UPDATE gam.[AppMenu] SET [AppMnuName]=@AppMnuName, [AppMnuDsc]=@AppMnuDsc  WHERE [RepId] = @RepId AND [AppId] = @AppId AND [AppMnuId] = @AppMnuId", GxErrorMask.GX_NOMASK,prmP00DJ67)
                ,                new CursorDef("P00DJ68", "", GxErrorMask.GX_NOMASK,new Object[] {})
@@ -792,6 +802,14 @@ namespace GeneXus.Security.API {
                   ((string[]) buf[39])[0] = rslt.getVarchar(24);
                   ((bool[]) buf[40])[0] = rslt.wasNull(24);
                   return;
+               case 36 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((bool[]) buf[3])[0] = rslt.wasNull(3);
+                  ((string[]) buf[4])[0] = rslt.getVarchar(4);
+                  ((bool[]) buf[5])[0] = rslt.wasNull(4);
+                  return;
                case 39 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
                   ((short[]) buf[1])[0] = rslt.getShort(2);
@@ -905,6 +923,12 @@ namespace GeneXus.Security.API {
                   ((string[]) buf[13])[0] = rslt.getVarchar(10);
                   ((string[]) buf[14])[0] = rslt.getVarchar(11);
                   ((bool[]) buf[15])[0] = rslt.wasNull(11);
+                  return;
+               case 63 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((long[]) buf[1])[0] = rslt.getLong(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
+                  ((string[]) buf[3])[0] = rslt.getVarchar(4);
                   return;
                case 64 :
                   ((int[]) buf[0])[0] = rslt.getInt(1);
