@@ -1,14 +1,13 @@
 // Stand-ins for the runtime library's attributes that the program's classes carry: GxApiAttribute
-// with its security level (GeneXus.Application), GXProcedureAttribute and GX_EXTERN_WA
-// (GeneXus.Attributes). They only mark the classes.
+// with its security level and GXProcedureAttribute (GeneXus.Application), GX_EXTERN_WA
+// (GeneXus.Attributes), and the assembly's xpgmname (GeneXus.Program). They only mark the classes.
 using System;
 
 namespace GeneXus.Application
 {
    public enum GxApiSecurityLevel
    {
-      Optional,
-      Required
+      Optional
    }
 
    /// <summary>Marks a procedure that is also an API entry, with the security level it asks for.</summary>
@@ -17,10 +16,7 @@ namespace GeneXus.Application
    {
       public GxApiAttribute( GxApiSecurityLevel securityLevel)
       {
-         SecurityLevel = securityLevel;
       }
-
-      public GxApiSecurityLevel SecurityLevel { get; }
    }
 
    /// <summary>Marks a class of the program as a procedure.</summary>
@@ -48,11 +44,6 @@ namespace GeneXus.Program
    {
       public xpgmname( string name, string className, string extra)
       {
-         Name = name;
-         ClassName = className;
       }
-
-      public string Name { get; }
-      public string ClassName { get; }
    }
 }

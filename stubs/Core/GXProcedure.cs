@@ -52,10 +52,5 @@ namespace GeneXus.Procedure
       {
          return GeneXus.Encryption.Crypto.Decrypt64( value, key);
       }
-
-      public IGxContext GetContext( )
-      {
-         return context;
-      }
    }
 }

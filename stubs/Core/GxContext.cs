@@ -26,11 +26,6 @@ namespace GeneXus.Application
          return text;
       }
 
-      public string GetMessage( string text)
-      {
-         return text;
-      }
-
       public string GetMessage( string text, object[] args)
       {
          return StringUtil.Format( text, args);
@@ -48,7 +43,6 @@ namespace GeneXus.Application
       }
 
       public int Gx_err { get; set; }
-      public string Gx_emsg { get; set; } = "";
       public string wjLoc { get; set; } = "";
       public short wjLocDisableFrm { get; set; }
       public short nUserReturn { get; set; }

@@ -1,7 +1,7 @@
 // Stand-in for the runtime library's application context (GeneXus.Application), which is not
 // served by any registry here. It holds what the procedures of src/ call: messages, the message
-// list, the error fields, formatting, the web session and cookies, and the physical path. The data
-// stores are added in the data layer's part of this partial interface.
+// list, the error fields, formatting and the physical path. The data stores, and the web session
+// and cookies, are added in the data layer's and the web's parts of this partial interface.
 using System;
 using GeneXus.Utils;
 
@@ -11,11 +11,9 @@ namespace GeneXus.Application
    {
       string GetMessage( string text, string lang);
       string GetMessage( string text, object[] args);
-      string GetMessage( string text);
       void StatusMessage( string message);
       msglist GX_msglist { get; set; }
       int Gx_err { get; set; }
-      string Gx_emsg { get; set; }
       string wjLoc { get; set; }
       short wjLocDisableFrm { get; set; }
       short nUserReturn { get; set; }

@@ -64,10 +64,5 @@ namespace GeneXus.Application
       {
          return (index >= 1 && index <= items.Count) ? items[index - 1].Type : 0;
       }
-
-      public IList<Item> Items
-      {
-         get { return items; }
-      }
    }
 }

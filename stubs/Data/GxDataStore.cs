@@ -126,8 +126,8 @@ namespace GeneXus.Data
          }
       }
 
-      static readonly Regex hints = new Regex( @"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK|ROWLOCK|HOLDLOCK|READPAST)(\s*,\s*\w+)*\s*\)", RegexOptions.IgnoreCase);
-      static readonly Regex top = new Regex( @"^(\s*SELECT\s+(DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
+      static readonly Regex hints = new Regex( @"\s+WITH\s*\(\s*(NOLOCK|UPDLOCK)\s*\)", RegexOptions.IgnoreCase);
+      static readonly Regex top = new Regex( @"^(\s*SELECT\s+)TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
       static readonly Regex convertValue = new Regex( @"CONVERT\(\s*(BIT|INT)\s*,\s*([-\d]+)\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex convertDate = new Regex( @"CONVERT\(\s*DATETIME\s*,\s*'(\d{4})(\d\d)(\d\d)'\s*,\s*112\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex convertBinary = new Regex( @"CONVERT\(\s*varbinary\(\d+\)\s*,\s*''\s*\)", RegexOptions.IgnoreCase);
@@ -148,7 +148,7 @@ namespace GeneXus.Data
             Match m = top.Match( s);
             if (m.Success)
             {
-               limit = m.Groups[3].Value;
+               limit = m.Groups[2].Value;
                s = m.Groups[1].Value + s.Substring( m.Length);
             }
             s = MapOutsideLiterals( s, part =>

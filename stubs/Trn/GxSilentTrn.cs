@@ -33,10 +33,5 @@ namespace GeneXus.Utils
       {
          return parms[index];
       }
-
-      public IGxContext GetContext( )
-      {
-         return context;
-      }
    }
 }

@@ -45,11 +45,6 @@ namespace GeneXus.Utils
          return trn;
       }
 
-      public void setTransaction( IGxSilentTrn transaction)
-      {
-         trn = transaction;
-      }
-
       /// <summary>Reads the row of the given key into this object (PrimaryKeyNotFound when
       /// there is none).</summary>
       protected void LoadKey( params object[] key)

@@ -8,10 +8,8 @@ namespace GeneXus.Utils
    public interface IGxSilentTrn
    {
       void initialize( );
-      void cleanup( );
       void SetSDT( GxSilentTrnSdt sdt, short sdtToBc);
       void LoadKey( object[] key);
-      void Load( );
       void Save( );
       bool Insert( );
       bool Update( );
@@ -21,10 +19,5 @@ namespace GeneXus.Utils
       msglist GetMessages( );
       string GetMode( );
       void SetMode( string mode);
-      void ReloadFromSDT( );
-      void GetInsDefault( );
-      void ForceCommitOnExit( );
-      GxContentInfo GetContentInfo( );
-      bool Reindex( );
    }
 }

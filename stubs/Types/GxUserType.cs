@@ -32,11 +32,6 @@ namespace GeneXus.Utils
          return GxTypeSerializer.ToJson( w => GxTypeSerializer.WriteObject( w, this, includeState, includeNonInitialized));
       }
 
-      public virtual string ToJSonString( bool includeState)
-      {
-         return ToJSonString( includeState, true);
-      }
-
       /// <summary>Sets the properties named by a JSON object's keys. False (and a message) when the
       /// text is not a JSON object.</summary>
       public virtual bool FromJSonString( string json, GXBaseCollection<SdtMessages_Message> messages)
