@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -14,7 +13,6 @@ namespace Security.Tests
    // applications, permissions, menus, security policy and event subscriptions.
    public class AdministrationTests : IDisposable
    {
-      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
       const int RepId = 1;
       readonly string connectionFile = Path.Combine( ".", "connection.gam");
       readonly TestRepository repository = TestRepository.Initialized();
@@ -29,8 +27,8 @@ namespace Security.Tests
          string xml;
          bool ok;
          GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache( context).execute( RepositoryGuid, true, out cache, out errors);
-         new gamrepositoryconnection( context).execute( cache, RepositoryGuid, "GAM-Manager", out connection, out xml, out ok, out errors);
+         new gamloadrepositorycache( context).execute( TestRepository.RepositoryGuid, true, out cache, out errors);
+         new gamrepositoryconnection( context).execute( cache, TestRepository.RepositoryGuid, "GAM-Manager", out connection, out xml, out ok, out errors);
          Assert.True( ok, errors.ToJSonString( false));
          GXBaseCollection<SdtConnection> connections = new GXBaseCollection<SdtConnection>();
          connections.Add( connection, 0);
@@ -58,26 +56,13 @@ namespace Security.Tests
 
       long Count( string sql, params object[] values)
       {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=:memory:"))
+         // Attached, as the program opens it, so that the file keeps its journal mode.
+         using (IDbConnection c = TestRepository.Open( ":memory:"))
          {
-            // Attached, as the program opens it, so that the file keeps its journal mode.
-            c.Open();
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-               cmd.CommandText = "ATTACH DATABASE '" + Path.Combine( repository.Folder, "gam.db") + "' AS gam";
-               cmd.ExecuteNonQuery();
-               cmd.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter p = cmd.CreateParameter();
-                  p.ParameterName = "@p" + i;
-                  p.Value = values[i];
-                  cmd.Parameters.Add( p);
-               }
+            using (IDbCommand attach = TestRepository.Command( c, "ATTACH DATABASE '" + repository.DatabaseFile + "' AS gam"))
+               attach.ExecuteNonQuery();
+            using (IDbCommand cmd = TestRepository.Command( c, sql, values))
                return Convert.ToInt64( cmd.ExecuteScalar());
-            }
          }
       }
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using GeneXus.Application;
@@ -37,24 +36,9 @@ namespace Security.Tests
 
       void Run( string sql, params object[] values)
       {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + file))
-         {
-            c.Open();
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-               cmd.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter p = cmd.CreateParameter();
-                  p.ParameterName = "@p" + i;
-                  p.Value = values[i];
-                  cmd.Parameters.Add( p);
-               }
-               cmd.ExecuteNonQuery();
-            }
-         }
+         using (IDbConnection c = TestRepository.Open( file))
+         using (IDbCommand cmd = TestRepository.Command( c, sql, values))
+            cmd.ExecuteNonQuery();
       }
 
       static SdtCacheRepository Repository( int id)

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using GeneXus.Application;
 using GeneXus.Configuration;
 using GeneXus.Data.NTier;
@@ -31,23 +29,11 @@ namespace Security.Tests
                File.Delete( f);
       }
 
-      static IDbConnection Open( string path)
-      {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + path);
-         c.Open();
-         return c;
-      }
-
       long Run( string sql)
       {
-         using (IDbConnection c = Open( file))
-         using (IDbCommand cmd = c.CreateCommand())
-         {
-            cmd.CommandText = sql;
+         using (IDbConnection c = TestRepository.Open( file))
+         using (IDbCommand cmd = TestRepository.Command( c, sql))
             return Convert.ToInt64( cmd.ExecuteScalar() ?? 0L);
-         }
       }
 
       [Fact]

@@ -1,8 +1,6 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Linq;
 using GeneXus.Application;
 using GeneXus.Security.API;
@@ -14,7 +12,6 @@ namespace Security.Tests
    // a second database, the connections and the connection file, and the parameters file.
    public class DeployToolActionTests
    {
-      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
       const string Admin = "-admin_name admin -admin_pass Secret123";
 
       static string Run( TestRepository repository, string args)
@@ -24,29 +21,7 @@ namespace Security.Tests
 
       static string Export( TestRepository repository, string pass)
       {
-         return Run( repository, "-export -admin_name admin -admin_pass " + pass + " -target " + repository.Folder + " -pkg_name pkg -rep_guid " + RepositoryGuid + " -exp_users true -exp_roles true");
-      }
-
-      static object Sql( TestRepository repository, string sql, params object[] values)
-      {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
-         {
-            c.Open();
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-               cmd.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter p = cmd.CreateParameter();
-                  p.ParameterName = "@p" + i;
-                  p.Value = values[i];
-                  cmd.Parameters.Add( p);
-               }
-               return cmd.ExecuteScalar();
-            }
-         }
+         return repository.Export( pass, "-exp_users true -exp_roles true");
       }
 
       [Fact]
@@ -79,22 +54,19 @@ namespace Security.Tests
          using (TestRepository source = TestRepository.Initialized())
          {
             // A role, a user of it, and a repository setting that the target doesn't share.
-            Sql( source, "CREATE TABLE t AS SELECT * FROM Role WHERE RoleId = 2; UPDATE t SET RoleId = 3, RoleGUID = @p0, RoleName = 'Editor', RoleExtId = ''; INSERT INTO Role SELECT * FROM t; DROP TABLE t", "bbbbbbbb-0000-4000-8000-000000000002");
-            Sql( source, "CREATE TABLE t AS SELECT * FROM User WHERE UserName = 'admin'; UPDATE t SET UserGUID = @p0, UserName = 'jdoe', UserEMail = 'jdoe@example.com'; INSERT INTO User SELECT * FROM t; DROP TABLE t", "aaaaaaaa-0000-4000-8000-000000000001");
-            Sql( source, "CREATE TABLE t AS SELECT * FROM UserRepository WHERE UserRepMainRoleId = 2; UPDATE t SET UserGUID = @p0, UserRepMainRoleId = 3; INSERT INTO UserRepository SELECT * FROM t; DROP TABLE t", "aaaaaaaa-0000-4000-8000-000000000001");
-            Sql( source, "INSERT INTO UserMemRole (RepId, UserGUID, UserMemRoleRoleId) VALUES (1, @p0, 3); UPDATE Repository SET RepUserActTimeOut = 99", "aaaaaaaa-0000-4000-8000-000000000001");
+            source.Sql( "CREATE TABLE t AS SELECT * FROM Role WHERE RoleId = 2; UPDATE t SET RoleId = 3, RoleGUID = @p0, RoleName = 'Editor', RoleExtId = ''; INSERT INTO Role SELECT * FROM t; DROP TABLE t", "bbbbbbbb-0000-4000-8000-000000000002");
+            source.AddUserLikeAdmin( "aaaaaaaa-0000-4000-8000-000000000001", "jdoe", 3);
+            source.Sql( "INSERT INTO UserMemRole (RepId, UserGUID, UserMemRoleRoleId) VALUES (1, @p0, 3); UPDATE Repository SET RepUserActTimeOut = 99", "aaaaaaaa-0000-4000-8000-000000000001");
             Assert.EndsWith( ">>> Success", Export( source, "Secret123").Trim());
             using (TestRepository target = TestRepository.Initialized())
             {
-               File.Copy( Path.Combine( source.Folder, "pkg.gpkg"), Path.Combine( target.Folder, "pkg.gpkg"));
-               object timeOut = Sql( target, "SELECT RepUserActTimeOut FROM Repository");
-               // The tool splits the package path at a "\", as on Windows.
-               string output = Run( target, "-import " + Admin + " -file_path_package " + target.Folder + "\\pkg.gpkg -connection_gam_file_path " + target.Folder + " -upd_rep false");
+               object timeOut = target.Sql( "SELECT RepUserActTimeOut FROM Repository");
+               string output = target.Import( source, "-upd_rep false");
                Assert.EndsWith( ">>> Success", output.Trim());
-               Assert.Equal( "Editor", Sql( target, "SELECT RoleName FROM Role WHERE RoleGUID = @p0", "bbbbbbbb-0000-4000-8000-000000000002"));
-               Assert.Equal( "jdoe", Sql( target, "SELECT UserName FROM User WHERE UserGUID = @p0", "aaaaaaaa-0000-4000-8000-000000000001"));
-               Assert.Equal( 1L, Sql( target, "SELECT COUNT(*) FROM UserMemRole m JOIN Role r ON r.RepId = m.RepId AND r.RoleId = m.UserMemRoleRoleId WHERE m.UserGUID = @p0 AND r.RoleName = 'Editor'", "aaaaaaaa-0000-4000-8000-000000000001"));
-               Assert.Equal( timeOut, Sql( target, "SELECT RepUserActTimeOut FROM Repository"));
+               Assert.Equal( "Editor", target.Sql( "SELECT RoleName FROM Role WHERE RoleGUID = @p0", "bbbbbbbb-0000-4000-8000-000000000002"));
+               Assert.Equal( "jdoe", target.Sql( "SELECT UserName FROM User WHERE UserGUID = @p0", "aaaaaaaa-0000-4000-8000-000000000001"));
+               Assert.Equal( 1L, target.Sql( "SELECT COUNT(*) FROM UserMemRole m JOIN Role r ON r.RepId = m.RepId AND r.RoleId = m.UserMemRoleRoleId WHERE m.UserGUID = @p0 AND r.RoleName = 'Editor'", "aaaaaaaa-0000-4000-8000-000000000001"));
+               Assert.Equal( timeOut, target.Sql( "SELECT RepUserActTimeOut FROM Repository"));
             }
          }
       }
@@ -105,7 +77,7 @@ namespace Security.Tests
          using (TestRepository repository = TestRepository.Initialized())
          {
             string output = Run( repository, "-getconnections " + Admin);
-            Assert.Contains( "Repository-> Name: GAM-Manager / GUID: " + RepositoryGuid, output);
+            Assert.Contains( "Repository-> Name: GAM-Manager / GUID: " + TestRepository.RepositoryGuid, output);
             Assert.Contains( "Name: GAM-Manager / Type: LAN", output);
          }
       }
@@ -116,11 +88,11 @@ namespace Security.Tests
          using (TestRepository repository = TestRepository.Initialized())
          {
             string file = Path.Combine( repository.Folder, "connection.gam");
-            string output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + RepositoryGuid + ",GAM-Manager");
+            string output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + TestRepository.RepositoryGuid + ",GAM-Manager");
             Assert.EndsWith( ">>> Success", output.Trim());
             string key = XDocument.Load( file).Root.Element( "key").Value;
-            Assert.Equal( "GAM-Manager", Sql( repository, "SELECT SysConnCfgName FROM SysConnectionConfig WHERE SysConnCfgKey = @p0", key));
-            output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + RepositoryGuid + ",Nope");
+            Assert.Equal( "GAM-Manager", repository.Sql( "SELECT SysConnCfgName FROM SysConnectionConfig WHERE SysConnCfgKey = @p0", key));
+            output = Run( repository, "-updateconnectionfile " + Admin + " -target " + repository.Folder + " -connections " + TestRepository.RepositoryGuid + ",Nope");
             Assert.Contains( "\"Code\":30", output);
             Assert.EndsWith( ">>> Error", output.Trim());
             Assert.Equal( key, XDocument.Load( file).Root.Element( "key").Value);
@@ -145,7 +117,7 @@ namespace Security.Tests
             set( "Exporttype", "custom");
             set( "Packagefilepath", repository.Folder);
             set( "Packagename", "pkg");
-            parms.Descendants( "Exportsettings").Elements( "Repositoryguid").First().Value = RepositoryGuid;
+            parms.Descendants( "Exportsettings").Elements( "Repositoryguid").First().Value = TestRepository.RepositoryGuid;
             parms.Descendants( "Exportsettings").Descendants( "item").Remove();
             parms.Save( path);
             Assert.EndsWith( ">>> Success", repository.Run( "-xml_config_file", path).Trim());

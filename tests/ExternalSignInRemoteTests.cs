@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GeneXus.Application;
 using GeneXus.Configuration;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -43,51 +42,12 @@ namespace Security.Tests
 
    // [J5] Sign-in through the custom, web-service and remote-server types.
    [Collection( "database")]
-   public class ExternalSignInRemoteTests : IDisposable
+   public class ExternalSignInRemoteTests : SignInSteps
    {
-      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
-
-      readonly TestRepository repository = TestRepository.Initialized();
-      readonly IGxContext context = new GxContext();
-
-      public void Dispose( )
+      public override void Dispose( )
       {
-         Config.SetValue( "HttpHostMap", "");
          context.CloseConnections();
-         repository.Dispose();
-      }
-
-      /// <summary>Stores an authentication type with its properties, as the program stores it.</summary>
-      SdtCacheRepository Configure( string name, string type, params string[] properties)
-      {
-         SdtAuthenticationType authType = new SdtAuthenticationType( context);
-         authType.gxTpr_Repid = Cache().gxTpr_Id;
-         authType.gxTpr_Auttypename = name;
-         authType.gxTpr_Auttypetype = type;
-         authType.gxTpr_Auttypedsc = name + " sign-in";
-         authType.gxTpr_Auttypefunc = "OnlyAuthentication";
-         authType.gxTpr_Auttypeisena = true;
-         for (int i = 0; i < properties.Length; i += 2)
-         {
-            SdtAuthenticationType_Property property = new SdtAuthenticationType_Property( context);
-            property.gxTpr_Auttypepropid = properties[i];
-            property.gxTpr_Auttypeproptoken = "*";
-            property.gxTpr_Auttypepropvalue = properties[i + 1];
-            authType.gxTpr_Prop.Add( property, 0);
-         }
-         authType.Save();
-         Assert.True( authType.Success());
-         context.CommitDataStores( "test", null);
-         return Cache();
-      }
-
-      SdtCacheRepository Cache( )
-      {
-         SdtCacheRepository cache;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache( context).execute( RepositoryGuid, false, out cache, out errors);
-         Assert.Equal( 0, errors.Count);
-         return cache;
+         base.Dispose();
       }
 
       /// <summary>The direct sign-in with the type's name, user name and password, then the session
@@ -119,26 +79,16 @@ namespace Security.Tests
 
       void AssertSignedIn( SdtSessionSDT session, string name, string email, string externalId, string authType)
       {
-         Assert.NotNull( session);
-         SdtUser stored = new SdtUser( context);
-         stored.Load( session.gxTpr_User.gxTpr_Guid);
-         Assert.True( stored.Success());
+         SdtUser stored = SignedInUser( session, authType);
          Assert.Equal( name, stored.gxTpr_Username.Trim());
          Assert.Equal( email, stored.gxTpr_Useremail.Trim());
          Assert.Equal( externalId, stored.gxTpr_Userextid.Trim());
-         Assert.Equal( authType, stored.gxTpr_Userauttypename.Trim());
-         Assert.StartsWith( RepositoryGuid + "!", session.gxTpr_Token);
-      }
-
-      static string Messages( GXBaseCollection<SdtErrorSDT> errors)
-      {
-         return string.Join( "; ", errors.Cast<SdtErrorSDT>().Select( e => e.gxTpr_Code + " " + e.gxTpr_Message));
       }
 
       [Fact]
       public void CustomTypeCallsTheClassItNamesAndSignsTheUserIn( )
       {
-         SdtCacheRepository cache = Configure( "custom", "Custom", "Version", "GAM20", "Package", "Security.Tests", "ClassName", "CustomSignIn", "Method", "Login", "FileName", "Security.Tests.dll");
+         SdtCacheRepository cache = ConfigureAnyToken( "custom", "Custom", "Version", "GAM20", "Package", "Security.Tests", "ClassName", "CustomSignIn", "Method", "Login", "FileName", "Security.Tests.dll");
          GXBaseCollection<SdtErrorSDT> errors;
          SdtSessionSDT session = SignIn( cache, "custom", "erin", "erin-pw", out errors);
          Assert.Equal( "", Messages( errors));
@@ -156,8 +106,8 @@ namespace Security.Tests
             Config.SetValue( "HttpHostMap", service.HostMap( "wslogin.example.com"));
             service.AddUser( "frank", "frank-pw", "frank@ws.example.com", "Frank", "Service", "sales");
             string[] server = { "Server.Name", "wslogin.example.com", "Server.Port", "8080", "Server.BaseURL", "ws", "Package", "auth", "Name", "gamwslogin", "Extension", "svc" };
-            Configure( "ws10", "ExternalWebService", server.Concat( new[] { "Version", "GAM10" }).ToArray());
-            SdtCacheRepository cache = Configure( "ws20", "ExternalWebService", server.Concat( new[] { "Version", "GAM20" }).ToArray());
+            ConfigureAnyToken( "ws10", "ExternalWebService", server.Concat( new[] { "Version", "GAM10" }).ToArray());
+            SdtCacheRepository cache = ConfigureAnyToken( "ws20", "ExternalWebService", server.Concat( new[] { "Version", "GAM20" }).ToArray());
             GXBaseCollection<SdtErrorSDT> errors;
             SdtSessionSDT session = SignIn( cache, "ws20", "frank", "frank-pw", out errors);
             Assert.Equal( "", Messages( errors));
@@ -181,7 +131,7 @@ namespace Security.Tests
          {
             Config.SetValue( "HttpHostMap", remote.HostMap( "remote.example.com"));
             string guid = remote.AddUser( "gina", "gina-pw", "Gina@Remote.example.com", "Gina", "Remote");
-            SdtCacheRepository cache = Configure( "remoterest", "GAMRemoteRest", "ClientId", "client-9", "ClientSecret", "secret-9", "RemoteServerURL", "http://remote.example.com/app", "VersionPath", "v2.0");
+            SdtCacheRepository cache = ConfigureAnyToken( "remoterest", "GAMRemoteRest", "ClientId", "client-9", "ClientSecret", "secret-9", "RemoteServerURL", "http://remote.example.com/app", "VersionPath", "v2.0");
             GXBaseCollection<SdtErrorSDT> errors;
             SdtSessionSDT session = SignIn( cache, "remoterest", "gina", "gina-pw", out errors);
             Assert.Equal( "", Messages( errors));
@@ -194,59 +144,26 @@ namespace Security.Tests
          }
       }
 
-      /// <summary>The first call of a redirecting type: gamauthenticationlogin, session type 3, gives the URL.</summary>
-      string SignInUrl( SdtCacheRepository cache, string typeName)
-      {
-         SdtGAMAuthenticationLoginParSDT par = new SdtGAMAuthenticationLoginParSDT( context);
-         par.gxTpr_Userauthtypename = typeName;
-         par.gxTpr_Sessiontype = 3;
-         SdtCacheRepository_Authentication authType, authType2FA;
-         SdtUserSDT user;
-         SdtSecurityPolicySDT policy;
-         string url;
-         SdtGAMExternalAuthenticationOutputSDT output;
-         SdtGAMAuthenticationUserExecuteEventsSDT events;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamauthenticationlogin( context).execute( cache, "", ref par, out authType, out authType2FA, out user, out policy, out url, out output, out events, out errors);
-         Assert.Equal( "", Messages( errors));
-         return url;
-      }
-
       /// <summary>The call back from the remote server with the state and a code (the program has no
       /// handler of its own): the saved login state is read back, the type's procedure gets the
       /// token and the user (step 3), the user is created or updated as gamauthenticationlogin does
       /// it, and the session API opens the session.</summary>
       SdtSessionSDT CallBack( string state, string code, out GXBaseCollection<SdtErrorSDT> errors)
       {
-         SdtCacheRepository cache = Cache();
-         SdtLoginTmpParSDT loginTmpPar = new SdtLoginTmpParSDT( context);
-         loginTmpPar.gxTpr_Gamtokenstate = state;
-         new gamlogintmpapi( context).execute( "gem", ref cache, ref loginTmpPar, out errors);
-         Assert.Equal( "", Messages( errors));
-         string typeName = loginTmpPar.gxTpr_Authenticationtypename, masterGuid;
-         bool valid;
-         SdtCacheRepository_Authentication authType;
-         new gamvalidrepositoryauthenticationtype( context).execute( cache, false, out masterGuid, ref typeName, out authType, out valid);
-         Assert.True( valid);
-         SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT( context);
-         input.gxTpr_Parm_accesscode = code;
+         SdtCacheRepository cache;
+         SdtLoginTmpParSDT loginTmpPar;
+         SdtCacheRepository_Authentication authType = LoginState( state, out cache, out loginTmpPar);
+         SdtGAMExternalAuthenticatinInputSDT input = CodeInput( code);
          input.gxTpr_Parm_state = state;
          SdtValidRequiredDataParSDT validRequiredData = new SdtValidRequiredDataParSDT( context);
          SdtUserSDT user = new SdtUserSDT( context);
          SdtSessionSDT session = new SdtSessionSDT( context);
-         string redirectUrl, userGuid, authTypeName = authType.gxTpr_Name;
+         string redirectUrl, authTypeName;
          SdtGAMExternalAuthenticationOutputSDT output;
          new gamexternalauthenticationgamremote( context).execute( 3, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirectUrl, out output, out errors);
          if (errors.Count > 0)
             return null;
-         bool exists, userOk, dataComplete;
-         new gamsearchuserbyexternalidemail( context).execute( cache, ref user, authType.gxTpr_Type, authType.gxTpr_Name, false, ref authTypeName, out userGuid, out exists, out errors);
-         Assert.Equal( "", Messages( errors));
-         user.gxTpr_Authenticationtypename = authTypeName;
-         user.gxTpr_Isactive = true;
-         user.gxTpr_Passwordneverexpires = true;
-         SdtGAMAuthenticationUserExecuteEventsSDT events;
-         new gamupdateorcreateuseringam( context).execute( cache, true, "", exists, false, authType, false, authTypeName, output, ref validRequiredData, ref userGuid, ref user, out userOk, out dataComplete, out events, out errors);
+         bool userOk = UpdateOrCreateUser( cache, authType, false, output, ref validRequiredData, ref user, out authTypeName, out errors);
          Assert.True( userOk, Messages( errors));
          SdtAPISessionParSDT sessionPar = new SdtAPISessionParSDT( context);
          sessionPar.gxTpr_Mode = "LOGIN";
@@ -256,14 +173,6 @@ namespace Security.Tests
          return session;
       }
 
-      static string Query( string url, string name)
-      {
-         foreach (string pair in new Uri( url).Query.TrimStart( '?').Split( '&'))
-            if (pair.StartsWith( name + "="))
-               return Uri.UnescapeDataString( pair.Substring( name.Length + 1));
-         return "";
-      }
-
       [Fact]
       public void RemoteTypeGivesTheSignInUrlThenTheCodeSignsTheUserIn( )
       {
@@ -271,7 +180,7 @@ namespace Security.Tests
          {
             Config.SetValue( "HttpHostMap", remote.HostMap( "remote.example.com"));
             string guid = remote.AddUser( "hank", "hank-pw", "hank@remote.example.com", "Hank", "Remote");
-            SdtCacheRepository cache = Configure( "remote", "GAMRemote", "ClientId", "client-9", "ClientSecret", "secret-9", "SiteURL", "http://app.example.com/app", "RemoteServerURL", "http://remote.example.com/app");
+            SdtCacheRepository cache = ConfigureAnyToken( "remote", "GAMRemote", "ClientId", "client-9", "ClientSecret", "secret-9", "SiteURL", "http://app.example.com/app", "RemoteServerURL", "http://remote.example.com/app");
             string url = SignInUrl( cache, "remote");
             Assert.StartsWith( "http://remote.example.com/app/oauth/gam/signin?oauth=auth&client_id=client-9&redirect_uri=", url);
             Assert.Equal( "http://app.example.com/app/oauth/gam/callback", Query( url, "redirect_uri"));

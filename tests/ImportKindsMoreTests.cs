@@ -1,9 +1,4 @@
 using System;
-using System.Data;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using GeneXus.Application;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -13,7 +8,6 @@ namespace Security.Tests
    // that the import inserts, question users and permission-in-permission links.
    public class ImportKindsMoreTests
    {
-      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
       const string AppGuid = "eeeeeeee-0000-4000-8000-000000000001";
       readonly ITestOutputHelper log;
 
@@ -22,57 +16,16 @@ namespace Security.Tests
          this.log = log;
       }
 
-      static object Sql( TestRepository repository, string sql, params object[] values)
-      {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
-         {
-            c.Open();
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-               cmd.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter p = cmd.CreateParameter();
-                  p.ParameterName = "@p" + i;
-                  p.Value = values[i];
-                  cmd.Parameters.Add( p);
-               }
-               return cmd.ExecuteScalar();
-            }
-         }
-      }
-
-      void ExportAndImport( Action<TestRepository> seed, Action<TestRepository> check)
-      {
-         using (TestRepository source = TestRepository.Initialized())
-         {
-            seed( source);
-            string output = source.Run( ("-export -admin_name admin -admin_pass Secret123 -target " + source.Folder + " -pkg_name pkg -rep_guid " + RepositoryGuid + " -full_export true").Split( ' '));
-            log.WriteLine( output);
-            Assert.EndsWith( ">>> Success", output.Trim());
-            using (TestRepository target = TestRepository.Initialized())
-            {
-               File.Copy( Path.Combine( source.Folder, "pkg.gpkg"), Path.Combine( target.Folder, "pkg.gpkg"));
-               output = target.Run( ("-import -admin_name admin -admin_pass Secret123 -file_path_package " + target.Folder + "\\pkg.gpkg -connection_gam_file_path " + target.Folder + " -imp_full true").Split( ' '));
-               log.WriteLine( output);
-               Assert.EndsWith( ">>> Success", output.Trim());
-               check( target);
-            }
-         }
-      }
-
       [Fact]
       public void AnInsertedApplicationGetsItsEnvironmentsAndItsCurrentOne( )
       {
-         ExportAndImport( source => {
-               Sql( source, "CREATE TABLE t AS SELECT * FROM Application WHERE AppId = 1; UPDATE t SET AppId = 50, AppGUID = @p0, AppName = 'Extra', AppCliId = 'extraclient', AppCurEnvId = 2; INSERT INTO Application SELECT * FROM t; DROP TABLE t", AppGuid);
-               Sql( source, "INSERT INTO AppEnvironment (RepId, AppId, AppEnvId, AppEnvGUID, AppEnvName, AppEnvSrvHost, AppEnvOrder) VALUES (1, 50, 1, 'eeeeeeee-0000-4000-8000-000000000011', 'Test', 'test.host', 1), (1, 50, 2, 'eeeeeeee-0000-4000-8000-000000000012', 'Production', 'prod.host', 2)");
+         TestRepository.ExportAndImport( log, source => {
+               source.Sql( "CREATE TABLE t AS SELECT * FROM Application WHERE AppId = 1; UPDATE t SET AppId = 50, AppGUID = @p0, AppName = 'Extra', AppCliId = 'extraclient', AppCurEnvId = 2; INSERT INTO Application SELECT * FROM t; DROP TABLE t", AppGuid);
+               source.Sql( "INSERT INTO AppEnvironment (RepId, AppId, AppEnvId, AppEnvGUID, AppEnvName, AppEnvSrvHost, AppEnvOrder) VALUES (1, 50, 1, 'eeeeeeee-0000-4000-8000-000000000011', 'Test', 'test.host', 1), (1, 50, 2, 'eeeeeeee-0000-4000-8000-000000000012', 'Production', 'prod.host', 2)");
             },
             target => {
-               Assert.Equal( 2L, Sql( target, "SELECT COUNT(*) FROM AppEnvironment e JOIN Application a ON a.RepId = e.RepId AND a.AppId = e.AppId WHERE a.AppGUID = @p0", AppGuid));
-               Assert.Equal( "prod.host", Sql( target, "SELECT e.AppEnvSrvHost FROM AppEnvironment e JOIN Application a ON a.RepId = e.RepId AND a.AppId = e.AppId AND a.AppCurEnvId = e.AppEnvId WHERE a.AppGUID = @p0", AppGuid));
+               Assert.Equal( 2L, target.Sql( "SELECT COUNT(*) FROM AppEnvironment e JOIN Application a ON a.RepId = e.RepId AND a.AppId = e.AppId WHERE a.AppGUID = @p0", AppGuid));
+               Assert.Equal( "prod.host", target.Sql( "SELECT e.AppEnvSrvHost FROM AppEnvironment e JOIN Application a ON a.RepId = e.RepId AND a.AppId = e.AppId AND a.AppCurEnvId = e.AppEnvId WHERE a.AppGUID = @p0", AppGuid));
             });
       }
 
@@ -80,14 +33,14 @@ namespace Security.Tests
       public void AUsersQuestionArrivesUnderItsId( )
       {
          const string user = "aaaaaaaa-0000-4000-8000-000000000002";
-         ExportAndImport( source => {
-               Sql( source, "INSERT INTO RepQuestionUser (QstUserId, RepId, QstUserGUID, QstUserName, QstUserDsc) VALUES (7, 1, 'ffffffff-0000-4000-8000-000000000007', 'Pet', 'Name of your first pet?')");
-               Sql( source, "CREATE TABLE t AS SELECT * FROM User WHERE UserName = 'admin'; UPDATE t SET UserGUID = @p0, UserName = 'jdoe', UserEMail = 'jdoe@example.com'; INSERT INTO User SELECT * FROM t; DROP TABLE t", user);
-               Sql( source, "CREATE TABLE t AS SELECT * FROM UserRepository WHERE UserRepMainRoleId = 2; UPDATE t SET UserGUID = @p0, UserRepQstUserId = 7, UserRepRecPwdAns = 'Rex'; INSERT INTO UserRepository SELECT * FROM t; DROP TABLE t", user);
+         TestRepository.ExportAndImport( log, source => {
+               source.Sql( "INSERT INTO RepQuestionUser (QstUserId, RepId, QstUserGUID, QstUserName, QstUserDsc) VALUES (7, 1, 'ffffffff-0000-4000-8000-000000000007', 'Pet', 'Name of your first pet?')");
+               source.Sql( "CREATE TABLE t AS SELECT * FROM User WHERE UserName = 'admin'; UPDATE t SET UserGUID = @p0, UserName = 'jdoe', UserEMail = 'jdoe@example.com'; INSERT INTO User SELECT * FROM t; DROP TABLE t", user);
+               source.Sql( "CREATE TABLE t AS SELECT * FROM UserRepository WHERE UserRepMainRoleId = 2; UPDATE t SET UserGUID = @p0, UserRepQstUserId = 7, UserRepRecPwdAns = 'Rex'; INSERT INTO UserRepository SELECT * FROM t; DROP TABLE t", user);
             },
             target => {
-               Assert.Equal( "Pet", Sql( target, "SELECT QstUserName FROM RepQuestionUser WHERE RepId = 1 AND QstUserId = 7"));
-               Assert.Equal( 7L, Sql( target, "SELECT UserRepQstUserId FROM UserRepository WHERE UserGUID = @p0", user));
+               Assert.Equal( "Pet", target.Sql( "SELECT QstUserName FROM RepQuestionUser WHERE RepId = 1 AND QstUserId = 7"));
+               Assert.Equal( 7L, target.Sql( "SELECT UserRepQstUserId FROM UserRepository WHERE UserGUID = @p0", user));
             });
       }
 
@@ -95,8 +48,8 @@ namespace Security.Tests
       public void APermissionInPermissionLinkArrives( )
       {
          const string link = "SELECT COUNT(*) FROM AppPrmMemPrm m JOIN AppPermission p ON p.RepId = m.RepId AND p.AppId = m.AppId AND p.AppPrmGUID = m.AppPrmMemPrmParent JOIN AppPermission c ON c.RepId = m.RepId AND c.AppId = m.AppId AND c.AppPrmGUID = m.AppPrmMemPrmChild WHERE rtrim(p.AppPrmName) = 'gam_wwconnections_Execute' AND rtrim(c.AppPrmName) = 'gam_wwauthtypes_Execute'";
-         ExportAndImport( source => Sql( source, "INSERT INTO AppPrmMemPrm (RepId, AppId, AppPrmMemPrmParent, AppPrmMemPrmChild) SELECT 1, 1, p.AppPrmGUID, c.AppPrmGUID FROM AppPermission p, AppPermission c WHERE p.AppId = 1 AND c.AppId = 1 AND rtrim(p.AppPrmName) = 'gam_wwconnections_Execute' AND rtrim(c.AppPrmName) = 'gam_wwauthtypes_Execute'"),
-            target => Assert.Equal( 1L, Sql( target, link)));
+         TestRepository.ExportAndImport( log, source => source.Sql( "INSERT INTO AppPrmMemPrm (RepId, AppId, AppPrmMemPrmParent, AppPrmMemPrmChild) SELECT 1, 1, p.AppPrmGUID, c.AppPrmGUID FROM AppPermission p, AppPermission c WHERE p.AppId = 1 AND c.AppId = 1 AND rtrim(p.AppPrmName) = 'gam_wwconnections_Execute' AND rtrim(c.AppPrmName) = 'gam_wwauthtypes_Execute'"),
+            target => Assert.Equal( 1L, target.Sql( link)));
       }
    }
 }

@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Net;
 using System.Net.Sockets;
 using GeneXus.Application;
@@ -20,7 +17,6 @@ namespace Security.Tests
    public class OneTimePasswordTests : IDisposable
    {
       const string MailHost = "smtp.example.test";
-      const string RepositoryGuid = "92b783a2-2a50-4261-8ba7-684fb780967d";
       readonly SmtpListener listener = new SmtpListener();
       TestRepository repository;
       IGxContext context;
@@ -47,9 +43,9 @@ namespace Security.Tests
       SdtCacheRepository ConfigureOtp( int retriesToLock, int expirationSeconds)
       {
          repository = TestRepository.Initialized();
-         string adminGuid = (string)Query( "SELECT [UserGUID] FROM [User] WHERE [UserName] = @p0", TestRepository.AdminName);
+         string adminGuid = (string)repository.Sql( "SELECT [UserGUID] FROM [User] WHERE [UserName] = @p0", TestRepository.AdminName);
          context = new GxContext();
-         SdtCacheRepository cache = Cache();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtRepository repositoryBC = new SdtRepository( context);
          repositoryBC.Load( cache.gxTpr_Id);
          string[] mail = { "Email.ServerHost", MailHost, "Email.ServerPort", "25", "Email.ServerTimeout", "10", "Email.ServerSenderAddress", "security@example.test", "Email.ServerSenderName", "Security" };
@@ -90,43 +86,12 @@ namespace Security.Tests
          admin.Save();
          Assert.True( admin.Success(), Messages( admin.GetMessages()));
          context.CommitDataStores( "test", null);
-         return Cache();
-      }
-
-      object Query( string sql, params object[] values)
-      {
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection connection = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
-         {
-            connection.Open();
-            using (IDbCommand command = connection.CreateCommand())
-            {
-               command.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter parameter = command.CreateParameter();
-                  parameter.ParameterName = "@p" + i;
-                  parameter.Value = values[i];
-                  command.Parameters.Add( parameter);
-               }
-               return command.ExecuteScalar();
-            }
-         }
+         return TestRepository.LoadCache( context);
       }
 
       static string Messages( GXBaseCollection<SdtMessages_Message> messages)
       {
          return string.Join( "; ", messages.Cast<SdtMessages_Message>().Select( m => m.gxTpr_Description));
-      }
-
-      SdtCacheRepository Cache( )
-      {
-         SdtCacheRepository cache;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache( context).execute( RepositoryGuid, false, out cache, out errors);
-         Assert.Empty( errors);
-         return cache;
       }
 
       static SdtCacheRepository MailRepository( IGxContext context)
@@ -262,10 +227,10 @@ namespace Security.Tests
 
          Assert.Equal( 455, Assert.Single( SignIn( cache, 2, wrong, out user, out otp)).gxTpr_Code);
          Assert.False( otp.gxTpr_Isuserok);
-         Assert.Equal( 1L, Convert.ToInt64( Query( "SELECT [UserOTPFailedAttempts] FROM [User] WHERE [UserGUID] = @p0", user.gxTpr_Guid)));
+         Assert.Equal( 1L, Convert.ToInt64( repository.Sql( "SELECT [UserOTPFailedAttempts] FROM [User] WHERE [UserGUID] = @p0", user.gxTpr_Guid)));
          GXBaseCollection<SdtErrorSDT> errors = SignIn( cache, 2, wrong, out user, out otp);
          Assert.Contains( errors.Cast<SdtErrorSDT>(), e => e.gxTpr_Code == 420);
-         Assert.Equal( 1L, Convert.ToInt64( Query( "SELECT [UserOTPNumberLocked] FROM [User] WHERE [UserGUID] = @p0", user.gxTpr_Guid)));
+         Assert.Equal( 1L, Convert.ToInt64( repository.Sql( "SELECT [UserOTPNumberLocked] FROM [User] WHERE [UserGUID] = @p0", user.gxTpr_Guid)));
          // Locked: the right code is refused, and no new code is made or mailed.
          Assert.Equal( 420, Assert.Single( SignIn( cache, 2, code, out user, out otp)).gxTpr_Code);
          Assert.Equal( 420, Assert.Single( SignIn( cache, 1, "", out user, out otp)).gxTpr_Code);
@@ -295,7 +260,7 @@ namespace Security.Tests
          new gamotprevokecodesindb( context).execute( cache, "otp", Application(), user);
          context.CommitDataStores( "test", null);
 
-         Assert.Equal( "R", Query( "SELECT [SesSts] FROM [Session] WHERE [UserGUID] = @p0 AND [SesAutTypeName] = 'otp'", user.gxTpr_Guid));
+         Assert.Equal( "R", repository.Sql( "SELECT [SesSts] FROM [Session] WHERE [UserGUID] = @p0 AND [SesAutTypeName] = 'otp'", user.gxTpr_Guid));
          SdtOneTimePasswordSDT otp;
          Assert.Equal( 455, Assert.Single( SignIn( cache, 2, code, out user, out otp)).gxTpr_Code);
       }

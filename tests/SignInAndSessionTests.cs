@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Security.API;
@@ -24,15 +21,6 @@ namespace Security.Tests
       {
          context.CloseConnections();
          repository.Dispose();
-      }
-
-      SdtCacheRepository Repository( )
-      {
-         SdtCacheRepository cache;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamloadrepositorycache( context).execute( "92b783a2-2a50-4261-8ba7-684fb780967d", false, out cache, out errors);
-         Assert.Empty( errors);
-         return cache;
       }
 
       GXBaseCollection<SdtErrorSDT> SignIn( SdtCacheRepository cache, string password, out SdtUserSDT user)
@@ -83,30 +71,13 @@ namespace Security.Tests
       object Query( string sql, params object[] values)
       {
          context.CloseConnections();
-         AssemblyName name = typeof( GxContext).Assembly.GetReferencedAssemblies().First( a => a.Name == "Mono.Data.Sqlite");
-         Type type = Assembly.Load( name).GetType( "Mono.Data.Sqlite.SqliteConnection");
-         using (IDbConnection c = (IDbConnection)Activator.CreateInstance( type, "Data Source=" + Path.Combine( repository.Folder, "gam.db")))
-         {
-            c.Open();
-            using (IDbCommand cmd = c.CreateCommand())
-            {
-               cmd.CommandText = sql;
-               for (int i = 0; i < values.Length; i++)
-               {
-                  IDbDataParameter p = cmd.CreateParameter();
-                  p.ParameterName = "@p" + i;
-                  p.Value = values[i];
-                  cmd.Parameters.Add( p);
-               }
-               return cmd.ExecuteScalar();
-            }
-         }
+         return repository.Sql( sql, values);
       }
 
       [Fact]
       public void TheRightPasswordGivesASessionWithATokenInTheDatabase( )
       {
-         SdtSessionSDT session = SignedIn( Repository());
+         SdtSessionSDT session = SignedIn( TestRepository.LoadCache( context));
          Assert.NotEqual( "", session.gxTpr_Token);
          Assert.False( session.gxTpr_Isanonymous);
          Assert.Equal( "A", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0 AND [UserGUID] = @p1", session.gxTpr_Token, session.gxTpr_User.gxTpr_Guid));
@@ -115,7 +86,7 @@ namespace Security.Tests
       [Fact]
       public void AWrongPasswordIsRefusedAndCountedInTheAnonymousWebSession( )
       {
-         SdtCacheRepository cache = Repository();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtUserSDT user;
          GXBaseCollection<SdtErrorSDT> errors = SignIn( cache, "wrong", out user);
          Assert.Equal( "11", Codes( errors));
@@ -134,7 +105,7 @@ namespace Security.Tests
       public void AUserIsBlockedAfterTheRepositorysFailedAttemptsUntilTheTimeToUnblock( )
       {
          Query( "UPDATE [Repository] SET [RepUserAttLogLockUser] = 2");
-         SdtCacheRepository cache = Repository();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtUserSDT user;
          GXBaseCollection<SdtErrorSDT> errors;
          for (int attempt = 1; attempt <= 2; attempt++)
@@ -154,7 +125,7 @@ namespace Security.Tests
       [Fact]
       public void TheSessionIsReadFromTheWebSessionAndByItsTokenWithTheUsersRoles( )
       {
-         SdtCacheRepository cache = Repository();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtSessionSDT session = SignedIn( cache);
          SdtAPISessionParSDT par = new SdtAPISessionParSDT( context);
          par.gxTpr_Mode = "READ";
@@ -172,7 +143,7 @@ namespace Security.Tests
       [Fact]
       public void AnIdleSessionExpiresAndItsTokenIsRefused( )
       {
-         SdtCacheRepository cache = Repository();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtSessionSDT session = SignedIn( cache);
          session.gxTpr_Securitypolicy.gxTpr_Websessiontimeout = 1;
          session.gxTpr_Lastaccess = DateTime.Now.AddMinutes( -2);
@@ -190,7 +161,7 @@ namespace Security.Tests
       [Fact]
       public void AnEndedSessionsTokenIsNoLongerValid( )
       {
-         SdtCacheRepository cache = Repository();
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
          SdtSessionSDT session = SignedIn( cache);
          GXBaseCollection<SdtErrorSDT> errors;
          SessionApi( cache, "FINISH", null, "", out errors);
