@@ -72,6 +72,7 @@ namespace GeneXus.Security.API
          if ( ! AV54Error ) ImportRoles( ) ;
          if ( ! AV54Error ) ImportRoleMemRoles( ) ;
          if ( ! AV54Error ) ImportRepositorySettings( ) ;
+         if ( ! AV54Error && AV139UseExportedConnections ) ImportConnections( ) ;
          if ( ! AV54Error ) ImportCountries( ) ;
          if ( ! AV54Error && AV136UpdateUser )
          {
@@ -771,6 +772,76 @@ namespace GeneXus.Security.API
          pr_default.close(2);
          pr_default.SmartCacheProvider.SetUpdated("Repository");
          ImportCountUpdate( AV99RepGUID) ;
+      }
+
+      /// <summary>
+      /// The exported connections (UseExportedConnections). A password is stored encrypted with its
+      /// repository's key (from the version and upgrade strings): it is decrypted with the exported
+      /// repository's key and encrypted with the target's. The target's connection of that name
+      /// (cursor 5), or else of that user (cursor 6), is updated (cursor 8); otherwise it is inserted.
+      /// </summary>
+      private void ImportConnections( )
+      {
+         new gamreturnrepositorykey(context ).execute(  "",  AV153Ver,  "",  AV137Upg, out  AV101RepKey) ;
+         AV202Key1 = AV91OriginalRepository.gxTpr_Repver;
+         AV203Key2 = AV91OriginalRepository.gxTpr_Repupg;
+         S401( ) ;
+         AV190OldRepKey = AV205LocalKey;
+         ImportReadFile( "RepositoryConnections.json", ( ) => {
+            AV108RepositoryConnection = new SdtRepositoryConnection(context);
+            AV108RepositoryConnection.FromJSonString(AV69json, null);
+            AV96RepConName = AV108RepositoryConnection.gxTpr_Repconname;
+            AV98RepConUser = AV108RepositoryConnection.gxTpr_Repconuser;
+            AV97RepConPwd = Encrypt64( Decrypt64( AV108RepositoryConnection.gxTpr_Repconpwd, AV190OldRepKey), AV101RepKey);
+            AV218Exist = false;
+            /* Using cursor P00DJ7 */
+            pr_default.execute(5, new Object[] {AV100RepId, AV96RepConName});
+            while ( (pr_default.getStatus(5) != 101) )
+            {
+               A1RepId = P00DJ7_A1RepId[0];
+               A261RepConName = P00DJ7_A261RepConName[0];
+               AV218Exist = true;
+               break;
+            }
+            pr_default.close(5);
+            if ( ! AV218Exist )
+            {
+               /* Using cursor P00DJ8 */
+               pr_default.execute(6, new Object[] {AV100RepId, AV98RepConUser});
+               while ( (pr_default.getStatus(6) != 101) )
+               {
+                  A307RepConUser = P00DJ8_A307RepConUser[0];
+                  A1RepId = P00DJ8_A1RepId[0];
+                  A261RepConName = P00DJ8_A261RepConName[0];
+                  AV218Exist = true;
+                  break;
+               }
+               pr_default.close(6);
+            }
+            if ( AV218Exist )
+            {
+               /* Using cursor P00DJ10 */
+               pr_default.execute(8, new Object[] {AV98RepConUser, AV97RepConPwd, AV100RepId, A261RepConName});
+               pr_default.close(8);
+               pr_default.SmartCacheProvider.SetUpdated("RepositoryConnection");
+               ImportCountUpdate( AV96RepConName) ;
+            }
+            else
+            {
+               AV108RepositoryConnection.gxTpr_Mode = "INS";
+               AV108RepositoryConnection.gxTpr_Repid = AV100RepId;
+               AV108RepositoryConnection.gxTpr_Repconpwd = AV97RepConPwd;
+               AV108RepositoryConnection.Insert();
+               if ( AV108RepositoryConnection.Success() )
+               {
+                  ImportCountInsert( AV96RepConName) ;
+               }
+               else
+               {
+                  ImportSaveFailed( AV108RepositoryConnection) ;
+               }
+            }
+         });
       }
 
       /// <summary>Countries the target lacks, and the repository's own country list.</summary>

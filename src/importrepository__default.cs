@@ -80,8 +80,22 @@ namespace GeneXus.Security.API {
             new ParDef("@RepUserReqPhoto",GXType.Boolean,4,0) ,
             new ParDef("@RepId",GXType.Int32,9,0)
             };
+            Object[] prmP00DJ7 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@RepConName",GXType.NVarChar,2048,0)
+            };
+            Object[] prmP00DJ8 = new Object[] {
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@RepConUser",GXType.NVarChar,2048,0)
+            };
             Object[] prmP00DJ9 = new Object[] {
             new ParDef("@RepId",GXType.Int32,9,0)
+            };
+            Object[] prmP00DJ10 = new Object[] {
+            new ParDef("@RepConUser",GXType.NVarChar,2048,0) ,
+            new ParDef("@RepConPwd",GXType.NVarChar,2048,0) ,
+            new ParDef("@RepId",GXType.Int32,9,0) ,
+            new ParDef("@RepConName",GXType.NVarChar,2048,0)
             };
             Object[] prmP00DJ12 = new Object[] {
             new ParDef("@BrwId",GXType.Int16,4,0)
@@ -509,10 +523,10 @@ namespace GeneXus.Security.API {
                ,                new CursorDef("P00DJ4", "UPDATE gam.[Repository] SET [RepAllowOauthAccess]=@RepAllowOauthAccess, [RepCanRegUser]=@RepCanRegUser, [RepGiveAnoSes]=@RepGiveAnoSes, [RepUserIdentification]=@RepUserIdentification, [RepGenAud]=@RepGenAud, [RepGenSesSta]=@RepGenSesSta, [RepUserEmailUnique]=@RepUserEmailUnique, [RepKeepSesOnlyOriIP]=@RepKeepSesOnlyOriIP, [RepUserActType]=@RepUserActType, [RepUserActTimeOut]=@RepUserActTimeOut, [RepUserRemMeType]=@RepUserRemMeType, [RepUserRemMeTimeOut]=@RepUserRemMeTimeOut, [RepUserRecPwdKeyTimeOut]=@RepUserRecPwdKeyTimeOut, [RepUserChrMinLog]=@RepUserChrMinLog, [RepUserAttLogLockUser]=@RepUserAttLogLockUser, [RepUserAttLogLockSession]=@RepUserAttLogLockSession, [RepUserEmailSecAdm]=@RepUserEmailSecAdm, [RepUserTimeToUnblock]=@RepUserTimeToUnblock, [RepAnoUserSDRoleId]=@RepAnoUserSDRoleId, [RepDefRoleId]=@RepDefRoleId, [RepDefSecPolId]=@RepDefSecPolId, [RepUserReqPwd]=@RepUserReqPwd, [RepUserReqEmail]=@RepUserReqEmail, [RepUserReqFirstName]=@RepUserReqFirstName, [RepUserReqLastName]=@RepUserReqLastName, [RepUserReqBir]=@RepUserReqBir, [RepUserReqGen]=@RepUserReqGen, [RepUserReqPhone]=@RepUserReqPhone, [RepUserReqAddress]=@RepUserReqAddress, [RepUserReqCity]=@RepUserReqCity, [RepUserReqState]=@RepUserReqState, [RepUserReqCountry]=@RepUserReqCountry, [RepUserReqPostCode]=@RepUserReqPostCode, [RepUserReqLng]=@RepUserReqLng, [RepUserReqTimeZone]=@RepUserReqTimeZone, [RepUserReqPhoto]=@RepUserReqPhoto  WHERE [RepId] = @RepId", GxErrorMask.GX_NOMASK,prmP00DJ4)
                ,                new CursorDef("P00DJ5", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ6", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ7", "", GxErrorMask.GX_NOMASK,new Object[] {})
-               ,                new CursorDef("P00DJ8", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ7", "SELECT [RepId], [RepConName] FROM gam.[RepositoryConnection] WITH (NOLOCK) WHERE [RepId] = @RepId AND [RepConName] = @RepConName",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ7,1, GxCacheFrequency.OFF ,true,false )
+               ,                new CursorDef("P00DJ8", "SELECT [RepConUser], [RepId], [RepConName] FROM gam.[RepositoryConnection] WITH (NOLOCK) WHERE [RepId] = @RepId AND [RepConUser] = @RepConUser",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ8,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ9", "SELECT [RepConName], [RepId] FROM gam.[RepositoryConnection] WITH (NOLOCK) WHERE [RepId] = @RepId ORDER BY [RepId], [RepConName]",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ9,1, GxCacheFrequency.OFF ,true,false )
-               ,                new CursorDef("P00DJ10", "", GxErrorMask.GX_NOMASK,new Object[] {})
+               ,                new CursorDef("P00DJ10", "UPDATE gam.[RepositoryConnection] SET [RepConUser]=@RepConUser, [RepConPwd]=@RepConPwd  WHERE [RepId] = @RepId AND [RepConName] = @RepConName", GxErrorMask.GX_NOMASK,prmP00DJ10)
                ,                new CursorDef("P00DJ11", "", GxErrorMask.GX_NOMASK,new Object[] {})
                ,                new CursorDef("P00DJ12", "SELECT [BrwId], [BrwDsc], [BrwVer] FROM gam.[Browser] WITH (NOLOCK) WHERE [BrwId] = @BrwId",false, GxErrorMask.GX_NOMASK, false, this,prmP00DJ12,1, GxCacheFrequency.OFF ,true,false )
                ,                new CursorDef("P00DJ13", "INSERT INTO gam.[Browser]([BrwId], [BrwDsc]) VALUES(@BrwId, @BrwDsc)", GxErrorMask.GX_NOMASK,prmP00DJ13)
@@ -676,6 +690,15 @@ namespace GeneXus.Security.API {
                   ((bool[]) buf[46])[0] = rslt.getBool(41);
                   ((bool[]) buf[47])[0] = rslt.getBool(42);
                   ((string[]) buf[48])[0] = rslt.getVarchar(43);
+                  return;
+               case 5 :
+                  ((int[]) buf[0])[0] = rslt.getInt(1);
+                  ((string[]) buf[1])[0] = rslt.getVarchar(2);
+                  return;
+               case 6 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  ((int[]) buf[1])[0] = rslt.getInt(2);
+                  ((string[]) buf[2])[0] = rslt.getVarchar(3);
                   return;
                case 7 :
                   ((string[]) buf[0])[0] = rslt.getVarchar(1);
