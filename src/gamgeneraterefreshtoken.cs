@@ -108,11 +108,11 @@ namespace GeneXus.Security.API
 			new gamgeneratetoken(context ).execute(  AV11CacheRepository,  32, ref  GXt_dtime2, out  GXt_char1) ;
 			AV12Now = GXt_dtime2;
 			AV10Token = GXt_char1;
-			// The result is the refresh number formatted by Str at width 4 with no decimals, then
-			// padded on the left with "0" to 3 characters (the last 3 when longer), followed by the first 36
+			// The result is the refresh number formatted by Str at width 4 with no decimals and trimmed, then
+			// padded on the left with "0" to at least 3 characters, followed by the first 36
 			// characters of the new token. Substring is 1-based here, so (1, 36) starts at the
 			// first character.
-			AV9RefreshToken = StringUtil.PadL( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0), 3, "0") + StringUtil.Substring( AV10Token, 1, 36);
+			AV9RefreshToken = StringUtil.PadL( StringUtil.Trim( StringUtil.Str( (decimal)(AV8RefreshNro), 4, 0)), 3, "0") + StringUtil.Substring( AV10Token, 1, 36);
 			cleanup();
 		}
 

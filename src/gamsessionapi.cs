@@ -673,6 +673,17 @@ namespace GeneXus.Security.API {
                GXt_SdtUserSDT5 = AV43SessionPar.gxTpr_User;
                new gamgetsessionfromdbandcompletews(context ).execute(  AV13CacheRepository,  AV148GAMGetSessionFromDBForeach_SDT,  AV149GAMGetSessionFromDBValid_SDT, ref  GXt_SdtUserSDT5, ref  AV39Session, out  AV150GAMGetSessionFromDBOutput_SDT, out  AV15Errors) ;
                AV43SessionPar.gxTpr_User = GXt_SdtUserSDT5;
+               if ( AV15Errors.Count == 0 )
+               {
+                  AV39Session.gxTpr_Status = "A";
+                  /* Execute user subroutine: 'SAVELOGINSESSION' */
+                  S251 ();
+                  if ( returnInSub )
+                  {
+                     this.cleanup();
+                     if (true) return;
+                  }
+               }
                if ( ( AV15Errors.Count == 0 ) && AV13CacheRepository.gxTpr_Integratedsecuritybydomainenable && ( StringUtil.StrCmp(AV13CacheRepository.gxTpr_Integratedsecuritybydomainmode, "server") == 0 ) )
                {
                   new gamintegratedsecuritybydomaingenerate(context ).execute(  AV13CacheRepository,  AV39Session, out  AV15Errors) ;

@@ -298,9 +298,15 @@ namespace Security.Tests
       [Fact]
       public void RefreshTokenStartsWithItsNumberInThreeDigits( )
       {
-         string token;
-         new gamgeneraterefreshtoken( context).execute( Repository( 1), 7, out token);
-         Assert.Matches( "^  7[A-Za-z0-9]{36}$", token);  // gamsessionapi reads the count from the first 3
+         // gamsessionapi reads the count from the first 3 characters of the trimmed token, so a
+         // count of 1 reads back as 1 whatever the random part begins with.
+         for (int i = 0; i < 100; i++)
+         {
+            string token;
+            new gamgeneraterefreshtoken( context).execute( Repository( 1), 1, out token);
+            Assert.Matches( "^001[A-Za-z0-9]{36}$", token);
+            Assert.Equal( 1m, NumberUtil.Val( StringUtil.Substring( StringUtil.Trim( token), 1, 3), "."));
+         }
       }
 
       [Fact]

@@ -212,6 +212,15 @@ namespace Security.Tests
          Assert.Equal( otp.gxTpr_Sessiontoken, session.gxTpr_Token);
          Assert.False( session.gxTpr_Isanonymous);
          Assert.Equal( user.gxTpr_Guid, session.gxTpr_User.gxTpr_Guid);
+         // The session is the user's active one: its token passes the check.
+         SdtAPISessionParSDT check = new SdtAPISessionParSDT( context);
+         check.gxTpr_Mode = "CHKGIVTOKEN";
+         check.gxTpr_Type = 1;
+         check.gxTpr_Accesstoken = session.gxTpr_Token;
+         SdtSessionSDT checkedSession = new SdtSessionSDT( context);
+         new gamsessionapi( context).execute( cache, check, ref checkedSession, out errors);
+         Assert.Equal( "[]", errors.ToJSonString( false));
+         Assert.Equal( "A", repository.Sql( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
          // The code was used up: the same code again is not found.
          Assert.Equal( 455, Assert.Single( SignIn( cache, 2, code, out user, out otp)).gxTpr_Code);
       }
