@@ -103,9 +103,11 @@ namespace GeneXus.Security.API
 			}
 			// The cache repository traces exactly when the general settings ask for tracing.
 			AV18CacheRepository.gxTpr_Enabletracing = AV16GAMGeneralSettingSDT.gxTpr_Enabletracing;
-			// A forced read skips the cache lookup and always refreshes the cache from the file.
+			// A forced read ignores the cached value, but its lookup still names the cache and the
+			// key, so the cache is always refreshed from the file.
 			if ( AV13ForceReadFile )
 			{
+				new gamgetcache(context ).execute( AV18CacheRepository, "com.genexus.gam.connectionfile", AV21GAMChacheAdditionalName, ref  AV19GAMCacheKey, out  AV17Cache, out  GXt_char1) ;
 				/* Execute user subroutine: 'READFILEANDCHACHE' */
 				S111 ();
 				if (returnInSub) { cleanup(); return; }

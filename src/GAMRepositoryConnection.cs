@@ -232,7 +232,7 @@ namespace GeneXus.Security.API {
 				AV8Connection.gxTpr_Language = StringUtil.Trim( A776RepConLng);
 				// Web-service properties are added only for connection type "WebService". Each
 				// property gets a new object so the entries stay distinct.
-				if ( StringUtil.StrCmp(AV12ConType, "WebService") == 0 )
+				if ( StringUtil.StrCmp(A777RepConType, "WebService") == 0 )
 				{
 					AV11ConnProp = new SdtConnection_Property(context);
 					AV11ConnProp.gxTpr_Id = "WebServicePlatform";

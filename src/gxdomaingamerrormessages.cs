@@ -61,7 +61,7 @@ namespace GeneXus.Programs.genexussecuritycommon {
          { 75, "The language is required." },
          { 76, "The time zone is required." },
          { 77, "The photo is required." },
-         { 78, "The user name is already in use." },
+         { 78, "A user with this e-mail address already exists." },
          { 79, "The user name is empty." },
          { 81, "The parent application could not be found." },
          { 82, "The application is not a base application." },

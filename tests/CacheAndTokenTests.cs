@@ -161,14 +161,14 @@ namespace Security.Tests
       // A repository with one stored connection, read through gamrepositoryconnection as the tool
       // does: the user name encrypted with the repository key and a checksum, the password with the
       // connection key.
-      SdtConnection StoredConnection( out string connectionKey)
+      SdtConnection StoredConnection( out string connectionKey, string type = "LAN")
       {
          string guid = Guid.NewGuid().ToString(), version = Guid.NewGuid().ToString( "N"), upgrade = Guid.NewGuid().ToString( "N"), repKey;
          connectionKey = GeneXus.Encryption.Crypto.GetEncryptionKey();
          new gamreturnrepositorykey( context).execute( "", version, "", upgrade, out repKey);
          Run( "INSERT INTO [Repository] ([RepId], [RepGUID], [RepVer], [RepUpg], [RepName]) VALUES (1, @p0, @p1, @p2, 'main')", guid, version, upgrade);
-         Run( "INSERT INTO [RepositoryConnection] ([RepId], [RepConName], [RepConUser], [RepConKey], [RepConPwd], [RepConType], [RepConLng]) VALUES (1, 'main', 'admin', @p0, @p1, 'LAN', 'eng')",
-              connectionKey, GeneXus.Encryption.Crypto.Encrypt64( "s3cret", repKey));
+         Run( "INSERT INTO [RepositoryConnection] ([RepId], [RepConName], [RepConUser], [RepConKey], [RepConPwd], [RepConType], [RepConLng]) VALUES (1, 'main', 'admin', @p0, @p1, @p2, 'eng')",
+              connectionKey, GeneXus.Encryption.Crypto.Encrypt64( "s3cret", repKey), type);
          SdtConnection connection;
          string xml;
          bool ok;
@@ -202,6 +202,45 @@ namespace Security.Tests
          Assert.Equal( "admin", read.gxTpr_Username);
          Assert.Equal( stored.gxTpr_Userpassword, read.gxTpr_Userpassword);
          Assert.Equal( "s3cret", GeneXus.Encryption.Crypto.Decrypt64( read.gxTpr_Userpassword, key));
+      }
+
+      [Fact]
+      public void WebServiceConnectionCarriesItsSettings( )
+      {
+         string key;
+         SdtConnection connection = StoredConnection( out key, "WebService");
+         Assert.Equal( 6, connection.gxTpr_Properties.Count);
+         Assert.Equal( "WebServiceHostName", ((SdtConnection_Property)connection.gxTpr_Properties.Item( 3)).gxTpr_Id);
+      }
+
+      [Fact]
+      public void ForcedReadRefreshesTheCachedConnectionsFromTheFile( )
+      {
+         string key;
+         SdtConnection connection = StoredConnection( out key);
+         GXBaseCollection<SdtConnection> connections = new GXBaseCollection<SdtConnection>();
+         connections.Add( connection, 0);
+         SdtGAMGeneralSettingSDT settings = new SdtGAMGeneralSettingSDT();
+         SdtSysConnectionConfigSDT config;
+         bool ok;
+         GXBaseCollection<SdtErrorSDT> errors;
+         try
+         {
+            new generateconnectiongamfile( context).execute( connections, connectionFile);
+            Assert.Equal( 1, new gamgetcacheconnectiongam( context).executeUdp( settings, false, out errors).Count);
+            // A connection to another repository joins the file's list, saved without clearing the cache.
+            connection.gxTpr_Repository = Guid.NewGuid().ToString();
+            new connectiontosysconnectionconfigsdt( context).execute( new getfileconnectionkey( context).executeUdp(), connection, out config);
+            new savesysconnectionconfig( context).execute( config, out ok, out errors);
+            context.CommitDataStores( "test", null);
+            Assert.Equal( 2, new gamgetcacheconnectiongam( context).executeUdp( settings, true, out errors).Count);
+            Assert.Equal( 2, new gamgetcacheconnectiongam( context).executeUdp( settings, false, out errors).Count);
+         }
+         finally
+         {
+            File.Delete( connectionFile);
+            new clearconnectioncache( context).execute();
+         }
       }
 
       [Fact]
