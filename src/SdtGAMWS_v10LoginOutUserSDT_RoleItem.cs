@@ -7,11 +7,14 @@ namespace GeneXus.Security.API {
    {
       public SdtGAMWS_v10LoginOutUserSDT_RoleItem( ) : base()
       {
+         gxTpr_Rolecode = "";
       }
 
       public SdtGAMWS_v10LoginOutUserSDT_RoleItem( IGxContext context ) : base(context)
       {
+         gxTpr_Rolecode = "";
       }
 
+      public string gxTpr_Rolecode { get; set; }
    }
 }

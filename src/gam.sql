@@ -12,7 +12,6 @@ CREATE TABLE [AppEnvironment] (
    [AppEnvId] INTEGER,
    [AppId] INTEGER,
    [RepId] INTEGER,
-   [AppCurEnvOrder],
    [AppEnvCreDate] TEXT,
    [AppEnvCreUser] TEXT,
    [AppEnvGUID] TEXT,
@@ -26,7 +25,6 @@ CREATE TABLE [AppEnvironment] (
    [AppEnvSrvVirDir] TEXT,
    [AppEnvUpdDate] TEXT,
    [AppEnvUpdUser] TEXT,
-   [AppPrmCurEnvOrder],
    PRIMARY KEY ([RepId], [AppId], [AppEnvId])
 );
 CREATE TABLE [AppEnvironmentLng] (
@@ -327,6 +325,7 @@ CREATE TABLE [AuthenticationTypeProp] (
 CREATE TABLE [Browser] (
    [BrwId] INTEGER,
    [BrwDsc],
+   [BrwVer],
    PRIMARY KEY ([BrwId])
 );
 CREATE TABLE [Country] (
@@ -395,21 +394,6 @@ CREATE TABLE [GAMSession] (
    [SesURL],
    [UserGUID],
    PRIMARY KEY ([RepId], [SesToken])
-);
-CREATE TABLE [GAMUser] (
-   [UserGUID] TEXT,
-   [AV27Userlogin_1_cacherepository__Useridentification] TEXT,
-   [UserAutTypeName] TEXT,
-   [UserEMail] TEXT,
-   [UserEnableTwoFactorAuth],
-   [UserExternalId],
-   [UserExtId] TEXT,
-   [UserIsDevice],
-   [UserIsDlt],
-   [UserName] TEXT,
-   [UserNameSpace] TEXT,
-   [UserTOTPEnable],
-   PRIMARY KEY ([UserGUID])
 );
 CREATE TABLE [LoginTmp] (
    [LoginTmpTokenState] TEXT,
@@ -576,39 +560,16 @@ CREATE TABLE [RepQuestionUserLng] (
 CREATE TABLE [Role] (
    [RepId] INTEGER,
    [RoleId] INTEGER,
-   [AppRoleRoleDsc],
-   [AppRoleRoleExtId],
-   [AppRoleRoleGUID],
-   [AppRoleRoleName],
-   [AppRoleRoleSecPolId],
    [RoleCreDate] TEXT,
-   [RoleCreDateChild],
    [RoleCreUser],
-   [RoleCreUserChild],
    [RoleDsc],
    [RoleExtId] TEXT,
-   [RoleExtIdChild],
    [RoleGUID] TEXT,
-   [RoleGUIDChild],
    [RoleName],
-   [RoleNameChild],
    [RoleSecPolId] INTEGER,
-   [RoleSecPolIdChild],
    [RoleUpdDate] TEXT,
-   [RoleUpdDateChild],
    [RoleUpdUser],
-   [RoleUpdUserChild],
    [SecPolId],
-   [UserMemAppRoleRoleDsc],
-   [UserMemAppRoleRoleExtId],
-   [UserMemAppRoleRoleGUID],
-   [UserMemAppRoleRoleName],
-   [UserMemAppRoleRoleSecPolId],
-   [UserMemRoleRoleDsc],
-   [UserMemRoleRoleExtId],
-   [UserMemRoleRoleGUID],
-   [UserMemRoleRoleName],
-   [UserMemRoleRoleSecPolId],
    PRIMARY KEY ([RepId], [RoleId])
 );
 CREATE TABLE [RoleAppPrm] (
@@ -996,3 +957,6 @@ CREATE TABLE [UserRepositoryProp] (
    [UserRepPropValue],
    PRIMARY KEY ([UserGUID], [RepId], [UserRepPropId], [UserRepPropToken])
 );
+-- The users' table under the name that the helpers of another dialect read, with the external id
+-- under that dialect's name too.
+CREATE VIEW [GAMUser] AS SELECT *, [UserExtId] AS [UserExternalId] FROM [User];

@@ -392,7 +392,7 @@ namespace GeneXus.Security.API
 									AV33Role_Txt_v10 = ((SdtGAMWS_v10LoginOutUserSDT_RoleItem)AV22GAMWS_v10LoginOutSDT.gxTpr_User.gxTpr_Roles.Item(AV43GXV3));
 									// Each role is trimmed and then cut to its first 100
 									// characters, since Substring starts at position 1.
-									AV18GAMExternalAuthenticationOutputSDT.gxTpr_External_roles.Add(StringUtil.Substring( StringUtil.Trim( AV32Role_Txt), 1, 100), 0);
+									AV18GAMExternalAuthenticationOutputSDT.gxTpr_External_roles.Add(StringUtil.Substring( StringUtil.Trim( AV33Role_Txt_v10.gxTpr_Rolecode), 1, 100), 0);
 									AV43GXV3 = (int)(AV43GXV3+1);
 								}
 								if ( AV9CacheRepository.gxTpr_Enabletracing > 0 )

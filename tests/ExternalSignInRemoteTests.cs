@@ -13,8 +13,8 @@ namespace Security.Tests
    /// <summary>
    /// The outside program that a Custom authentication type names (package "Security.Tests", class
    /// "CustomSignIn", method "Login"): the program reaches it by name through its dynamic call. It
-   /// takes the version 2.0 login input as JSON and answers the version 2.0 login output, or false
-   /// with the external error when the password is not valid.
+   /// takes the login input of version 2.0 (or 1.0) as JSON and answers the login output of that
+   /// version, or false with the external error when the password is not valid.
    /// </summary>
    public class CustomSignIn
    {
@@ -23,19 +23,20 @@ namespace Security.Tests
       public bool Login( string input, out string output)
       {
          JObject login = JObject.Parse( input);
-         string name = (string)login.GetValue( "Login", StringComparison.OrdinalIgnoreCase);
+         bool v10 = login.GetValue( "GAMUsrLogin", StringComparison.OrdinalIgnoreCase) != null;
+         string name = (string)login.GetValue( v10 ? "GAMUsrLogin" : "Login", StringComparison.OrdinalIgnoreCase);
          string password;
          if (!Passwords.TryGetValue( name, out password))
          {
             output = new JObject { { "WSStatus", 2 }, { "WSMessage", "No user " + name } }.ToString();
             return true;
          }
-         if (password != (string)login.GetValue( "Password", StringComparison.OrdinalIgnoreCase))
+         if (password != (string)login.GetValue( v10 ? "GAMUsrPwd" : "Password", StringComparison.OrdinalIgnoreCase))
          {
             output = new JObject { { "Error", "Password of " + name + " refused" } }.ToString();
             return false;
          }
-         output = new JObject { { "WSStatus", 1 }, { "User", new JObject { { "Code", "cu-" + name }, { "Email", name + "@custom.example.com" }, { "FirstName", name }, { "LastName", "Custom" }, { "Roles", new JArray() } } } }.ToString();
+         output = new JObject { { "WSStatus", 1 }, { "User", new JObject { { "Code", "cu-" + name }, { "Email", name + "@custom.example.com" }, { "FirstName", name }, { "LastName", "Custom" }, { "Roles", v10 ? new JArray( new JObject { { "RoleCode", "auditor" } }) : new JArray() } } } }.ToString();
          return true;
       }
    }
@@ -44,6 +45,8 @@ namespace Security.Tests
    [Collection( "database")]
    public class ExternalSignInRemoteTests : SignInSteps
    {
+      SdtGAMExternalAuthenticationOutputSDT output;
+
       public override void Dispose( )
       {
          context.CloseConnections();
@@ -63,7 +66,6 @@ namespace Security.Tests
          SdtUserSDT user;
          SdtSecurityPolicySDT policy;
          string redirect;
-         SdtGAMExternalAuthenticationOutputSDT output;
          SdtGAMAuthenticationUserExecuteEventsSDT events;
          new gamauthenticationloginnewluw( context).execute( cache, "", ref par, out type, out type2FA, out user, out policy, out redirect, out output, out events, out errors);
          if (errors.Count > 0)
@@ -96,6 +98,12 @@ namespace Security.Tests
 
          Assert.Null( SignIn( cache, "custom", "erin", "wrong", out errors));
          Assert.Equal( "12 The external authentication program returned an error.(Password of erin refused)", Messages( errors));
+
+         cache = ConfigureAnyToken( "custom10", "Custom", "Version", "GAM10", "Package", "Security.Tests", "ClassName", "CustomSignIn", "Method", "Login", "FileName", "Security.Tests.dll");
+         session = SignIn( cache, "custom10", "erin", "erin-pw", out errors);
+         Assert.Equal( "", Messages( errors));
+         AssertSignedIn( session, "erin", "erin@custom.example.com", "cu-erin", "custom10");
+         Assert.Equal( new[] { "auditor" }, output.gxTpr_External_roles.Cast<string>());
       }
 
       [Fact]

@@ -43,6 +43,10 @@ namespace Security.Tests
          SdtSessionSDT session = CallBack( url, "alice", new gamexternalauthenticationgoogle( context).execute, out user, out errors);
          Assert.Equal( "", Messages( errors));
          AssertSignedIn( session, "alice@example.com", "id-alice", "google");
+
+         SdtSessionSDT again = CallBack( SignInUrl( cache, "google"), "alice", new gamexternalauthenticationgoogle( context).execute, out user, out errors);
+         Assert.Equal( "", Messages( errors));
+         Assert.Equal( session.gxTpr_User.gxTpr_Guid, again.gxTpr_User.gxTpr_Guid);
       }
 
       [Fact]

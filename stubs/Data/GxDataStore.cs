@@ -134,10 +134,13 @@ namespace GeneXus.Data
       static readonly Regex forUpdate = new Regex( @"\s+FOR\s+UPDATE(\s+OF\s+[\w\.\[\]]+(\s*,\s*[\w\.\[\]]+)*)?", RegexOptions.IgnoreCase);
       static readonly Regex option = new Regex( @"\s+OPTION\s*\(\s*FAST\s+\d+\s*\)", RegexOptions.IgnoreCase);
       static readonly Regex offset = new Regex( @"\s+OFFSET\s+(\d+)\s+ROWS\s+FETCH\s+NEXT\s+(\d+)\s+ROWS\s+ONLY", RegexOptions.IgnoreCase);
+      // A part between literals that starts or ends with '+' stands beside a text literal.
+      static readonly Regex concat = new Regex( @"^(\s*)\+|\+(\s*)$");
 
       /// <summary>Rewrites, outside string literals, what SQLite can't read: table hints, TOP n,
-      /// CONVERT of constants, FOR UPDATE OF, OPTION (FAST n), OFFSET/FETCH, and ":name" and "?"
-      /// parameters (as "@name" and "@gxp1".."@gxpN"). Gives the parameter names in order.</summary>
+      /// CONVERT of constants, FOR UPDATE OF, OPTION (FAST n), OFFSET/FETCH, a '+' beside a text
+      /// literal (as '||'), and ":name" and "?" parameters (as "@name" and "@gxp1".."@gxpN").
+      /// Gives the parameter names in order.</summary>
       internal static string Rewrite( string sql, List<string> names)
       {
          StringBuilder outSql = new StringBuilder();
@@ -157,6 +160,7 @@ namespace GeneXus.Data
                part = convertValue.Replace( part, "$2");
                part = forUpdate.Replace( part, "");
                part = option.Replace( part, "");
+               part = concat.Replace( part, "$1||$2");
                return offset.Replace( part, " LIMIT $2 OFFSET $1");
             });
             s = convertDate.Replace( s, "'$1-$2-$3 00:00:00.000'");
