@@ -15,12 +15,18 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IdentityModel.Tokens.Jwt;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
-using System.Text;
-using Newtonsoft.Json;
+using Microsoft.IdentityModel.Tokens;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
 
 namespace SignIn.Stubs
 {
@@ -123,51 +129,28 @@ namespace SignIn.Stubs
       /// <summary>The id_token of a login for a client: a JWT signed RS256 with the stand-in's key.</summary>
       string IdToken( string login, string audience)
       {
-         string signed = Base64Url( Encoding.UTF8.GetBytes( JsonConvert.SerializeObject( new { alg = "RS256", typ = "JWT", kid = "k1" })))
-            + "." + Base64Url( Encoding.UTF8.GetBytes( JsonConvert.SerializeObject( User( login, audience))));
-         return signed + "." + Base64Url( key.SignData( Encoding.ASCII.GetBytes( signed), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+         JwtPayload payload = new JwtPayload();
+         foreach (KeyValuePair<string, object> claim in User( login, audience))
+            payload[claim.Key] = claim.Value;
+         SigningCredentials credentials = new SigningCredentials( new RsaSecurityKey( key) { KeyId = "k1" }, SecurityAlgorithms.RsaSha256);
+         return new JwtSecurityTokenHandler().WriteToken( new JwtSecurityToken( new JwtHeader( credentials), payload));
       }
 
-      static string Base64Url( byte[] bytes)
-      {
-         return Convert.ToBase64String( bytes).TrimEnd( '=').Replace( '+', '-').Replace( '/', '_');
-      }
-
-      /// <summary>A self-signed X.509 v3 certificate (DER) of the key, written out field by field.</summary>
+      /// <summary>A self-signed X.509 v3 certificate (DER) of the key.</summary>
       byte[] Certificate( )
       {
-         RSAParameters p = key.ExportParameters( false);
-         byte[] algorithm = Der( 0x30, new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x0B, 0x05, 0x00 });
-         byte[] name = Der( 0x30, Der( 0x31, Der( 0x30, new byte[] { 0x06, 0x03, 0x55, 0x04, 0x03 }, Der( 0x0C, Encoding.UTF8.GetBytes( "idp.example.com")))));
-         byte[] validity = Der( 0x30, Der( 0x17, Encoding.ASCII.GetBytes( DateTime.UtcNow.AddDays( -1).ToString( "yyMMddHHmmss") + "Z")), Der( 0x17, Encoding.ASCII.GetBytes( DateTime.UtcNow.AddYears( 1).ToString( "yyMMddHHmmss") + "Z")));
-         byte[] publicKey = Der( 0x30, Der( 0x30, new byte[] { 0x06, 0x09, 0x2A, 0x86, 0x48, 0x86, 0xF7, 0x0D, 0x01, 0x01, 0x01, 0x05, 0x00 }),
-            Der( 0x03, new byte[] { 0 }, Der( 0x30, Integer( p.Modulus), Integer( p.Exponent))));
-         byte[] tbs = Der( 0x30, Der( 0xA0, Integer( new byte[] { 2 })), Integer( new byte[] { 1 }), algorithm, name, validity, name, publicKey);
-         return Der( 0x30, tbs, algorithm, Der( 0x03, new byte[] { 0 }, key.SignData( tbs, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)));
+         AsymmetricCipherKeyPair pair = DotNetUtilities.GetRsaKeyPair( key);
+         X509V3CertificateGenerator generator = new X509V3CertificateGenerator();
+         generator.SetSerialNumber( BigInteger.One);
+         generator.SetIssuerDN( new X509Name( "CN=idp.example.com"));
+         generator.SetSubjectDN( new X509Name( "CN=idp.example.com"));
+         generator.SetNotBefore( DateTime.UtcNow.AddDays( -1));
+         generator.SetNotAfter( DateTime.UtcNow.AddYears( 1));
+         generator.SetPublicKey( pair.Public);
+         return generator.Generate( new Asn1SignatureFactory( "SHA256WITHRSA", pair.Private)).GetEncoded();
       }
 
-      static byte[] Integer( byte[] unsigned)
-      {
-         return Der( 0x02, (unsigned[0] & 0x80) != 0 ? new byte[] { 0 } : new byte[0], unsigned);
-      }
-
-      static byte[] Der( byte tag, params byte[][] parts)
-      {
-         byte[] content = parts.SelectMany( b => b).ToArray();
-         List<byte> result = new List<byte> { tag };
-         if (content.Length < 0x80)
-            result.Add( (byte)content.Length);
-         else
-         {
-            byte[] length = Enumerable.Reverse( BitConverter.GetBytes( content.Length)).SkipWhile( b => b == 0).ToArray();
-            result.Add( (byte)(0x80 | length.Length));
-            result.AddRange( length);
-         }
-         result.AddRange( content);
-         return result.ToArray();
-      }
-
-      public new void Dispose( )
+      public override void Dispose( )
       {
          base.Dispose();
          key.Dispose();

@@ -98,7 +98,7 @@ namespace SignIn.Stubs
          http.Response.Close();
       }
 
-      public void Dispose( )
+      public virtual void Dispose( )
       {
          listener.Close();
       }
