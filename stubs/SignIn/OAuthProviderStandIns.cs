@@ -1,5 +1,5 @@
 // Stand-in for the outside sign-in service that the Twitter authentication procedure (and the OAuth
-// 1.0a helper) calls: one HTTP listener on 127.0.0.1, started by the tests,
+// 1.0a helper) calls: one HTTP listener on 127.0.0.1 (see StandInListener), started by the tests,
 // that answers by path. The setting HttpHostMap (see GxHttpClient) sends the provider host names
 // there; HostMap() gives that setting's value.
 //
@@ -14,19 +14,14 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
-using System.Web;
-using Newtonsoft.Json;
 
 namespace SignIn.Stubs
 {
-   public class OAuthProviderStandIns : IDisposable
+   public class OAuthProviderStandIns : StandInListener
    {
       public static readonly string[] Hosts = { "api.twitter.com" };
 
@@ -35,33 +30,22 @@ namespace SignIn.Stubs
          public string Secret, Callback, Verifier, Login;
       }
 
-      readonly HttpListener listener = new HttpListener();
       readonly ConcurrentDictionary<string, RequestToken> requestTokens = new ConcurrentDictionary<string, RequestToken>();
       readonly ConcurrentDictionary<string, KeyValuePair<string, string>> accessTokens = new ConcurrentDictionary<string, KeyValuePair<string, string>>();
-      readonly Thread thread;
 
       public string ClientId { get; }
       public string ClientSecret { get; }
-      public int Port { get; }
 
       public OAuthProviderStandIns( string clientId, string clientSecret)
       {
          ClientId = clientId;
          ClientSecret = clientSecret;
-         TcpListener probe = new TcpListener( IPAddress.Loopback, 0);
-         probe.Start();
-         Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-         probe.Stop();
-         listener.Prefixes.Add( "http://127.0.0.1:" + Port + "/");
-         listener.Start();
-         thread = new Thread( Serve) { IsBackground = true };
-         thread.Start();
       }
 
       /// <summary>The HttpHostMap value that sends every provider host to this listener.</summary>
       public string HostMap( )
       {
-         return string.Join( ";", Hosts.Select( h => h + "=127.0.0.1:" + Port));
+         return string.Join( ";", Hosts.Select( HostMap));
       }
 
       /// <summary>
@@ -76,38 +60,8 @@ namespace SignIn.Stubs
             return response.Headers["Location"];
       }
 
-      void Serve( )
+      protected override void Answer( HttpListenerContext http, string path, IDictionary<string, string> query, IDictionary<string, string> form)
       {
-         while (listener.IsListening)
-         {
-            HttpListenerContext http;
-            try
-            {
-               http = listener.GetContext();
-            }
-            catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is InvalidOperationException)
-            {
-               return;
-            }
-            try
-            {
-               Answer( http);
-            }
-            catch (Exception e)
-            {
-               Send( http, 500, new { error = "server_error", error_description = e.Message });
-            }
-         }
-      }
-
-      void Answer( HttpListenerContext http)
-      {
-         string body;
-         using (StreamReader reader = new StreamReader( http.Request.InputStream, Encoding.UTF8))
-            body = reader.ReadToEnd();
-         string path = http.Request.Url.AbsolutePath;
-         Dictionary<string, string> query = Parse( http.Request.Url.Query.TrimStart( '?'));
-         Dictionary<string, string> form = Parse( body);
          if (path == "/oauth/request_token")
             TwitterRequestToken( http, form);
          else if (path == "/oauth/authenticate")
@@ -120,7 +74,7 @@ namespace SignIn.Stubs
             Send( http, 404, new { error = "not_found", error_description = "No such call: " + path });
       }
 
-      void TwitterRequestToken( HttpListenerContext http, Dictionary<string, string> form)
+      void TwitterRequestToken( HttpListenerContext http, IDictionary<string, string> form)
       {
          Dictionary<string, string> oauth = TwitterSigned( http, form, "");
          if (oauth == null)
@@ -130,7 +84,7 @@ namespace SignIn.Stubs
          Send( http, 200, "oauth_token=" + token + "&oauth_token_secret=" + requestTokens[token].Secret + "&oauth_callback_confirmed=true");
       }
 
-      void TwitterAuthenticate( HttpListenerContext http, Dictionary<string, string> query)
+      void TwitterAuthenticate( HttpListenerContext http, IDictionary<string, string> query)
       {
          RequestToken request;
          if (!requestTokens.TryGetValue( Get( query, "oauth_token"), out request))
@@ -144,7 +98,7 @@ namespace SignIn.Stubs
          Send( http, 302, "");
       }
 
-      void TwitterAccessToken( HttpListenerContext http, Dictionary<string, string> form)
+      void TwitterAccessToken( HttpListenerContext http, IDictionary<string, string> form)
       {
          string token = TwitterToken( http);
          RequestToken request;
@@ -167,7 +121,7 @@ namespace SignIn.Stubs
          Send( http, 200, "oauth_token=" + access + "&oauth_token_secret=" + accessTokens[access].Key + "&user_id=" + Id( request.Login) + "&screen_name=" + request.Login);
       }
 
-      void TwitterUser( HttpListenerContext http, Dictionary<string, string> query)
+      void TwitterUser( HttpListenerContext http, IDictionary<string, string> query)
       {
          KeyValuePair<string, string> access;
          if (!accessTokens.TryGetValue( TwitterToken( http), out access))
@@ -209,7 +163,7 @@ namespace SignIn.Stubs
       /// The oauth_ parameters of a call when its signature (RFC 5849, HMAC-SHA1, over the address that
       /// api.twitter.com stands for) is right for the registered consumer; else answers 401 and gives null.
       /// </summary>
-      Dictionary<string, string> TwitterSigned( HttpListenerContext http, Dictionary<string, string> parameters, string tokenSecret)
+      Dictionary<string, string> TwitterSigned( HttpListenerContext http, IDictionary<string, string> parameters, string tokenSecret)
       {
          Dictionary<string, string> oauth = OAuthHeader( http);
          string signature = Get( oauth, "oauth_signature");
@@ -239,39 +193,6 @@ namespace SignIn.Stubs
                sb.Append( '%').Append( b.ToString( "X2"));
          }
          return sb.ToString();
-      }
-
-      static string Get( IDictionary<string, string> p, string name)
-      {
-         string value;
-         return p.TryGetValue( name, out value) ? value : "";
-      }
-
-      static Dictionary<string, string> Parse( string text)
-      {
-         Dictionary<string, string> result = new Dictionary<string, string>();
-         foreach (string pair in (text ?? "").Split( '&'))
-         {
-            int eq = pair.IndexOf( '=');
-            if (eq > 0)
-               result[HttpUtility.UrlDecode( pair.Substring( 0, eq))] = HttpUtility.UrlDecode( pair.Substring( eq + 1));
-         }
-         return result;
-      }
-
-      static void Send( HttpListenerContext http, int status, object answer)
-      {
-         byte[] bytes = Encoding.UTF8.GetBytes( answer is string ? (string)answer : JsonConvert.SerializeObject( answer));
-         http.Response.StatusCode = status;
-         http.Response.ContentType = answer is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
-         http.Response.ContentLength64 = bytes.Length;
-         http.Response.OutputStream.Write( bytes, 0, bytes.Length);
-         http.Response.Close();
-      }
-
-      public void Dispose( )
-      {
-         listener.Close();
       }
    }
 }

@@ -1,93 +1,42 @@
 // Stand-in for the outside sign-in services that the external authentication procedures call
-// (Google, Facebook, WeChat): one HTTP listener on 127.0.0.1, started by the tests, that answers the
-// token and user-data calls by path. The setting HttpHostMap (see GxHttpClient) sends the
-// provider host names there; HostMap() gives that setting's value.
+// (Google, Facebook, WeChat): one HTTP listener on 127.0.0.1 (see StandInListener), started by the
+// tests, that answers the token and user-data calls by path. The setting HttpHostMap (see
+// GxHttpClient) sends the provider host names there; HostMap() gives that setting's value.
 //
 // It keeps one registered client (id and secret). A code is exchanged for a token only when the
 // client's id and secret come with it; the token is "at-" + code and is remembered, and a known
 // token gives the user whose login is the code: id "id-" + code, email code + "@example.com".
 // A code that starts with "denied" is refused with the provider's error answer.
-using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
-using System.Web;
-using Newtonsoft.Json;
 
 namespace SignIn.Stubs
 {
-   public class SignInProviderServer : IDisposable
+   public class SignInProviderServer : StandInListener
    {
       public static readonly string[] Hosts = { "accounts.google.com", "www.googleapis.com", "graph.facebook.com", "api.weixin.qq.com" };
 
-      readonly HttpListener listener = new HttpListener();
       readonly ConcurrentDictionary<string, string> tokens = new ConcurrentDictionary<string, string>();
-      readonly Thread thread;
 
       public string ClientId { get; }
       public string ClientSecret { get; }
-      public int Port { get; }
-      /// <summary>Each request as "METHOD path?query body", in order.</summary>
-      public readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
 
       public SignInProviderServer( string clientId, string clientSecret)
       {
          ClientId = clientId;
          ClientSecret = clientSecret;
-         TcpListener probe = new TcpListener( IPAddress.Loopback, 0);
-         probe.Start();
-         Port = ((IPEndPoint)probe.LocalEndpoint).Port;
-         probe.Stop();
-         listener.Prefixes.Add( "http://127.0.0.1:" + Port + "/");
-         listener.Start();
-         thread = new Thread( Serve) { IsBackground = true };
-         thread.Start();
       }
 
       /// <summary>The HttpHostMap value that sends every provider host to this listener.</summary>
       public string HostMap( )
       {
-         return string.Join( ";", Hosts.Select( h => h + "=127.0.0.1:" + Port));
+         return string.Join( ";", Hosts.Select( HostMap));
       }
 
-      void Serve( )
+      protected override void Answer( HttpListenerContext http, string path, IDictionary<string, string> query, IDictionary<string, string> form)
       {
-         while (listener.IsListening)
-         {
-            HttpListenerContext http;
-            try
-            {
-               http = listener.GetContext();
-            }
-            catch (Exception e) when (e is HttpListenerException || e is ObjectDisposedException || e is InvalidOperationException)
-            {
-               return;
-            }
-            try
-            {
-               Answer( http);
-            }
-            catch (Exception e)
-            {
-               Send( http, 500, new { error = "server_error", error_description = e.Message });
-            }
-         }
-      }
-
-      void Answer( HttpListenerContext http)
-      {
-         string body;
-         using (StreamReader reader = new StreamReader( http.Request.InputStream, Encoding.UTF8))
-            body = reader.ReadToEnd();
-         string path = http.Request.Url.AbsolutePath;
-         Requests.Enqueue( http.Request.HttpMethod + " " + http.Request.Url.PathAndQuery + " " + body);
-         Dictionary<string, string> query = Parse( http.Request.Url.Query.TrimStart( '?'));
-         Dictionary<string, string> form = Parse( body);
          if (path == "/sns/oauth2/access_token")
             WeChatToken( http, form);
          else if (path == "/o/oauth2/token")
@@ -182,39 +131,6 @@ namespace SignIn.Stubs
             Send( http, 400, new { errcode = 40001, errmsg = "invalid credential, access_token or openid is invalid" });
          else
             Send( http, 200, new { openid = "open-" + login, unionid = "union-" + login, nickname = login, sex = 2, language = "en", city = "Shanghai", province = "Shanghai" });
-      }
-
-      static string Get( IDictionary<string, string> p, string name)
-      {
-         string value;
-         return p.TryGetValue( name, out value) ? value : "";
-      }
-
-      static Dictionary<string, string> Parse( string text)
-      {
-         Dictionary<string, string> result = new Dictionary<string, string>();
-         foreach (string pair in (text ?? "").Split( '&'))
-         {
-            int eq = pair.IndexOf( '=');
-            if (eq > 0)
-               result[HttpUtility.UrlDecode( pair.Substring( 0, eq))] = HttpUtility.UrlDecode( pair.Substring( eq + 1));
-         }
-         return result;
-      }
-
-      static void Send( HttpListenerContext http, int status, object answer)
-      {
-         byte[] bytes = Encoding.UTF8.GetBytes( answer is string ? (string)answer : JsonConvert.SerializeObject( answer));
-         http.Response.StatusCode = status;
-         http.Response.ContentType = answer is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
-         http.Response.ContentLength64 = bytes.Length;
-         http.Response.OutputStream.Write( bytes, 0, bytes.Length);
-         http.Response.Close();
-      }
-
-      public void Dispose( )
-      {
-         listener.Close();
       }
    }
 }

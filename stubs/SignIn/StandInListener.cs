@@ -1,6 +1,7 @@
-// Base of the stand-ins for the outside sign-in servers that the web-service and remote-server
-// authentication types call (see LoginWebServiceStandIn and RemoteServerStandIn): an HTTP listener
-// on 127.0.0.1 on a free port, that hands each request with its form and query to Answer.
+// Base of the stand-ins for the outside sign-in servers that the authentication types call (see
+// LoginWebServiceStandIn, RemoteServerStandIn, SignInProviderServer, OAuthProviderStandIns and
+// OpenIdStandIns): an HTTP listener on 127.0.0.1 on a free port, that hands each request with its
+// form and query to Answer.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -90,9 +91,9 @@ namespace SignIn.Stubs
 
       protected static void Send( HttpListenerContext http, int status, object answer)
       {
-         byte[] bytes = Encoding.UTF8.GetBytes( JsonConvert.SerializeObject( answer));
+         byte[] bytes = Encoding.UTF8.GetBytes( answer is string ? (string)answer : JsonConvert.SerializeObject( answer));
          http.Response.StatusCode = status;
-         http.Response.ContentType = "application/json; charset=utf-8";
+         http.Response.ContentType = answer is string ? "text/plain; charset=utf-8" : "application/json; charset=utf-8";
          http.Response.ContentLength64 = bytes.Length;
          http.Response.OutputStream.Write( bytes, 0, bytes.Length);
          http.Response.Close();
