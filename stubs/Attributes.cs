@@ -1,6 +1,6 @@
 // Stand-ins for the runtime library's attributes that the program's classes carry: GxApiAttribute
-// with its security level and GXProcedureAttribute (GeneXus.Application), GX_EXTERN_WA
-// (GeneXus.Attributes), and the assembly's xpgmname (GeneXus.Program). They only mark the classes.
+// with its security level, GXProcedureAttribute, GX_EXTERN_WA and the assembly's xpgmname. They
+// only mark the classes.
 using System;
 
 namespace GeneXus.Application

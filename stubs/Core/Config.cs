@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's configuration (GeneXus.Configuration.Config): settings read
+// Stand-in for the runtime library's configuration (Config): settings read
 // from the program's App.config appSettings, and the command-line arguments that the runtime takes
 // for itself.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's procedure base (GeneXus.Procedure.GXProcedure): the context
+// Stand-in for the runtime library's procedure base (GXProcedure): the context
 // field, IsMain, initialize/cleanup, ExitApp and Submit, and the link helpers a procedure calls.
 using System;
 using System.Threading;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's GXUtil (GeneXus.Utils): the event log and the handler of an
+// Stand-in for the runtime library's GXUtil: the event log and the handler of an
 // exception that escapes a command-line procedure.
 using System;
 

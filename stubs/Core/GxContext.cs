@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's application context (GeneXus.Application). See
+// Stand-in for the runtime library's application context. See
 // IGxContext.cs. Messages are not translated: GetMessage returns its text, with %1-style
 // placeholders filled where arguments are given.
 using System;

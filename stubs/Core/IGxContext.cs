@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's application context (GeneXus.Application), which is not
+// Stand-in for the runtime library's application context, which is not
 // served by any registry here. It holds what the procedures of src/ call: messages, the message
 // list, the error fields, formatting and the physical path. The data stores, and the web session
 // and cookies, are added in the data layer's and the web's parts of this partial interface.

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's message list (GeneXus.Application.msglist): the messages
+// Stand-in for the runtime library's message list (msglist): the messages
 // that a business component or procedure adds while it checks and saves, read back by id, text
 // and type (0 information, 1 error).
 using System.Collections.Generic;

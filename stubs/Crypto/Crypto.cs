@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's encryption helpers (GeneXus.Encryption.Crypto): keys of 32
+// Stand-in for the runtime library's encryption helpers (Crypto): keys of 32
 // hex characters, Encrypt64/Decrypt64 as AES-128-CBC over that key with a random IV sent ahead of
 // the cipher text, all in Base64, and a short checksum of a text.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's hashing object (GeneXus.Cryptography.GXHashing): the hash,
+// Stand-in for the runtime library's hashing object (GXHashing): the hash,
 // or with a key the HMAC, of a UTF-8 text by algorithm name, in Base64.
 using System;
 using System.Security.Cryptography;

@@ -1,5 +1,5 @@
-// Stand-in for the security module's time-based one-time password checker (SdtTOTPAuthenticator,
-// GeneXus.Programs.genexussecuritycommon): RFC 6238 TOTP over HMAC (RFC 4226 truncation), with a
+// Stand-in for the security module's time-based one-time password checker (SdtTOTPAuthenticator):
+// RFC 6238 TOTP over HMAC (RFC 4226 truncation), with a
 // Base32 secret (RFC 4648) as authenticator apps use it.
 using System;
 using System.Security.Cryptography;

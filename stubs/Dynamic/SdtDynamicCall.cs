@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's dynamic call (GeneXus.Utils.SdtDynamicCall): calls a method
+// Stand-in for the runtime library's dynamic call (SdtDynamicCall): calls a method
 // of a class named at run time, by reflection. The class is looked for in the program (the entry
 // assembly) and in every loaded assembly; when none has it and the file name names an assembly in
 // the program's folder, that assembly is loaded. An instance is made with the caller's context

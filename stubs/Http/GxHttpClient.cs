@@ -1,8 +1,8 @@
-// Stand-in for the runtime library's HTTP client (GeneXus.Http.Client.GxHttpClient), over
+// Stand-in for the runtime library's HTTP client (GxHttpClient), over
 // System.Net.HttpWebRequest: host, port, secure flag and base URL, headers, form variables,
 // Execute, the status code, the body (ToString) and the transport error.
 //
-// The setting HttpHostMap (read through GeneXus.Configuration.Config) sends the hosts that the code
+// The setting HttpHostMap (read through Config) sends the hosts that the code
 // names to stand-ins on this machine: "name=host:port" pairs separated by ';', for example
 // "graph.facebook.com=127.0.0.1:8081;appleid.apple.com=127.0.0.1:8082". A mapped request goes by
 // plain HTTP to that address and keeps its path and query; other hosts are called as named.

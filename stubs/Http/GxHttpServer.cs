@@ -1,5 +1,5 @@
-// Stand-ins for the runtime library's server-side request, response and cookie
-// (GeneXus.Http.Server). The program runs from the command line, with no web server: the request
+// Stand-ins for the runtime library's server-side request, response and cookie.
+// The program runs from the command line, with no web server: the request
 // is an empty one (no headers, values or path, not secure, port 0), and a cookie that the response
 // sets goes into the context's cookie store, where context.GetCookie reads it.
 using System;

@@ -1,4 +1,4 @@
-// Stand-ins for the runtime library's web-service locations (GeneXus.Utils.GxLocation and
+// Stand-ins for the runtime library's web-service locations (GxLocation and
 // SoapParm): the address of a named service, kept by the context, that the service's client reads
 // when it calls. See also context.SetSoapErr/GetSoapErr for the outcome of the last call.
 using System.Collections.Generic;

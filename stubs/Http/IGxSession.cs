@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's web session (GeneXus.Http.IGxSession): named string values
+// Stand-in for the runtime library's web session (IGxSession): named string values
 // for the current user. A command-line run has no web server, so the context keeps the session in
 // memory (GxWebSession) for as long as the context lives.
 using System.Collections.Generic;

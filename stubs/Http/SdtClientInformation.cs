@@ -1,5 +1,5 @@
 // Stand-in for the runtime library's client information
-// (GeneXus.Core.genexus.client.SdtClientInformation): the id of the device the program runs on. A
+// (SdtClientInformation): the id of the device the program runs on. A
 // command-line run's device is this machine and user: the id is a hash of both, the same on every
 // run.
 using System;

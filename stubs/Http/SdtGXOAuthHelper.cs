@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's OAuth 1.0a helper (GeneXus.Utils.SdtGXOAuthHelper), for the
+// Stand-in for the runtime library's OAuth 1.0a helper (SdtGXOAuthHelper), for the
 // service that names it (api.twitter.com): request token, the authenticate URL, the access token
 // exchange, the user's data, and the signed Authorization header (HMAC-SHA1, RFC 5849). Its calls
 // go through GxHttpClient, so the HttpHostMap setting applies to them.

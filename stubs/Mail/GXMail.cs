@@ -1,7 +1,7 @@
-// Stand-ins for the runtime library's mail objects (GeneXus.Mail: GXSMTPSession, GXMailMessage,
+// Stand-ins for the runtime library's mail objects (GXSMTPSession, GXMailMessage,
 // GXMailRecipient), over System.Net.Mail. The message is sent as HTML from the session's sender.
 //
-// The setting SmtpHostMap (read through GeneXus.Configuration.Config) sends mail for the servers
+// The setting SmtpHostMap (read through Config) sends mail for the servers
 // that the repository names to a listener on this machine: "name=host:port" pairs separated by ';',
 // for example "smtp.example.com=127.0.0.1:2525". A mapped server is reached without TLS.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the security API's common module (GeneXus.Programs.securityapicommons):
+// Stand-in for the security API's common module:
 // SdtSymmetricKeyGenerator (random nonces in hex), SdtCertificate (an X.509 certificate loaded
 // from a file) and SdtBase64Encoder (hex to Base64), over System.Security.Cryptography.
 using System;

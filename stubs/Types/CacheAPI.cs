@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's cache (GeneXus.Utils.CacheAPI): named caches of text values in
+// Stand-in for the runtime library's cache (CacheAPI): named caches of text values in
 // memory, shared by every thread of the process. An entry set with a duration (in minutes) above
 // zero expires after it; zero keeps it until it is removed or its cache is cleared. A missing or
 // expired key reads as "".

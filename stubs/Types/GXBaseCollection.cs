@@ -1,5 +1,5 @@
 // Stand-in for the runtime library's collection of structured types
-// (GeneXus.Utils.GXBaseCollection<T>): 1-based items, JSON and XML through the item type. The
+// (GXBaseCollection<T>): 1-based items, JSON and XML through the item type. The
 // item element of the XML is the type name given to the constructor, else the item type's name.
 using System;
 using System.Collections.Generic;

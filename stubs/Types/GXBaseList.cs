@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's list base of the collections (GeneXus.Utils.GXBaseList<T>):
+// Stand-in for the runtime library's list base of the collections (GXBaseList<T>):
 // the items in order, their count, clearing and enumeration. Callers cast a structured-type
 // collection to it to clear it.
 using System.Collections;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's collection of simple values (GeneXus.Utils.GxSimpleCollection<T>):
+// Stand-in for the runtime library's collection of simple values (GxSimpleCollection<T>):
 // items numbered from 1, added at the end (position 0) or before a 1-based position, and JSON as
 // an array. GXBaseCollection<T> (structured items) and GxUnknownObjectCollection build on it.
 using System;

@@ -1,4 +1,4 @@
-// Part of the stand-in for the runtime library's structured types (GeneXus.Utils.GxUserType and its
+// Part of the stand-in for the runtime library's structured types (GxUserType and its
 // collections): the reflection over gxTpr_ properties that gives JSON, XML, defaults and deep copies.
 // Internal: the public faces are GxUserType, GxSimpleCollection<T> and GXBaseCollection<T>.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the runtime library's collection of untyped objects
-// (GeneXus.Utils.GxUnknownObjectCollection), e.g. the matches of a regular expression: 1-based
+// (GxUnknownObjectCollection), e.g. the matches of a regular expression: 1-based
 // items of any type.
 namespace GeneXus.Utils
 {

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's structured-type base (GeneXus.Utils.GxUserType): JSON and XML
+// Stand-in for the runtime library's structured-type base (GxUserType): JSON and XML
 // by reflection over the gxTpr_ properties of the type. The JSON key and XML element of a property
 // are its name less "gxTpr_", or the Name of its [DataMember] ([XmlElement] for XML only); the
 // type's element is its [XmlRoot]/[XmlType]/[DataContract] name, else the class name less "Sdt".

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's message structure (GeneXus.Utils.SdtMessages_Message): one
+// Stand-in for the runtime library's message structure (SdtMessages_Message): one
 // message of a business component or a failed read, with its id, type (0 information, 1 error)
 // and text.
 using GeneXus.Application;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's boolean conversion (GeneXus.Utils.BooleanUtil).
+// Stand-in for the runtime library's boolean conversion (BooleanUtil).
 using System;
 
 namespace GeneXus.Utils

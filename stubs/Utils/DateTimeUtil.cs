@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's date functions (GeneXus.Utils.DateTimeUtil). The empty date
+// Stand-in for the runtime library's date functions (DateTimeUtil). The empty date
 // is DateTime.MinValue; times are local and kept to the second; TAdd and TDiff work in seconds.
 using System;
 using GeneXus.Application;

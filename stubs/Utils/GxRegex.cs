@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's regular expressions (GeneXus.Utils.GxRegex), over
+// Stand-in for the runtime library's regular expressions (GxRegex), over
 // System.Text.RegularExpressions. A null text counts as empty; a pattern that is not a valid
 // regular expression matches nothing (IsMatch false, no matches, text unchanged, one piece).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's regular-expression match (GeneXus.Utils.GxRegexMatch): one
+// Stand-in for the runtime library's regular-expression match (GxRegexMatch): one
 // item of what GxRegex.Matches gives.
 using System;
 

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's number functions (GeneXus.Utils.NumberUtil).
+// Stand-in for the runtime library's number functions (NumberUtil).
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's string functions (GeneXus.Utils.StringUtil). Positions are
+// Stand-in for the runtime library's string functions (StringUtil). Positions are
 // 1-based, as the callers expect; a null text counts as empty; comparisons are ordinal and
 // numbers are written with the invariant culture.
 using System;

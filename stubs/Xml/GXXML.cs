@@ -1,4 +1,4 @@
-// Stand-ins for the runtime library's XML reader and writer (GeneXus.XML.GXXMLReader and
+// Stand-ins for the runtime library's XML reader and writer (GXXMLReader and
 // GXXMLWriter), over System.Xml. The reader walks the elements of a file in document order, their
 // starts (node type 1) and ends (node type 2); an element's Value is its text when it holds no other
 // element. ReadRawXML gives the current element whole and moves past it. A relative file name is

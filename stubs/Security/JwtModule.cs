@@ -1,4 +1,4 @@
-// Stand-in for the security API's JWT module (GeneXus.Programs.genexusjwt): SdtJWTCreator,
+// Stand-in for the security API's JWT module: SdtJWTCreator,
 // SdtJWTOptions and SdtPrivateClaims, over System.IdentityModel.Tokens.Jwt. A secret is taken as
 // its UTF-8 bytes (HS256/384/512); a certificate gives the public key for RS256/384/512.
 using System;
