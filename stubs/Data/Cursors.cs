@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's cursors (GeneXus.Data.NTier, GeneXus.Data.NTier.ADO): the
+// Stand-in for the runtime library's cursors: the
 // definition of one statement of a data helper (CursorDef) and the two kinds of cursor that run
 // it, a reading one (ForEachCursor) and a writing one (UpdateCursor).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's data-layer helpers (GeneXus.Data): the SQL Server dialect
+// Stand-in for the runtime library's data-layer helpers: the SQL Server dialect
 // object (GxSqlServer), the value-list writer of dynamic statements (GxDbmsUtils) and the type
 // codes of dynamic-statement constraints (TypeConstants).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's data-helper contract (GeneXus.Data.NTier): the interface that
+// Stand-in for the runtime library's data-helper contract: the interface that
 // the *__default and *__gam classes of src/ implement, their base class (parameter binding from
 // the cursor's ParDefs, dynamic statements, WHERE building), and the field getter and setter that
 // a helper's getResults and setParameters receive.

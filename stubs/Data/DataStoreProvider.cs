@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's data-store provider (GeneXus.Data.NTier): it runs the
+// Stand-in for the runtime library's data-store provider: it runs the
 // cursors of one data helper on the context's data store. A reading cursor reads its rows at
 // execute and hands each to the helper's getResults, into the buffers given at construction;
 // status 0 is a row, 101 no (more) rows, 1 a duplicate key on a write.

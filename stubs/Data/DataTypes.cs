@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's data-type declarations (GeneXus.Data, GeneXus.Data.ADO):
+// Stand-in for the runtime library's data-type declarations:
 // the parameter types, error masks and cache frequencies that the data helpers of src/ name in
 // their cursor definitions, and the parameter definition (ParDef) itself.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's application context (GeneXus.Application): its data-store
+// Stand-in for the runtime library's application context: its data-store
 // members. Every data-store name of src/ ("GAM", "Gam", the default) is the one database, so a
 // context holds one store, one connection and one transaction.
 using GeneXus.Data;

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's data store (GeneXus.Data.IGxDataStore): the program's one
+// Stand-in for the runtime library's data store (IGxDataStore): the program's one
 // database, here SQLite through Mono.Data.Sqlite. The file named by the "DatabaseFile" setting is
 // attached as schema "gam" (so gam.[User] reads as written) and is created from gam.sql when it is
 // missing. The SQL of src/ runs as written but for the forms SQLite can't read, rewritten here.

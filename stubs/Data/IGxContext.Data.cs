@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's application context (GeneXus.Application): its data-store
+// Stand-in for the runtime library's application context: its data-store
 // members, the data layer's part of the partial interface (see stubs/Data/GxDataStore.cs).
 using GeneXus.Data;
 using GeneXus.Data.NTier;
