@@ -5,8 +5,8 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
 	/// <summary>
-	/// The Browser business component as a structured type: the row that browser_bc loads, checks
-	/// and saves, with the previous values (_Z) and null flags (_N) it keeps between calls.
+	/// The Browser business component as a structured type: the row that browser_bc loads and
+	/// saves, with the description's null flag (_N); the previous values stay in browser_bc.
 	/// </summary>
 	public class SdtBrowser : GxSilentTrnSdt
 	{

@@ -5,8 +5,8 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
 	/// <summary>
-	/// The SysPar business component as a structured type: the row that syspar_bc loads, checks
-	/// and saves, with the previous values (_Z) and null flags (_N) it keeps between calls.
+	/// The SysPar business component as a structured type: the row that syspar_bc loads and
+	/// saves; the previous values stay in syspar_bc.
 	/// </summary>
 	public class SdtSysPar : GxSilentTrnSdt
 	{

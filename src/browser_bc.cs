@@ -28,16 +28,6 @@ namespace GeneXus.Security.API {
       {
       }
 
-      public void GetInsDefault( )
-      {
-         ReadRow1495( ) ;
-         standaloneNotModal( ) ;
-         InitializeNonKey1495( ) ;
-         standaloneModal( ) ;
-         AddRow1495( ) ;
-         Gx_mode = "INS";
-      }
-
       protected void AfterTrn( )
       {
          if ( trnEnded == 1 )
@@ -57,42 +47,6 @@ namespace GeneXus.Security.API {
             }
          }
          endTrnMsgTxt = "";
-      }
-
-      public override string ToString( )
-      {
-         return "" ;
-      }
-
-      public GeneXus.Utils.GxContentInfo GetContentInfo( )
-      {
-         return( null) ;
-      }
-
-      public bool Reindex( )
-      {
-         return true ;
-      }
-
-      protected void CONFIRM_140( )
-      {
-         BeforeValidate1495( ) ;
-         if ( AnyError == 0 )
-         {
-            if ( IsDlt( ) )
-            {
-               OnDeleteControls1495( ) ;
-            }
-            else
-            {
-               CheckExtendedTable1495( ) ;
-               CloseExtendedTableCursors1495( ) ;
-            }
-         }
-         if ( AnyError == 0 )
-         {
-            IsConfirmed = 1;
-         }
       }
 
       protected void ZM1495( short GX_JID )
@@ -193,22 +147,6 @@ namespace GeneXus.Security.API {
             Gx_mode = sMode95;
          }
          pr_default.close(1);
-      }
-
-      protected void insert_Check( )
-      {
-         CONFIRM_140( ) ;
-         IsConfirmed = 0;
-      }
-
-      protected void update_Check( )
-      {
-         insert_Check();
-      }
-
-      protected void delete_Check( )
-      {
-         insert_Check();
       }
 
       protected void CheckOptimisticConcurrency1495( )
@@ -476,11 +414,6 @@ namespace GeneXus.Security.API {
          VarsToRow95( bcBrowser) ;
       }
 
-      protected void ReadRow1495( )
-      {
-         RowToVars95( bcBrowser, 1) ;
-      }
-
       protected void InitializeNonKey1495( )
       {
          A130BrwDsc = "";
@@ -525,11 +458,6 @@ namespace GeneXus.Security.API {
          obj95.gxTpr_Mode = Gx_mode;
       }
 
-      public void KeyVarsToRow95( SdtBrowser obj95 )
-      {
-         obj95.gxTpr_Brwid = A85BrwId;
-      }
-
       public void RowToVars95( SdtBrowser obj95 ,
                               int forceLoad )
       {
@@ -549,35 +477,6 @@ namespace GeneXus.Security.API {
          AnyError = 0;
          context.GX_msglist.removeAllItems();
          InitializeNonKey1495( ) ;
-         ScanKeyStart1495( ) ;
-         if ( RcdFound95 == 0 )
-         {
-            Gx_mode = "INS";
-         }
-         else
-         {
-            Gx_mode = "UPD";
-            Z85BrwId = A85BrwId;
-         }
-         ZM1495( -2) ;
-         OnLoadActions1495( ) ;
-         AddRow1495( ) ;
-         ScanKeyEnd1495( ) ;
-         if ( RcdFound95 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "");
-            AnyError = 1;
-         }
-         context.GX_msglist = BackMsgLst;
-      }
-
-      public void Load( )
-      {
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         RowToVars95( bcBrowser, 0) ;
          ScanKeyStart1495( ) ;
          if ( RcdFound95 == 0 )
          {
@@ -731,19 +630,6 @@ namespace GeneXus.Security.API {
          }
       }
 
-      public bool Update( )
-      {
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         IsConfirmed = 1;
-         RowToVars95( bcBrowser, 1) ;
-         this.UpdateImpl();
-         context.GX_msglist = BackMsgLst;
-         return (AnyError==0) ;
-      }
-
       public bool InsertOrUpdate( )
       {
          BackMsgLst = context.GX_msglist;
@@ -774,66 +660,6 @@ namespace GeneXus.Security.API {
          }
          context.GX_msglist = BackMsgLst;
          return (AnyError==0) ;
-      }
-
-      public void Check( )
-      {
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         RowToVars95( bcBrowser, 0) ;
-         nKeyPressed = 3;
-         IsConfirmed = 0;
-         GetKey1495( ) ;
-         if ( RcdFound95 == 1 )
-         {
-            if ( IsIns( )  )
-            {
-               GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
-               AnyError = 1;
-            }
-            else if ( A85BrwId != Z85BrwId )
-            {
-               A85BrwId = Z85BrwId;
-               GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "DuplicatePrimaryKey", 1, "");
-               AnyError = 1;
-            }
-            else if ( IsDlt() )
-            {
-               delete_Check();
-            }
-            else
-            {
-               Gx_mode = "UPD";
-               update_Check();
-            }
-         }
-         else
-         {
-            if ( A85BrwId != Z85BrwId )
-            {
-               Gx_mode = "INS";
-               insert_Check();
-            }
-            else
-            {
-               if ( IsUpd() )
-               {
-                  GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
-                  AnyError = 1;
-               }
-               else
-               {
-                  Gx_mode = "INS";
-                  insert_Check();
-               }
-            }
-         }
-         pr_default.close(1);
-         context.RollbackDataStores("browser_bc",pr_default);
-         VarsToRow95( bcBrowser) ;
-         context.GX_msglist = BackMsgLst;
       }
 
       public int Errors( )
@@ -888,36 +714,6 @@ namespace GeneXus.Security.API {
                bcBrowser.gxTpr_Mode = "INS";
             }
          }
-      }
-
-      public void ReloadFromSDT( )
-      {
-         RowToVars95( bcBrowser, 1) ;
-      }
-
-      public void ForceCommitOnExit( )
-      {
-         mustCommit = true ;
-      }
-
-      public void webExecute( )
-      {
-         initialize();
-      }
-
-      public override void cleanup( )
-      {
-         base.flushBuffer();
-         CloseOpenCursors();
-         if ( IsMain )
-         {
-            context.CloseConnections();
-         }
-      }
-
-      protected void CloseOpenCursors( )
-      {
-         pr_default.close(1);
       }
 
       public override void initialize( )
@@ -1002,7 +798,6 @@ namespace GeneXus.Security.API {
       private string A130BrwDsc ;
       private string sMode95 ;
       private bool n130BrwDsc ;
-      private bool mustCommit ;
       private SdtBrowser bcBrowser ;
       private IGxDataStore dsGAM ;
       private IGxDataStore dsDefault ;

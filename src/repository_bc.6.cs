@@ -101,36 +101,6 @@ namespace GeneXus.Security.API
 			pr_default.close(7);
 		}
 
-		protected void getEqualNoModal( )
-		{
-			GetKey0J30( ) ;
-			if ( RcdFound30 == 0 )
-			{
-				Gx_mode = "INS";
-			}
-			else
-			{
-				Gx_mode = "UPD";
-			}
-			getByPrimaryKey( ) ;
-		}
-
-		protected void insert_Check( )
-		{
-			CONFIRM_0J0( ) ;
-			IsConfirmed = 0;
-		}
-
-		protected void update_Check( )
-		{
-			insert_Check( ) ;
-		}
-
-		protected void delete_Check( )
-		{
-			insert_Check( ) ;
-		}
-
 		protected void CheckOptimisticConcurrency0J30( )
 		{
 			if ( ! IsIns( ) )
@@ -648,19 +618,6 @@ namespace GeneXus.Security.API
 			}
 		}
 
-		public bool Update( )
-		{
-			BackMsgLst = context.GX_msglist;
-			context.GX_msglist = LclMsgLst;
-			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			IsConfirmed = 1;
-			RowToVars30( bcRepository, 1) ;
-			UpdateImpl( ) ;
-			context.GX_msglist = BackMsgLst;
-			return AnyError == 0 ;
-		}
-
 		public bool InsertOrUpdate( )
 		{
 			BackMsgLst = context.GX_msglist;
@@ -692,76 +649,6 @@ namespace GeneXus.Security.API
 			}
 			context.GX_msglist = BackMsgLst;
 			return AnyError == 0 ;
-		}
-
-		public void Check( )
-		{
-			BackMsgLst = context.GX_msglist;
-			context.GX_msglist = LclMsgLst;
-			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			RowToVars30( bcRepository, 0) ;
-			nKeyPressed = 3;
-			IsConfirmed = 0;
-			GetKey0J30( ) ;
-			if ( RcdFound30 == 1 )
-			{
-				if ( IsIns( ) )
-				{
-					GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
-					AnyError = 1;
-				}
-				else
-				{
-					if ( A1RepId != Z1RepId )
-					{
-						A1RepId = Z1RepId;
-						GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "DuplicatePrimaryKey", 1, "");
-						AnyError = 1;
-					}
-					else
-					{
-						if ( IsDlt( ) )
-						{
-							delete_Check( ) ;
-						}
-						else
-						{
-							Gx_mode = "UPD";
-							update_Check( ) ;
-						}
-					}
-				}
-			}
-			else
-			{
-				if ( A1RepId != Z1RepId )
-				{
-					Gx_mode = "INS";
-					insert_Check( ) ;
-				}
-				else
-				{
-					if ( IsUpd() )
-					{
-						GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
-						AnyError = 1;
-					}
-					else
-					{
-						Gx_mode = "INS";
-						insert_Check( ) ;
-					}
-				}
-			}
-			pr_default.close(6);
-			pr_default.close(4);
-			pr_default.close(2);
-			pr_default.close(0);
-			// Nothing a check did stays: the work on this connection is rolled back.
-			context.RollbackDataStores("repository_bc",pr_default);
-			VarsToRow30( bcRepository) ;
-			context.GX_msglist = BackMsgLst;
 		}
 
 		public int Errors( )
@@ -816,51 +703,6 @@ namespace GeneXus.Security.API
 					bcRepository.gxTpr_Mode = "INS";
 				}
 			}
-		}
-
-		public void ReloadFromSDT( )
-		{
-			RowToVars30( bcRepository, 1) ;
-		}
-
-		public void ForceCommitOnExit( )
-		{
-			mustCommit = true;
-		}
-
-		public void webExecute( )
-		{
-			createObjects();
-			initialize();
-		}
-
-		protected void createObjects( )
-		{
-		}
-
-		protected void Process( )
-		{
-		}
-
-		/// <summary>
-		/// Connections are closed only when this instance made its own context.
-		/// </summary>
-		public override void cleanup( )
-		{
-			base.flushBuffer();
-			CloseOpenCursors();
-			if (IsMain)
-			{
-				context.CloseConnections();
-			}
-		}
-
-		protected void CloseOpenCursors( )
-		{
-			pr_default.close(0);
-			pr_default.close(2);
-			pr_default.close(4);
-			pr_default.close(6);
 		}
 
 		public override void initialize( )

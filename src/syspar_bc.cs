@@ -28,16 +28,6 @@ namespace GeneXus.Security.API {
       {
       }
 
-      public void GetInsDefault( )
-      {
-         ReadRow044( ) ;
-         standaloneNotModal( ) ;
-         InitializeNonKey044( ) ;
-         standaloneModal( ) ;
-         AddRow044( ) ;
-         Gx_mode = "INS";
-      }
-
       protected void AfterTrn( )
       {
          if ( trnEnded == 1 )
@@ -57,42 +47,6 @@ namespace GeneXus.Security.API {
             }
          }
          endTrnMsgTxt = "";
-      }
-
-      public override string ToString( )
-      {
-         return "" ;
-      }
-
-      public GeneXus.Utils.GxContentInfo GetContentInfo( )
-      {
-         return( null) ;
-      }
-
-      public bool Reindex( )
-      {
-         return true ;
-      }
-
-      protected void CONFIRM_040( )
-      {
-         BeforeValidate044( ) ;
-         if ( AnyError == 0 )
-         {
-            if ( IsDlt( ) )
-            {
-               OnDeleteControls044( ) ;
-            }
-            else
-            {
-               CheckExtendedTable044( ) ;
-               CloseExtendedTableCursors044( ) ;
-            }
-         }
-         if ( AnyError == 0 )
-         {
-            IsConfirmed = 1;
-         }
       }
 
       protected void ZM044( short GX_JID )
@@ -191,22 +145,6 @@ namespace GeneXus.Security.API {
             Gx_mode = sMode4;
          }
          pr_default.close(1);
-      }
-
-      protected void insert_Check( )
-      {
-         CONFIRM_040( ) ;
-         IsConfirmed = 0;
-      }
-
-      protected void update_Check( )
-      {
-         insert_Check();
-      }
-
-      protected void delete_Check( )
-      {
-         insert_Check();
       }
 
       protected void CheckOptimisticConcurrency044( )
@@ -454,11 +392,6 @@ namespace GeneXus.Security.API {
          VarsToRow4( bcSysPar) ;
       }
 
-      protected void ReadRow044( )
-      {
-         RowToVars4( bcSysPar, 1) ;
-      }
-
       protected void InitializeNonKey044( )
       {
          A37SysParVal = "";
@@ -501,11 +434,6 @@ namespace GeneXus.Security.API {
          obj4.gxTpr_Mode = Gx_mode;
       }
 
-      public void KeyVarsToRow4( SdtSysPar obj4 )
-      {
-         obj4.gxTpr_Sysparid = A36SysParId;
-      }
-
       public void RowToVars4( SdtSysPar obj4 ,
                               int forceLoad )
       {
@@ -523,35 +451,6 @@ namespace GeneXus.Security.API {
          AnyError = 0;
          context.GX_msglist.removeAllItems();
          InitializeNonKey044( ) ;
-         ScanKeyStart044( ) ;
-         if ( RcdFound4 == 0 )
-         {
-            Gx_mode = "INS";
-         }
-         else
-         {
-            Gx_mode = "UPD";
-            Z36SysParId = A36SysParId;
-         }
-         ZM044( -2) ;
-         OnLoadActions044( ) ;
-         AddRow044( ) ;
-         ScanKeyEnd044( ) ;
-         if ( RcdFound4 == 0 )
-         {
-            GX_msglist.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "");
-            AnyError = 1;
-         }
-         context.GX_msglist = BackMsgLst;
-      }
-
-      public void Load( )
-      {
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         RowToVars4( bcSysPar, 0) ;
          ScanKeyStart044( ) ;
          if ( RcdFound4 == 0 )
          {
@@ -705,19 +604,6 @@ namespace GeneXus.Security.API {
          }
       }
 
-      public bool Update( )
-      {
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         IsConfirmed = 1;
-         RowToVars4( bcSysPar, 1) ;
-         this.UpdateImpl();
-         context.GX_msglist = BackMsgLst;
-         return (AnyError==0) ;
-      }
-
       public bool InsertOrUpdate( )
       {
          BackMsgLst = context.GX_msglist;
@@ -748,66 +634,6 @@ namespace GeneXus.Security.API {
          }
          context.GX_msglist = BackMsgLst;
          return (AnyError==0) ;
-      }
-
-      public void Check( )
-      {
-         BackMsgLst = context.GX_msglist;
-         context.GX_msglist = LclMsgLst;
-         AnyError = 0;
-         context.GX_msglist.removeAllItems();
-         RowToVars4( bcSysPar, 0) ;
-         nKeyPressed = 3;
-         IsConfirmed = 0;
-         GetKey044( ) ;
-         if ( RcdFound4 == 1 )
-         {
-            if ( IsIns( )  )
-            {
-               GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
-               AnyError = 1;
-            }
-            else if ( StringUtil.StrCmp(A36SysParId, Z36SysParId) != 0 )
-            {
-               A36SysParId = Z36SysParId;
-               GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "DuplicatePrimaryKey", 1, "");
-               AnyError = 1;
-            }
-            else if ( IsDlt() )
-            {
-               delete_Check();
-            }
-            else
-            {
-               Gx_mode = "UPD";
-               update_Check();
-            }
-         }
-         else
-         {
-            if ( StringUtil.StrCmp(A36SysParId, Z36SysParId) != 0 )
-            {
-               Gx_mode = "INS";
-               insert_Check();
-            }
-            else
-            {
-               if ( IsUpd() )
-               {
-                  GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
-                  AnyError = 1;
-               }
-               else
-               {
-                  Gx_mode = "INS";
-                  insert_Check();
-               }
-            }
-         }
-         pr_default.close(1);
-         context.RollbackDataStores("syspar_bc",pr_default);
-         VarsToRow4( bcSysPar) ;
-         context.GX_msglist = BackMsgLst;
       }
 
       public int Errors( )
@@ -862,36 +688,6 @@ namespace GeneXus.Security.API {
                bcSysPar.gxTpr_Mode = "INS";
             }
          }
-      }
-
-      public void ReloadFromSDT( )
-      {
-         RowToVars4( bcSysPar, 1) ;
-      }
-
-      public void ForceCommitOnExit( )
-      {
-         mustCommit = true ;
-      }
-
-      public void webExecute( )
-      {
-         initialize();
-      }
-
-      public override void cleanup( )
-      {
-         base.flushBuffer();
-         CloseOpenCursors();
-         if ( IsMain )
-         {
-            context.CloseConnections();
-         }
-      }
-
-      protected void CloseOpenCursors( )
-      {
-         pr_default.close(1);
       }
 
       public override void initialize( )
@@ -959,7 +755,6 @@ namespace GeneXus.Security.API {
       private string Z37SysParVal ;
       private string A37SysParVal ;
       private string sMode4 ;
-      private bool mustCommit ;
       private SdtSysPar bcSysPar ;
       private IGxDataStore dsGAM ;
       private IGxDataStore dsDefault ;

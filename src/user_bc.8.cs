@@ -5,8 +5,8 @@ using GeneXus.Utils;
 namespace GeneXus.Security.API
 {
 	/// <summary>
-	/// The public entry points of the user business component (load, save, insert, update,
-	/// check, mode and row binding) and the copies between the working fields and the rows of
+	/// The public entry points of the user business component (load, save, insert, insert or
+	/// update, mode and row binding) and the copies between the working fields and the rows of
 	/// its Attribute (level 145) and MultiValue (level 146) collections.
 	/// </summary>
 	public partial class user_bc
@@ -94,72 +94,6 @@ namespace GeneXus.Security.API
 			AnyError = 0;
 			context.GX_msglist.removeAllItems();
 			InitializeNonKey05142( ) ;
-			ScanKeyStart05142( ) ;
-			if ( RcdFound142 == 0 )
-			{
-				Gx_mode = "INS";
-			}
-			else
-			{
-				Gx_mode = "UPD";
-				Z286UserGUID = A286UserGUID;
-			}
-			ZM05142( -39) ;
-			OnLoadActions05142( ) ;
-			AddRow05142( ) ;
-			// The attributes are cleared and refilled only when the user exists; each attribute
-			// row loads its own multiple values right after it is added.
-			bcUser.gxTpr_Attribute.ClearCollection();
-			if ( RcdFound142 == 1 )
-			{
-				ScanKeyStart05145( ) ;
-				nGXsfl_145_idx = 1;
-				while ( RcdFound145 != 0 )
-				{
-					Z286UserGUID = A286UserGUID;
-					Z68UserAttId = A68UserAttId;
-					ZM05145( -41) ;
-					OnLoadActions05145( ) ;
-					nRcdExists_145 = 1;
-					nIsMod_145 = 0;
-					AddRow05145( ) ;
-					ScanKeyStart05146( ) ;
-					nGXsfl_146_idx = 1;
-					while ( RcdFound146 != 0 )
-					{
-						Z286UserGUID = A286UserGUID;
-						Z68UserAttId = A68UserAttId;
-						Z72UserAttMVId = A72UserAttMVId;
-						ZM05146( -42) ;
-						OnLoadActions05146( ) ;
-						nRcdExists_146 = 1;
-						nIsMod_146 = 0;
-						AddRow05146( ) ;
-						nGXsfl_146_idx = (int)(nGXsfl_146_idx+1);
-						ScanKeyNext05146( ) ;
-					}
-					ScanKeyEnd05146( ) ;
-					nGXsfl_145_idx = (int)(nGXsfl_145_idx+1);
-					ScanKeyNext05145( ) ;
-				}
-				ScanKeyEnd05145( ) ;
-			}
-			ScanKeyEnd05142( ) ;
-			if ( RcdFound142 == 0 )
-			{
-				GX_msglist.addItem(context.GetMessage( "GXM_keynfound", ""), "PrimaryKeyNotFound", 1, "");
-				AnyError = 1;
-			}
-			context.GX_msglist = BackMsgLst;
-		}
-
-		public void Load( )
-		{
-			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			BackMsgLst = context.GX_msglist;
-			context.GX_msglist = LclMsgLst;
-			RowToVars142( bcUser, 0) ;
 			ScanKeyStart05142( ) ;
 			if ( RcdFound142 == 0 )
 			{
@@ -353,19 +287,6 @@ namespace GeneXus.Security.API
 			}
 		}
 
-		public bool Update( )
-		{
-			BackMsgLst = context.GX_msglist;
-			context.GX_msglist = LclMsgLst;
-			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			IsConfirmed = 1;
-			RowToVars142( bcUser, 1) ;
-			UpdateImpl( ) ;
-			context.GX_msglist = BackMsgLst;
-			return AnyError == 0 ;
-		}
-
 		public bool InsertOrUpdate( )
 		{
 			BackMsgLst = context.GX_msglist;
@@ -396,73 +317,6 @@ namespace GeneXus.Security.API
 			}
 			context.GX_msglist = BackMsgLst;
 			return AnyError == 0 ;
-		}
-
-		public void Check( )
-		{
-			BackMsgLst = context.GX_msglist;
-			context.GX_msglist = LclMsgLst;
-			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			RowToVars142( bcUser, 0) ;
-			nKeyPressed = 3;
-			IsConfirmed = 0;
-			GetKey05142( ) ;
-			if ( RcdFound142 == 1 )
-			{
-				if ( IsIns( ) )
-				{
-					GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
-					AnyError = 1;
-				}
-				else
-				{
-					if ( StringUtil.StrCmp(A286UserGUID, Z286UserGUID) != 0 )
-					{
-						A286UserGUID = Z286UserGUID;
-						GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "DuplicatePrimaryKey", 1, "");
-						AnyError = 1;
-					}
-					else
-					{
-						if ( IsDlt( ) )
-						{
-							delete_Check( ) ;
-						}
-						else
-						{
-							Gx_mode = "UPD";
-							update_Check( ) ;
-						}
-					}
-				}
-			}
-			else
-			{
-				if ( StringUtil.StrCmp(A286UserGUID, Z286UserGUID) != 0 )
-				{
-					Gx_mode = "INS";
-					insert_Check( ) ;
-				}
-				else
-				{
-					if ( IsUpd() )
-					{
-						GX_msglist.addItem(context.GetMessage( "GXM_recdeleted", ""), 1, "");
-						AnyError = 1;
-					}
-					else
-					{
-						Gx_mode = "INS";
-						insert_Check( ) ;
-					}
-				}
-			}
-			CloseOpenCursors( ) ;
-			// The check only validates: whatever it wrote on this connection is rolled back.
-			context.RollbackDataStores("user_bc",pr_default);
-			VarsToRow142( bcUser) ;
-			context.GX_msglist = BackMsgLst;
 		}
 
 		public int Errors( )
@@ -517,38 +371,6 @@ namespace GeneXus.Security.API
 					bcUser.gxTpr_Mode = "INS";
 				}
 			}
-		}
-
-		public void ReloadFromSDT( )
-		{
-			RowToVars142( bcUser, 1) ;
-		}
-
-		public void ForceCommitOnExit( )
-		{
-			mustCommit = true;
-		}
-
-		public void webExecute( )
-		{
-			initialize();
-		}
-
-		public override void cleanup( )
-		{
-			base.flushBuffer();
-			CloseOpenCursors();
-			if (IsMain)
-			{
-				context.CloseConnections();
-			}
-		}
-
-		protected void CloseOpenCursors( )
-		{
-			pr_default.close(1);
-			pr_default.close(3);
-			pr_default.close(5);
 		}
 
 	}

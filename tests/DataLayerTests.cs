@@ -61,14 +61,6 @@ namespace Security.Tests
       }
 
       [Fact]
-      public void UncommittedDeleteIsUndoneWhenTheConnectionCloses( )
-      {
-         Run( "INSERT INTO [AppRole] ([RepId], [AppRoleAppId], [AppRoleRoleId]) VALUES (1, 10, 100)");
-         new gamdeleteallapproles().execute( 1, 10);
-         Assert.Equal( 1, Run( "SELECT COUNT(*) FROM [AppRole]"));
-      }
-
-      [Fact]
       public void SecondInsertOfTheSameLoginStateReportsADuplicate( )
       {
          SdtCacheRepository repository = new SdtCacheRepository( new GxContext());

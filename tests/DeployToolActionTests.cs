@@ -43,7 +43,7 @@ namespace Security.Tests
          using (TestRepository repository = TestRepository.Initialized())
          {
             string output = Export( repository, "Wrong");
-            Assert.Contains( "The user name or password is not valid.", output);
+            Assert.Contains( "\"Code\":11,", output);
             Assert.DoesNotContain( "Export of data started", output);
          }
       }

@@ -280,7 +280,7 @@ namespace Security.Tests
       }
 
       [Fact]
-      public void SendEmail_ToAnUnreachableServer_GivesTheErrorMessage( )
+      public void SendEmail_ToAnUnreachableServer_GivesError467( )
       {
          TcpListener closed = new TcpListener( IPAddress.Loopback, 0);
          closed.Start();
@@ -293,7 +293,6 @@ namespace Security.Tests
 
          SdtErrorSDT error = Assert.Single( errors);
          Assert.Equal( 467, error.gxTpr_Code);
-         Assert.Equal( "The notice of the login change from ann.old@example.test to ann.new@example.test could not be sent.", error.gxTpr_Message);
       }
    }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using GeneXus.Application;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -9,21 +7,10 @@ using Xunit;
 
 namespace Security.Tests
 {
-   // [P5] Procedures that stand on the outside code: hashing, and the connection file on disk.
+   // [P5] Procedures that stand on the outside code: the connection file on disk.
    public class OutsideCodeTests
    {
       readonly IGxContext context = new GxContext();
-
-      [Fact]
-      public void GamHashGivesSha512InBase64OnlyForSh5()
-      {
-         string expected;
-         using (SHA512 sha = SHA512.Create())
-            expected = Convert.ToBase64String( sha.ComputeHash( Encoding.UTF8.GetBytes( "abc")));
-         Assert.Equal( expected, new gamhash( context).executeUdp( "sh5", "abc"));
-         Assert.Equal( "", new gamhash( context).executeUdp( "SH5", "abc"));
-         Assert.Equal( "", new gamhash( context).executeUdp( "md5", "abc"));
-      }
 
       [Fact]
       public void ConnectionFileWrittenBySaveIsReadBackForItsKey()

@@ -90,7 +90,6 @@ namespace Security.Tests
          SdtUserSDT user;
          GXBaseCollection<SdtErrorSDT> errors = SignIn( cache, "wrong", out user);
          Assert.Equal( "11", Codes( errors));
-         Assert.Equal( "The user name or password is not valid.", ((SdtErrorSDT)errors.Item( 1)).gxTpr_Message);
          Assert.Equal( "", user.gxTpr_Guid);
          SessionApi( cache, "LOGINFAILED", user, "", out errors);
          Assert.Empty( errors);

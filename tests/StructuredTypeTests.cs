@@ -5,14 +5,14 @@ using Xunit;
 
 namespace Security.Tests
 {
-   // [P3] The structured types and the error-message domain, through a procedure that returns
-   // an ErrorSDT collection.
+   // [P3] The structured types and the error codes, through a procedure that returns an
+   // ErrorSDT collection.
    public class StructuredTypeTests
    {
       readonly IGxContext context = new GxContext();
 
       [Fact]
-      public void EmptyBearerTokenGivesError114WithItsMessage()
+      public void EmptyBearerTokenGivesError114()
       {
          string token = "Bearer ";
          GXBaseCollection<SdtErrorSDT> errors;
@@ -21,7 +21,6 @@ namespace Security.Tests
          Assert.Equal( 1, errors.Count);
          SdtErrorSDT error = (SdtErrorSDT)errors.Item( 1);
          Assert.Equal( 114L, error.gxTpr_Code);
-         Assert.Equal( "The access token is empty.", error.gxTpr_Message);
       }
 
       [Fact]

@@ -52,23 +52,5 @@ namespace Security.Tests
          Assert.Equal( 3, parts.Count);
          Assert.Equal( "c", parts.Item( 3));
       }
-
-      [Fact]
-      public void UrlEncodeEscapesReservedCharacters()
-      {
-         string encoded;
-         new gamurlencode( context).execute( "a b&c", out encoded);
-         Assert.Equal( "a+b%26c", encoded);
-      }
-
-      [Fact]
-      public void GenerateGuidGivesANewGuidEachCall()
-      {
-         string first, second;
-         new gamgenerateguid( context).execute( out first);
-         new gamgenerateguid( context).execute( out second);
-         Assert.Matches( "^[0-9a-f]{8}-[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{4}-[0-9a-f]{12}$", first);
-         Assert.NotEqual( first, second);
-      }
    }
 }

@@ -68,27 +68,12 @@ namespace GeneXus.Utils
          return ok;
       }
 
-      public bool Update( )
-      {
-         MarkSetValues( );
-         bool ok = getTransaction( ).Update( );
-         MarkClean( );
-         return ok;
-      }
-
       public bool InsertOrUpdate( )
       {
          MarkSetValues( );
          bool ok = getTransaction( ).InsertOrUpdate( );
          MarkClean( );
          return ok;
-      }
-
-      /// <summary>Runs the checks of a save without writing.</summary>
-      public void Check( )
-      {
-         MarkSetValues( );
-         getTransaction( ).Check( );
       }
 
       /// <summary>Deletes the row of this object's key.</summary>

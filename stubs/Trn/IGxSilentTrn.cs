@@ -1,6 +1,6 @@
 // Stand-in for the runtime library's business-component interface (GeneXus.Utils.IGxSilentTrn):
 // what a structured business-component type and its callers ask of the component class that
-// loads, checks and saves its rows.
+// loads and saves its rows.
 using GeneXus.Application;
 
 namespace GeneXus.Utils
@@ -12,9 +12,7 @@ namespace GeneXus.Utils
       void LoadKey( object[] key);
       void Save( );
       bool Insert( );
-      bool Update( );
       bool InsertOrUpdate( );
-      void Check( );
       int Errors( );
       msglist GetMessages( );
       string GetMode( );
