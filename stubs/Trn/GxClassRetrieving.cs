@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's class finder (GeneXus.Utils.GxClassRetrieving): makes an
+// Stand-in for the runtime library's class finder (GxClassRetrieving): makes an
 // object of a class named at run time, by reflection, as a structured business-component type
 // does to reach its component class.
 using System;

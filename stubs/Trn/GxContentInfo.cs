@@ -1,5 +1,5 @@
 // Stand-in for the runtime library's search-index description of an object
-// (GeneXus.Utils.GxContentInfo). The components return none (null), so it carries nothing.
+// (GxContentInfo). The components return none (null), so it carries nothing.
 namespace GeneXus.Utils
 {
    public class GxContentInfo

@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's business-component base (GeneXus.Utils.GxSilentTrn): the
+// Stand-in for the runtime library's business-component base: the
 // context a component works in, whether it owns it, the context's current message list and the
 // key values handed to LoadKey.
 using GeneXus.Application;

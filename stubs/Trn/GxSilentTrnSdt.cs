@@ -1,5 +1,5 @@
-// Stand-in for the runtime library's structured business-component type
-// (GeneXus.Utils.GxSilentTrnSdt): the row of a business component as a structured type. It
+// Stand-in for the runtime library's structured business-component type:
+// the row of a business component as a structured type. It
 // reaches its component class (the type's name less "Sdt", lower case, plus "_bc", in the same
 // namespace and assembly), binds itself to it and hands it the operations; it remembers the
 // values it had after the last load or save, so that UpdateDirties applies only what changed.
@@ -112,7 +112,7 @@ namespace GeneXus.Utils
       }
 
       /// <summary>Takes every gxTpr_ value of another object of this type.</summary>
-      public void Copy( GxUserType source)
+      public override void Copy( GxUserType source)
       {
          foreach ( PropertyInfo p in Properties( GetType( )))
             p.SetValue( this, p.GetValue( source, null), null);

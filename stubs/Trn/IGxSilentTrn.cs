@@ -1,4 +1,4 @@
-// Stand-in for the runtime library's business-component interface (GeneXus.Utils.IGxSilentTrn):
+// Stand-in for the runtime library's business-component interface:
 // what a structured business-component type and its callers ask of the component class that
 // loads and saves its rows.
 using GeneXus.Application;
