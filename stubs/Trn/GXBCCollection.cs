@@ -1,6 +1,7 @@
 // Stand-in for the runtime library's collection of business-component rows: a structured-type
 // collection whose items are business component types, as the levels of a component and lists of
-// components are. Emptying a level marks its stored rows for deletion, as its next save deletes what was taken out.
+// components are. Emptying a level marks its stored rows for deletion, as its next save deletes
+// what was taken out.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
