@@ -1200,8 +1200,8 @@ namespace GeneXus.Security.API {
                      if (true) return;
                   }
                   new gamsavewebsessionsession(context ).execute(  AV13CacheRepository,  AV137isSaveWebSession,  AV39Session, out  AV15Errors) ;
-                  // Cursor 1 writes the OAuth settings, refresh token, scope, expiry and last
-                  // access to the stored row. This keeps the row in line with the session just
+                  // Cursor 1 writes the OAuth settings, refresh token, scope, expiry, last access
+                  // and status to the stored row. This keeps the row in line with the session just
                   // activated.
                   AV159Sessions_1_repositoryid = AV35RepositoryId;
                   AV160Sessions_2_token = AV49Token;
@@ -1210,7 +1210,7 @@ namespace GeneXus.Security.API {
                   n1030SesRefreshToken = false;
                   n1085SesOauthScope = false;
                   n892SesAppTokenExp = false;
-                  pr_default.execute(1, new Object[] {n1084SesOauthTokenExpires, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire, n1083SesOauthTokenMaxRenew, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations, AV39Session.gxTpr_Refreshtoken, n1085SesOauthScope, AV39Session.gxTpr_Scope, n892SesAppTokenExp, AV39Session.gxTpr_Expires, AV39Session.gxTpr_Lastaccess, AV159Sessions_1_repositoryid, AV160Sessions_2_token});
+                  pr_default.execute(1, new Object[] {n1084SesOauthTokenExpires, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire, n1083SesOauthTokenMaxRenew, AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations, AV39Session.gxTpr_Refreshtoken, n1085SesOauthScope, AV39Session.gxTpr_Scope, n892SesAppTokenExp, AV39Session.gxTpr_Expires, AV39Session.gxTpr_Lastaccess, AV39Session.gxTpr_Status, AV159Sessions_1_repositoryid, AV160Sessions_2_token});
                   pr_default.close(1);
                   pr_default.SmartCacheProvider.SetUpdated("Session");
                }
@@ -1504,9 +1504,9 @@ namespace GeneXus.Security.API {
                AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenmaximumrenovations = A1083SesOauthTokenMaxRenew;
                AV39Session.gxTpr_Securitypolicy.gxTpr_Oauthtokenexpire = A1084SesOauthTokenExpires;
                AV39Session.gxTpr_Ended = A94SesEndDate;
-               // Isended is driven by the null flag of the end date read from the row, not by its
-               // value.
-               if ( ! P000A4_n94SesEndDate[0] )
+               // The session counts as ended only when the end date is not null and is not
+               // DateTime.MinValue, as the other readers of the row ask.
+               if ( ! P000A4_n94SesEndDate[0] && ! ( DateTime.MinValue == A94SesEndDate ) )
                {
                   AV39Session.gxTpr_Isended = true;
                }

@@ -53,6 +53,12 @@ namespace Security.Tests
          return session;
       }
 
+      SdtSessionSDT SessionApi( SdtCacheRepository cache, SdtAPISessionParSDT par, SdtSessionSDT session, out GXBaseCollection<SdtErrorSDT> errors)
+      {
+         new gamsessionapi( context).execute( cache, par, ref session, out errors);
+         return session;
+      }
+
       SdtSessionSDT SignedIn( SdtCacheRepository cache)
       {
          SdtUserSDT user;
@@ -168,6 +174,39 @@ namespace Security.Tests
          Assert.Equal( "F", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
          SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
          Assert.Equal( "21", Codes( errors));
+      }
+
+      [Fact]
+      public void AfterThePasswordChangeLoginFromTmpActivatesTheStoredSession( )
+      {
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         SdtUserSDT user;
+         Assert.Empty( SignIn( cache, Password, out user));
+         GXBaseCollection<SdtErrorSDT> errors;
+         SdtSessionSDT session = SessionApi( cache, "MUSTCHANGEPWD", user, "", out errors);
+         Assert.Equal( "P", session.gxTpr_Status);
+         session = SessionApi( cache, new SdtAPISessionParSDT( context) { gxTpr_Mode = "LOGINFROMTMP", gxTpr_Type = 1, gxTpr_Scope = "gam_user_data" }, session, out errors);
+         Assert.Equal( "A", session.gxTpr_Status);
+         SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
+         Assert.Equal( "", Codes( errors));
+      }
+
+      [Fact]
+      public void ARefreshedDeviceSessionIsLiveAndItsNewTokenAccepted( )
+      {
+         Query( "UPDATE [SecurityPolicy] SET [SecPolOauthTokenExpire] = 60, [SecPolOauthTokenMaxRenew] = 3");
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         SdtUserSDT user;
+         Assert.Empty( SignIn( cache, Password, out user));
+         GXBaseCollection<SdtErrorSDT> errors;
+         SdtSessionSDT session = SessionApi( cache, new SdtAPISessionParSDT( context) { gxTpr_Mode = "LOGIN", gxTpr_Type = 3, gxTpr_Applicationid = 1, gxTpr_Loginoauthonestep = true, gxTpr_User = user }, new SdtSessionSDT( context), out errors);
+         Assert.Equal( "", Codes( errors));
+         Assert.NotEqual( "", session.gxTpr_Refreshtoken);
+         session = SessionApi( cache, new SdtAPISessionParSDT( context) { gxTpr_Mode = "REFRESHTOK", gxTpr_Type = 3, gxTpr_Applicationid = 1, gxTpr_Refreshtoken = session.gxTpr_Refreshtoken }, new SdtSessionSDT( context), out errors);
+         Assert.Equal( "", Codes( errors));
+         Assert.False( session.gxTpr_Isended);
+         SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
+         Assert.Equal( "", Codes( errors));
       }
    }
 }
