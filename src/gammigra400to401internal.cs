@@ -7,6 +7,7 @@ using GeneXus.Procedure;
 using GeneXus.Storage;
 using GeneXus.Utils;
 using System;
+using System.Data;
 
 namespace GeneXus.Security.API
 {
@@ -756,7 +757,7 @@ namespace GeneXus.Security.API
 				,new ForEachCursor(def[6])
 				,new UpdateCursor(def[7])
 				,new ForEachCursor(def[8])
-				,new UpdateCursor(def[9])
+				,new ForEachCursor(def[9])
 				,new ForEachCursor(def[10])
 				,new UpdateCursor(def[11])
 				,new UpdateCursor(def[12])
@@ -890,6 +891,184 @@ namespace GeneXus.Security.API
                 ((bool[]) buf[4])[0] = rslt.wasNull(4);
                 ((string[]) buf[5])[0] = rslt.getString(5, 40);
                 ((long[]) buf[6])[0] = rslt.getLong(6);
+                return;
+             }
+		}
+
+		public override void setParameters( int cursor ,
+                                            IFieldSetter stmt ,
+                                            Object[] parms )
+		{
+             if (cursor == 1)
+             {
+                if ( (bool)parms[0] )
+                {
+                   stmt.setNull( 1 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(1, (string)parms[1]);
+                }
+                stmt.SetParameter(2, (string)parms[2]);
+                stmt.SetParameter(3, (string)parms[3]);
+                return;
+             }
+             if (cursor == 3)
+             {
+                stmt.SetParameter(1, (string)parms[0]);
+                stmt.SetParameter(2, (int)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                stmt.SetParameter(4, (long)parms[3]);
+                return;
+             }
+             if (cursor == 5)
+             {
+                stmt.SetParameter(1, (string)parms[0]);
+                stmt.SetParameter(2, (int)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                stmt.SetParameter(4, (long)parms[3]);
+                return;
+             }
+             if (cursor == 7)
+             {
+                stmt.SetParameter(1, (string)parms[0]);
+                stmt.SetParameter(2, (int)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                stmt.SetParameter(4, (long)parms[3]);
+                return;
+             }
+             if (cursor == 10)
+             {
+                stmt.SetParameter(1, (int)parms[0]);
+                stmt.SetParameter(2, (long)parms[1]);
+                return;
+             }
+             if (cursor == 11)
+             {
+                stmt.SetParameter(1, (int)parms[0]);
+                stmt.SetParameter(2, (long)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                stmt.SetParameter(4, (string)parms[3]);
+                stmt.SetParameter(5, (string)parms[4]);
+                if ( (bool)parms[5] )
+                {
+                   stmt.setNull( 6 , SqlDbType.Int );
+                }
+                else
+                {
+                   stmt.SetParameter(6, (int)parms[6]);
+                }
+                if ( (bool)parms[7] )
+                {
+                   stmt.setNull( 7 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(7, (string)parms[8]);
+                }
+                stmt.SetParameter(8, (bool)parms[9]);
+                if ( (bool)parms[10] )
+                {
+                   stmt.setNull( 9 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(9, (string)parms[11]);
+                }
+                if ( (bool)parms[12] )
+                {
+                   stmt.setNull( 10 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(10, (string)parms[13]);
+                }
+                stmt.SetParameter(11, (int)parms[14]);
+                if ( (bool)parms[15] )
+                {
+                   stmt.setNull( 12 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(12, (string)parms[16]);
+                }
+                if ( (bool)parms[17] )
+                {
+                   stmt.setNull( 13 , SqlDbType.DateTime );
+                }
+                else
+                {
+                   stmt.SetParameter(13, (DateTime)parms[18]);
+                }
+                if ( (bool)parms[19] )
+                {
+                   stmt.setNull( 14 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(14, (string)parms[20]);
+                }
+                if ( (bool)parms[21] )
+                {
+                   stmt.setNull( 15 , SqlDbType.DateTime );
+                }
+                else
+                {
+                   stmt.SetParameter(15, (DateTime)parms[22]);
+                }
+                if ( (bool)parms[23] )
+                {
+                   stmt.setNull( 16 , SqlDbType.VarChar );
+                }
+                else
+                {
+                   stmt.SetParameter(16, (string)parms[24]);
+                }
+                return;
+             }
+             if (cursor == 12)
+             {
+                stmt.SetParameter(1, (int)parms[0]);
+                stmt.SetParameter(2, (long)parms[1]);
+                stmt.SetParameter(3, (string)parms[2]);
+                stmt.SetParameter(4, (long)parms[3]);
+                stmt.SetParameter(5, (DateTime)parms[4]);
+                return;
+             }
+             if (cursor == 13)
+             {
+                if ( (bool)parms[0] )
+                {
+                   stmt.setNull( 1 , SqlDbType.BigInt );
+                }
+                else
+                {
+                   stmt.SetParameter(1, (long)parms[1]);
+                }
+                stmt.SetParameter(2, (int)parms[2]);
+                stmt.SetParameter(3, (long)parms[3]);
+                return;
+             }
+             if (cursor == 15)
+             {
+                stmt.SetParameter(1, (string)parms[0]);
+                stmt.SetParameter(2, (string)parms[1]);
+                return;
+             }
+             if (cursor == 16)
+             {
+                stmt.SetParameter(1, (int)parms[0]);
+                stmt.SetParameter(2, (long)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                return;
+             }
+             if (cursor == 17)
+             {
+                stmt.SetParameter(1, (string)parms[0]);
+                stmt.SetParameter(2, (int)parms[1]);
+                stmt.SetParameter(3, (long)parms[2]);
+                stmt.SetParameter(4, (long)parms[3]);
+                stmt.SetParameter(5, (long)parms[4]);
                 return;
              }
 		}

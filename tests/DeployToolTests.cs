@@ -57,5 +57,16 @@ namespace Security.Tests
          Assert.Contains( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123"));
          Assert.Contains( ">>> Error", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Wrong"));
       }
+
+      [Fact]
+      public void UpgradeGamFrom400RunsEveryStepTo407( )
+      {
+         Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123");
+         repository.Sql( "UPDATE SysPar SET SysParVal = '4.0.0' WHERE SysParId = 'GAMVersion'");
+         string output = Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123");
+         Assert.Contains( "Data migration from 4.0.6 to 4.0.7", output);
+         Assert.EndsWith( ">>> Success", output.Trim());
+         Assert.Equal( "4.0.7", repository.Sql( "SELECT SysParVal FROM SysPar WHERE SysParId = 'GAMVersion'"));
+      }
    }
 }
