@@ -73,6 +73,13 @@ namespace GeneXus.Security.API
 				A1040UserIsDevice = P00GZ2_A1040UserIsDevice[0];
 				A40UserName = P00GZ2_A40UserName[0];
 				A286UserGUID = P00GZ2_A286UserGUID[0];
+				// P00GZ2 reads every user: only device users get the password made from their GUID
+				// and name, so the other users keep theirs.
+				if ( ! A1040UserIsDevice )
+				{
+					pr_default.readNext(0);
+					continue;
+				}
 				GXt_char1 = A51UserPwd;
 				new gamhash(context ).execute( "sh5", StringUtil.Trim( A286UserGUID) + StringUtil.Trim( A40UserName) + StringUtil.Trim( A286UserGUID), out  GXt_char1) ;
 				A51UserPwd = GXt_char1;

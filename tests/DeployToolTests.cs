@@ -67,6 +67,7 @@ namespace Security.Tests
          Assert.Contains( "Data migration from 4.0.6 to 4.0.7", output);
          Assert.EndsWith( ">>> Success", output.Trim());
          Assert.Equal( "4.0.7", repository.Sql( "SELECT SysParVal FROM SysPar WHERE SysParId = 'GAMVersion'"));
+         Assert.EndsWith( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123").Trim());
       }
    }
 }
