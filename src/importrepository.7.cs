@@ -11,7 +11,10 @@ namespace GeneXus.Security.API
    /// must come along, finds (or creates) the target repository and then reads each file of the
    /// package, one JSON record a line, inserting what the target lacks and updating what it holds
    /// when the matching setting asks for it. Old ids are mapped to the new ones through the
-   /// DP_IdMap/GuidMap collections. Any error rolls the whole import back.
+   /// DP_IdMap/GuidMap collections. An error rolls back only what was written since the last
+   /// commit: the numbering procedures that the components call for a new id
+   /// (gamreturnidentificator, gamreturnappidentificators) commit along the way, so the rows written
+   /// before such a call stay, and so do the counters that it advanced.
    /// </summary>
    public partial class importrepository : GXProcedure
    {
@@ -1336,18 +1339,20 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Role permissions between a mapped role and a mapped permission. With
-      /// DisableUpdateRolePermission, roles that the target had before the import keep their
-      /// permissions untouched.
+      /// Role permissions between a mapped role and a mapped permission, of the applications whose
+      /// permissions are imported (S331). With DisableUpdateRolePermission, roles that the target
+      /// had before the import keep their permissions untouched.
       /// </summary>
       private void ImportRoleAppPrms( )
       {
          ImportReadFile( "RoleAppPrms.json", ( ) => {
             AV116RoleAppPrm = new SdtRoleAppPrm(context);
             AV116RoleAppPrm.FromJSonString(AV69json, null);
+            AV13AppId = AV116RoleAppPrm.gxTpr_Appid;
+            S331( ) ;
             A2RoleId = ImportNewId( AV118RoleIdMap, AV116RoleAppPrm.gxTpr_Roleid);
             AV13AppId = ImportNewId( AV15AppIdMap, AV116RoleAppPrm.gxTpr_Appid);
-            if ( ( A2RoleId == 0 ) || ( AV13AppId == 0 ) )
+            if ( ( A2RoleId == 0 ) || ( AV13AppId == 0 ) || ! AV164ImportPrm )
             {
                return ;
             }
@@ -1734,17 +1739,19 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Users' own permissions (UpdateUser), for a mapped user, application and permission: the
-      /// type and inheritance of one the target holds are updated, a missing one is inserted.
+      /// Users' own permissions (UpdateUser), for a mapped user, application (S331) and permission:
+      /// the type and inheritance of one the target holds are updated, a missing one is inserted.
       /// </summary>
       private void ImportUserAppPrms( )
       {
          ImportReadFile( "UserAppPrms.json", ( ) => {
             AV141UserAppPrm = new SdtUserAppPrm(context);
             AV141UserAppPrm.FromJSonString(AV69json, null);
+            AV13AppId = AV141UserAppPrm.gxTpr_Appid;
+            S331( ) ;
             AV145UserGUID = ImportNewUserGUID( AV141UserAppPrm.gxTpr_Userguid);
             AV13AppId = ImportNewId( AV15AppIdMap, AV141UserAppPrm.gxTpr_Appid);
-            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV145UserGUID)) || ( AV13AppId == 0 ) )
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV145UserGUID)) || ( AV13AppId == 0 ) || ! AV164ImportPrm )
             {
                return ;
             }
@@ -1960,16 +1967,19 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Permission-in-permission links of the imported applications, between the permissions'
-      /// mapped GUIDs (S111) under the application's new id, that the target lacks.
+      /// Permission-in-permission links of the applications whose permissions are imported (S331),
+      /// between the permissions' mapped GUIDs (S111) under the application's new id, that the
+      /// target lacks.
       /// </summary>
       private void ImportAppPrmMemPrms( )
       {
          ImportReadFile( "AppPrmMemPrms.json", ( ) => {
             AV29AppPrmMemPrm = new SdtAppPrmMemPrm(context);
             AV29AppPrmMemPrm.FromJSonString(AV69json, null);
+            AV13AppId = AV29AppPrmMemPrm.gxTpr_Appid;
+            S331( ) ;
             AV13AppId = ImportNewId( AV15AppIdMap, AV29AppPrmMemPrm.gxTpr_Appid);
-            if ( AV13AppId == 0 )
+            if ( ( AV13AppId == 0 ) || ! AV164ImportPrm )
             {
                return ;
             }

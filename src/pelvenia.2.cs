@@ -1436,9 +1436,8 @@ namespace GeneXus.Security.API
 						AV148ExportEventSubscriptions = AV69DP_Parms.gxTpr_Exportsettings.gxTpr_Exporteventsubscriptions;
 						if ( AV69DP_Parms.gxTpr_Exportsettings.gxTpr_Customroles.gxTpr_Roleguid.Count > 0 )
 						{
-							// Custom roles are handed on as the JSON of the CustomRoles element,
-							// not as a plain GUID list.
-							AV66CustomRoles = AV69DP_Parms.gxTpr_Exportsettings.gxTpr_Customroles.ToJSonString(false, true);
+							// Custom roles are handed on as a JSON list of GUIDs, as -roles gives it.
+							AV66CustomRoles = AV69DP_Parms.gxTpr_Exportsettings.gxTpr_Customroles.gxTpr_Roleguid.ToJSonString(false, true);
 						}
 						AV15Apps = "";
 						AV171GXV12 = 1;

@@ -72,6 +72,30 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void ImportLeavesOutThePermissionsOfAnApplicationThatTheDetailsExcludeWithTheRowsThatNameThem( )
+      {
+         const string extra = "eeeeeeee-0000-4000-8000-000000000001";
+         using (TestRepository source = TestRepository.Initialized())
+         {
+            // A second application with copies of the first one's permissions, given to a role, a
+            // user and one another.
+            source.Sql( "CREATE TABLE t AS SELECT * FROM Application WHERE AppId = 1; UPDATE t SET AppId = 50, AppGUID = @p0, AppName = 'Extra', AppCliId = 'extraclient'; INSERT INTO Application SELECT * FROM t; DROP TABLE t", extra);
+            foreach (string table in new[] { "AppPermission", "RoleAppPrm" })
+               source.Sql( "CREATE TABLE t AS SELECT * FROM " + table + " WHERE AppId = 1; UPDATE t SET AppId = 50, AppPrmGUID = 'e' || substr(AppPrmGUID, 2); INSERT INTO " + table + " SELECT * FROM t; DROP TABLE t");
+            source.AddUserLikeAdmin( "aaaaaaaa-0000-4000-8000-000000000001", "jdoe", 2);
+            source.Sql( "INSERT INTO UserAppPrm (RepId, UserGUID, AppId, AppPrmGUID, UserAppPrmToken, UserAppPrmType, UserAppPrmInh) SELECT 1, @p0, 50, AppPrmGUID, '*', 'D', 0 FROM AppPermission WHERE AppId = 50", "aaaaaaaa-0000-4000-8000-000000000001");
+            source.Sql( "INSERT INTO AppPrmMemPrm (RepId, AppId, AppPrmMemPrmParent, AppPrmMemPrmChild) SELECT 1, 50, p.AppPrmGUID, c.AppPrmGUID FROM AppPermission p, AppPermission c WHERE p.AppId = 50 AND c.AppId = 50 AND p.AppPrmGUID < c.AppPrmGUID");
+            Assert.EndsWith( ">>> Success", source.Export( "Secret123", "-full_export true").Trim());
+            using (TestRepository target = TestRepository.Initialized())
+            {
+               string output = target.Import( source, "-imp_full true -imp_apps custom -imp_apps_details 8d9934db-05db-4d64-adba-5e0466c3a56f,true;" + extra + ",false");
+               Assert.EndsWith( ">>> Success", output.Trim());
+               Assert.Equal( 0L, target.Sql( "SELECT COUNT(*) FROM AppPermission p JOIN Application a ON a.RepId = p.RepId AND a.AppId = p.AppId WHERE a.AppGUID = @p0", extra));
+            }
+         }
+      }
+
+      [Fact]
       public void GetConnectionsListsTheRepositoryAndItsConnections( )
       {
          using (TestRepository repository = TestRepository.Initialized())
@@ -122,6 +146,33 @@ namespace Security.Tests
             parms.Save( path);
             Assert.EndsWith( ">>> Success", repository.Run( "-xml_config_file", path).Trim());
             Assert.True( File.Exists( Path.Combine( repository.Folder, "pkg.gpkg")));
+         }
+      }
+
+      [Fact]
+      public void XmlConfiguredExportOfOneCustomRoleHoldsThatRoleAndItsChild( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            repository.Sql( "CREATE TABLE t AS SELECT * FROM Role WHERE RoleId = 2; UPDATE t SET RoleExtId = ''; UPDATE t SET RoleId = 3, RoleGUID = 'bbbbbbbb-0000-4000-8000-000000000003', RoleName = 'Manager'; INSERT INTO Role SELECT * FROM t; UPDATE t SET RoleId = 4, RoleGUID = 'bbbbbbbb-0000-4000-8000-000000000004', RoleName = 'Clerk'; INSERT INTO Role SELECT * FROM t; UPDATE t SET RoleId = 5, RoleGUID = 'bbbbbbbb-0000-4000-8000-000000000005', RoleName = 'Auditor'; INSERT INTO Role SELECT * FROM t; DROP TABLE t; INSERT INTO RoleMemRole (RepId, RoleMemRoleParent, RoleMemRoleChild) VALUES (1, 3, 4)");
+            XDocument parms = XDocument.Parse( repository.Run( "-generatexml").Trim());
+            string path = Path.Combine( repository.Folder, "parms.xml");
+            Action<string, string> set = ( element, value) => parms.Descendants( element).First().Value = value;
+            set( "Gamadminname", "admin");
+            set( "Gamadminpass", "secret123"); // as -initialize stored it, lower-cased
+            set( "Exporttype", "custom");
+            set( "Packagefilepath", repository.Folder);
+            set( "Packagename", "pkg");
+            parms.Descendants( "Exportsettings").Elements( "Repositoryguid").First().Value = TestRepository.RepositoryGuid;
+            parms.Descendants( "Appid").Elements().Remove();
+            parms.Descendants( "Roleguid").Elements().First().Value = "bbbbbbbb-0000-4000-8000-000000000003";
+            parms.Save( path);
+            Assert.EndsWith( ">>> Success", repository.Run( "-xml_config_file", path).Trim());
+            new unzipfile( new GxContext()).execute( "pkg.gpkg", repository.Folder);
+            string roles = File.ReadAllText( Path.Combine( repository.Folder, "Data", "Roles.json"));
+            Assert.Contains( "\"Rolename\":\"Manager ", roles);
+            Assert.Contains( "\"Rolename\":\"Clerk ", roles);
+            Assert.DoesNotContain( "Auditor", roles);
          }
       }
    }

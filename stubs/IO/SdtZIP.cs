@@ -1,6 +1,8 @@
 // Stand-ins for the runtime library's zip objects (SdtZIPWriter, SdtZIPReader, in the global
 // namespace), over System.IO.Compression: a writer gathers folders and writes the archive on save;
-// a reader extracts an archive into a folder. A failure throws the System.IO exception.
+// a reader extracts an archive into a folder, and extracts nothing, without an exception, from an
+// archive that isn't there (its caller then finds the files missing and says so). Any other failure
+// throws the System.IO exception.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -62,9 +64,12 @@ public class SdtZIPReader
       archivePath = path;
    }
 
-   /// <summary>Extracts every entry below a folder, replacing files of the same name.</summary>
+   /// <summary>Extracts every entry below a folder, replacing files of the same name; nothing when
+   /// the archive is missing.</summary>
    public void extractall( string directory)
    {
+      if (!File.Exists( archivePath))
+         return;
       string root = Path.GetFullPath( directory).TrimEnd( Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
       using (ZipArchive zip = ZipFile.OpenRead( archivePath))
       {
