@@ -93,5 +93,30 @@ namespace Security.Tests
          Assert.True( gone.Fail());
          Assert.Equal( "PrimaryKeyNotFound", gone.GetMessages().Item( 1).gxTpr_Id);
       }
+
+      [Fact]
+      public void LevelRowsAddedAndRemovedOfALoadedComponentAreSaved( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            IGxContext context = new GxContext();
+            SdtApplication application = new SdtApplication( context);
+            application.Load( 1, 1);
+            string removed = application.gxTpr_Prop.Item( 1).gxTpr_Apppropid;
+            SdtApplication_Property row = new SdtApplication_Property( context);
+            row.gxTpr_Apppropid = "Added";
+            row.gxTpr_Appproptoken = "*";
+            row.gxTpr_Apppropvalue = "1";
+            application.gxTpr_Prop.Add( row, 0);
+            application.gxTpr_Prop.RemoveItem( 1);
+            application.Save();
+            Assert.True( application.Success());
+            context.CommitDataStores( "test", null);
+            context.CloseConnections();
+
+            Assert.Equal( 1L, repository.Sql( "SELECT COUNT(*) FROM ApplicationProp WHERE AppPropId = 'Added'"));
+            Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM ApplicationProp WHERE AppPropId = @p0", removed));
+         }
+      }
    }
 }

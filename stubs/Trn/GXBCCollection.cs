@@ -1,7 +1,9 @@
 // Stand-in for the runtime library's collection of business-component rows: a structured-type
 // collection whose items are business component types, as the levels of a component and lists of
-// components are. Emptying a level marks its stored rows for deletion, as its next save deletes
-// what was taken out.
+// components are. A row added without a mode is a new row (INS); emptying a level or taking a row
+// out (RemoveItem) marks stored rows for deletion, as its next save deletes what was taken out,
+// and drops rows not saved yet at once. RemoveElement, as the components drop the rows they have
+// deleted, removes for real.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -29,6 +31,30 @@ namespace GeneXus.Utils
       static string Mode( T row)
       {
          return mode == null ? "" : (string)mode.GetValue( row, null);
+      }
+
+      /// <summary>Adds a row; one without a mode is a new row, which the next save inserts.</summary>
+      public override void Add( T item, int index)
+      {
+         if ( mode != null && Mode( item) == "")
+            mode.SetValue( item, "INS", null);
+         base.Add( item, index);
+      }
+
+      /// <summary>Takes a row out: a stored row stays, marked for deletion, so that the next save
+      /// deletes it; a row not saved yet goes at once.</summary>
+      public override void RemoveItem( int index)
+      {
+         string m = index >= 1 && index <= Count ? Mode( Item( index)) : "";
+         if ( m == "UPD" || m == "DLT")
+            mode.SetValue( Item( index), "DLT", null);
+         else
+            base.RemoveItem( index);
+      }
+
+      public override void RemoveElement( int index)
+      {
+         base.RemoveItem( index);
       }
 
       /// <summary>Empties the level: rows read from the database stay, marked for deletion, so
