@@ -74,6 +74,10 @@ namespace Security.Tests
          sessionPar.gxTpr_Mode = "LOGIN";
          sessionPar.gxTpr_Type = 1;
          sessionPar.gxTpr_User = user;
+         sessionPar.gxTpr_Authenticationtype = type.gxTpr_Type;
+         sessionPar.gxTpr_Externaltoken = output.gxTpr_Access_token;
+         sessionPar.gxTpr_Externalrefreshtoken = output.gxTpr_Refresh_token;
+         sessionPar.gxTpr_Externalexpires = output.gxTpr_Expires_in;
          SdtSessionSDT session = new SdtSessionSDT( context);
          new gamsessionapi( context).execute( cache, sessionPar, ref session, out errors);
          return errors.Count > 0 ? null : session;
@@ -149,6 +153,27 @@ namespace Security.Tests
 
             Assert.Null( SignIn( cache, "remoterest", "gina", "wrong", out errors));
             Assert.Equal( "11 The password of gina is not valid.", Messages( errors));
+         }
+      }
+
+      [Fact]
+      public void RemoteRestSessionRefreshGivesANewTokenOfTheSameUser( )
+      {
+         using (RemoteServerStandIn remote = new RemoteServerStandIn( "client-9", "secret-9"))
+         {
+            Config.SetValue( "HttpHostMap", remote.HostMap( "remote.example.com"));
+            string guid = remote.AddUser( "gina", "gina-pw", "gina@remote.example.com", "Gina", "Remote");
+            SdtCacheRepository cache = ConfigureAnyToken( "remoterest", "GAMRemoteRest", "ClientId", "client-9", "ClientSecret", "secret-9", "RemoteServerURL", "http://remote.example.com/app", "AutovalidateExternalTokenAndRefresh", "true");
+            GXBaseCollection<SdtErrorSDT> errors;
+            SdtSessionSDT session = SignIn( cache, "remoterest", "gina", "gina-pw", out errors);
+            string token = session.gxTpr_Externaltoken;
+            bool expired, updated;
+            // A minute after the outside token expired: step 5 through the check of the session.
+            new gamvalidexternaltokenexpires( context).execute( cache, false, false, session.gxTpr_Externalexpires.AddMinutes( 1), ref session, out expired, out updated, out errors);
+            Assert.Equal( "", Messages( errors));
+            Assert.True( updated);
+            Assert.NotEqual( token, session.gxTpr_Externaltoken);
+            Assert.Contains( guid, new System.Net.WebClient().DownloadString( "http://127.0.0.1:" + remote.Port + "/app/oauth/gam/v2.0/userinfo?access_token=" + session.gxTpr_Externaltoken));
          }
       }
 

@@ -7,9 +7,11 @@
 // (written to CertificatePath, DER), with which it signs every id_token (RS256).
 // - /authorize (the user's sign-in, see Authorize): checks the client and sends the browser back
 //   to redirect_uri with a fresh code and the state.
-// - /token and /auth/token (Apple): trade a code of the registered client for an access token, a
-//   refresh token and an id_token (iss = Issuer, aud = client id, sub = "sub-" + login); a code of
-//   a login that starts with "denied" is refused with the error answer.
+// - /token and /auth/token (Apple): give the registered client an access token, a refresh token
+//   and an id_token (iss = Issuer, aud = client id, sub = "sub-" + login) for a code (grant_type
+//   authorization_code; a code of a login that starts with "denied" is refused), for a login and
+//   its password that AddUser registered (password), or for a refresh token that it issued, once
+//   (refresh_token); a refusal is the error answer invalid_grant.
 // - /userinfo: the user of a bearer token (email login@example.com, verified unless the login
 //   starts with "unverified").
 using System;
@@ -37,6 +39,8 @@ namespace SignIn.Stubs
 
       readonly ConcurrentDictionary<string, string> codes = new ConcurrentDictionary<string, string>();
       readonly ConcurrentDictionary<string, string> tokens = new ConcurrentDictionary<string, string>();
+      readonly ConcurrentDictionary<string, string> refreshTokens = new ConcurrentDictionary<string, string>();
+      readonly ConcurrentDictionary<string, string> passwords = new ConcurrentDictionary<string, string>();
       readonly RSA key = RSA.Create();
 
       public string ClientId { get; }
@@ -55,6 +59,12 @@ namespace SignIn.Stubs
       public string HostMap( )
       {
          return string.Join( ";", Hosts.Select( HostMap));
+      }
+
+      /// <summary>Registers a login with its password, for the password grant.</summary>
+      public void AddUser( string login, string password)
+      {
+         passwords[login] = password;
       }
 
       /// <summary>The user signs in as login at the sign-in URL: gives where the provider sends the browser back to.</summary>
@@ -98,18 +108,38 @@ namespace SignIn.Stubs
 
       void Token( HttpListenerContext http, IDictionary<string, string> form)
       {
-         string login;
-         string clientId = Get( form, "client_id");
-         if (Get( form, "grant_type") != "authorization_code" || clientId != ClientId || Get( form, "client_secret") != ClientSecret)
+         string login, password;
+         string clientId = Get( form, "client_id"), grant = Get( form, "grant_type");
+         if (!new[] { "authorization_code", "password", "refresh_token" }.Contains( grant) || clientId != ClientId || Get( form, "client_secret") != ClientSecret)
             Send( http, 400, new { error = "invalid_client", error_description = "Unknown client " + clientId });
+         else if (grant == "password")
+         {
+            login = Get( form, "username");
+            if (!passwords.TryGetValue( login, out password) || password != Get( form, "password"))
+               Send( http, 400, new { error = "invalid_grant", error_description = "The user name or password of '" + login + "' was refused" });
+            else
+               Issue( http, login, clientId);
+         }
+         else if (grant == "refresh_token")
+         {
+            if (!refreshTokens.TryRemove( Get( form, "refresh_token"), out login))
+               Send( http, 400, new { error = "invalid_grant", error_description = "The refresh token '" + Get( form, "refresh_token") + "' was refused" });
+            else
+               Issue( http, login, clientId);
+         }
          else if (!codes.TryRemove( Get( form, "code"), out login) || login.StartsWith( "denied"))
             Send( http, 400, new { error = "invalid_grant", error_description = "The code '" + Get( form, "code") + "' was refused" });
          else
-         {
-            string token = "at-" + Guid.NewGuid().ToString( "N");
-            tokens[token] = login;
-            Send( http, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600, refresh_token = "rt-" + token, id_token = IdToken( login, clientId) });
-         }
+            Issue( http, login, clientId);
+      }
+
+      /// <summary>A new access token of the login, with its refresh token and id_token.</summary>
+      void Issue( HttpListenerContext http, string login, string clientId)
+      {
+         string token = "at-" + Guid.NewGuid().ToString( "N");
+         tokens[token] = login;
+         refreshTokens["rt-" + token] = login;
+         Send( http, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600, refresh_token = "rt-" + token, id_token = IdToken( login, clientId) });
       }
 
       Dictionary<string, object> User( string login, string audience)

@@ -1,13 +1,15 @@
 // Stand-in for a remote server of this same security program, as the remote authentication types
 // (GAMRemote, GAMRemoteRest) call it: its sign-in endpoints /oauth/gam/[version/]access_token and
-// /oauth/gam/[version/]userinfo, on 127.0.0.1 (the setting HttpHostMap sends the server's host
-// name there).
+// /oauth/gam/[version/]userinfo, and the expire call /oauth/gam/signout?oauth=expire, on 127.0.0.1
+// (the setting HttpHostMap sends the server's host name there).
 //
 // It keeps one registered client (id and secret) and its own users (login, password, e-mail,
 // names, GUID). A token request with the password grant checks the client and the user's
-// password; one with the code grant takes a code that SignIn gave (the remote sign-in page). A
-// token gives the user's data at userinfo, by the Authorization header or an access_token
-// variable. A refusal is status 401 with the remote server's error: {code, message} on a
+// password; one with the code grant takes a code that SignIn gave (the remote sign-in page); one
+// with the refresh grant takes a refresh token that it issued, once, and gives a new token of the
+// same user. A token gives the user's data at userinfo, by the Authorization header or an
+// access_token variable, until the expire call (a POST with the token as the Authorization
+// header) ends it. A refusal is status 401 with the remote server's error: {code, message} on a
 // versioned path, {error_code, error_message} on the others. Codes as the program uses them:
 // 18 user not found, 11 user name or password not valid, 103 token or code not valid, 236
 // client unknown.
@@ -29,6 +31,7 @@ namespace SignIn.Stubs
       readonly ConcurrentDictionary<string, User> users = new ConcurrentDictionary<string, User>( StringComparer.OrdinalIgnoreCase);
       readonly ConcurrentDictionary<string, User> tokens = new ConcurrentDictionary<string, User>();
       readonly ConcurrentDictionary<string, User> codes = new ConcurrentDictionary<string, User>();
+      readonly ConcurrentDictionary<string, User> refreshTokens = new ConcurrentDictionary<string, User>();
 
       public string ClientId { get; }
       public string ClientSecret { get; }
@@ -83,6 +86,8 @@ namespace SignIn.Stubs
             Token( http, form, versioned);
          else if (path.EndsWith( "/userinfo"))
             UserInfo( http, http.Request.HttpMethod == "POST" ? form : query, versioned);
+         else if (path.EndsWith( "/oauth/gam/signout") && http.Request.HttpMethod == "POST" && Get( query, "oauth") == "expire")
+            Expire( http);
          else
             Send( http, 404, new { code = 404, message = "No such call: " + path });
       }
@@ -109,6 +114,14 @@ namespace SignIn.Stubs
                return;
             }
          }
+         else if (grant == "refresh_token")
+         {
+            if (!refreshTokens.TryRemove( Get( form, "refresh_token"), out user))
+            {
+               Refuse( http, versioned, 103, "The refresh token is not valid.");
+               return;
+            }
+         }
          else if (grant != "authorization_code" || !codes.TryRemove( Get( form, "code"), out user))
          {
             Refuse( http, versioned, 103, "The code is not valid.");
@@ -116,6 +129,7 @@ namespace SignIn.Stubs
          }
          string token = System.Guid.NewGuid().ToString( "N");
          tokens[token] = user;
+         refreshTokens["r" + token] = user;
          Send( http, 200, new { access_token = token, token_type = "Bearer", expires_in = 3600, refresh_token = "r" + token, scope = Get( form, "scope"), user_guid = user.Guid });
       }
 
@@ -130,6 +144,18 @@ namespace SignIn.Stubs
             Refuse( http, versioned, 103, "The access token is not valid.");
          else
             Send( http, 200, new { guid = user.Guid, username = user.Login, email = user.Email, verified_email = true, external_id = user.Guid, first_name = user.FirstName, last_name = user.LastName });
+      }
+
+      /// <summary>The expire call: the token of the Authorization header (with or without a scheme)
+      /// no longer answers.</summary>
+      void Expire( HttpListenerContext http)
+      {
+         string authorization = http.Request.Headers["Authorization"] ?? "";
+         User user;
+         if (!tokens.TryRemove( authorization.Substring( authorization.IndexOf( ' ') + 1).Trim(), out user))
+            Refuse( http, false, 103, "The access token is not valid.");
+         else
+            Send( http, 200, new { });
       }
 
       static void Refuse( HttpListenerContext http, bool versioned, int code, string message)
