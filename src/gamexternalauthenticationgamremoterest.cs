@@ -589,7 +589,7 @@ namespace GeneXus.Security.API
             }
             AV22httpClient.AddHeader("Authorization", AV33TagAuthorization);
             // SSO-REST tokens need Client_id and Repository headers. Other tokens take the
-            // repository GUID from the GAMRemote settings rather than the GAMRemoteRest settings.
+            // repository GUID from the type's settings.
             if ( AV23isSSORest )
             {
                if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
@@ -606,13 +606,13 @@ namespace GeneXus.Security.API
                   AV22httpClient.AddHeader("Repository", AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_repository);
                }
             }
-            else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9AuthenticationType.gxTpr_Gamremote.gxTpr_Remoterepositoryguid)) )
+            else if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoterepositoryguid)) )
             {
                if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
                {
-                  context.StatusMessage( "GAMTrace-GAMRemoteRest AddHeader: Repository: " + AV9AuthenticationType.gxTpr_Gamremote.gxTpr_Remoterepositoryguid);
+                  context.StatusMessage( "GAMTrace-GAMRemoteRest AddHeader: Repository: " + AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoterepositoryguid);
                }
-               AV22httpClient.AddHeader("Repository", AV9AuthenticationType.gxTpr_Gamremote.gxTpr_Remoterepositoryguid);
+               AV22httpClient.AddHeader("Repository", AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoterepositoryguid);
             }
          }
          // Endpoint by version: "v1.0" is /oauth/userinfo, "v1.1" is /oauth/gam/userinfo, and any
@@ -840,6 +840,9 @@ namespace GeneXus.Security.API
          {
             context.StatusMessage( "GAMTrace-GAMRemoteRest ==Oauth20SignOut ++++++");
          }
+         AV37WSGAMRemote.gxTpr_State = AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_state;
+         AV37WSGAMRemote.gxTpr_Clientid = AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_clientid;
+         AV37WSGAMRemote.gxTpr_Clienturl = AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_redirecturi;
          new gamremotelogout(context ).execute(  AV10CacheRepository,  AV9AuthenticationType, ref  AV37WSGAMRemote, ref  AV24LoginTmpPar, ref  AV16GAMExternalAuthenticatinInputSDT, ref  AV35User, ref  AV30Session, out  AV27RedirToURL, out  AV17GAMExternalAuthenticationOutputSDT, out  AV13Errors) ;
       }
 

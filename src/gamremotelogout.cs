@@ -562,7 +562,7 @@ namespace GeneXus.Security.API
 					// Error 236 is raised when the client id in the request does not match the
 					// configured remote client id. Sessions are then left as they are, but the
 					// redirect to the server is still built below.
-					if ( StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid, AV46WSGAMRemote.gxTpr_Clientid) != 0 )
+					if ( StringUtil.StrCmp((StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 ? AV14AuthenticationType.gxTpr_Gamremoterest.gxTpr_Clientid : AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid), AV46WSGAMRemote.gxTpr_Clientid) != 0 )
 					{
 						AV17Error = new SdtErrorSDT(context);
 						AV17Error.gxTpr_Code = 236;
@@ -590,10 +590,11 @@ namespace GeneXus.Security.API
 							}
 							pr_default.close(5);
 						}
-						// Ends the local session keyed by the received token, then commits before
-						// the web session and cookie are removed.
+						// Ends the local session whose token is the received one (for an SSO REST
+						// token, the session token read above), then commits before the web session
+						// and cookie are removed.
 						n1030SesRefreshToken = false;
-						pr_default.execute(6, new Object[] {AV36Now, AV15CacheRepository.gxTpr_Id, AV44TokenToFinish});
+						pr_default.execute(6, new Object[] {AV36Now, AV15CacheRepository.gxTpr_Id, (AV51isSSORest ? AV48Token : AV44TokenToFinish)});
 						pr_default.close(6);
 						pr_default.SmartCacheProvider.SetUpdated("Session") ;
 						context.CommitDataStores("gamremotelogout",pr_default);
@@ -639,9 +640,9 @@ namespace GeneXus.Security.API
 					}
 					// Example: a remote server URL " <srv> " becomes "<srv>/oauth/gam/signout",
 					// and server_ip=1 marks the target as the identity server.
-					AV38RedirectToURL = StringUtil.Trim( AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverurl);
-					AV12ApplicationCliId = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid;
-					AV37RedirectRepositoryGUID = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoterepositoryguid;
+					AV38RedirectToURL = StringUtil.Trim( (StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 ? AV14AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoteserverurl : AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverurl));
+					AV12ApplicationCliId = (StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 ? AV14AuthenticationType.gxTpr_Gamremoterest.gxTpr_Clientid : AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Clientid);
+					AV37RedirectRepositoryGUID = (StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 ? AV14AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoterepositoryguid : AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoterepositoryguid);
 					AV38RedirectToURL += "/oauth/gam/signout";
 					AV34isServerIP = 1;
 					/* Execute user subroutine: 'REDIRECTLOGOUTIP' */
@@ -746,7 +747,7 @@ namespace GeneXus.Security.API
 				AV34isServerIP = 0;
 				// The parameters sent to the next client are encrypted with the remote server key,
 				// so the client can decrypt them with the key it shares.
-				AV9AppCliEncKey = AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey;
+				AV9AppCliEncKey = (StringUtil.StrCmp(AV14AuthenticationType.gxTpr_Type, "GAMRemoteRest") == 0 ? AV14AuthenticationType.gxTpr_Gamremoterest.gxTpr_Remoteserverkey : AV14AuthenticationType.gxTpr_Gamremote.gxTpr_Remoteserverkey);
 				/* Execute user subroutine: 'REDIRECTLOGOUTIP' */
 				S151 ();
 				if ( returnInSub )

@@ -58,7 +58,7 @@ namespace GeneXus.Security.API {
           prmP00MM8 = new Object[] {
           new ParDef("@SesEndDate",GXType.DateTime,10,5) ,
           new ParDef("@AV15CacheRepository__Id",GXType.Int32,9,0) ,
-          new ParDef("@AV44TokenToFinish",GXType.NVarChar,9216,3072)
+          new ParDef("@AV48Token",GXType.NChar,120,0)
           };
           Object[] prmP00MM9;
           prmP00MM9 = new Object[] {
@@ -85,7 +85,7 @@ namespace GeneXus.Security.API {
              ,new CursorDef("P00MM5", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]='F', [SesRefreshToken]=''  WHERE ([RepId] = @AV63Sessions_1_repositoryid and [SesToken] = @AV64Sessions_2_token) AND ([SesSts] = 'A')", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00MM5)
              ,new CursorDef("P00MM6", "SELECT [SesSts], [SesToken], [RepId], [SesExtToken] FROM gam.[Session] WITH (NOLOCK) WHERE ([RepId] = @AV63Sessions_1_repositoryid and [SesToken] = @AV64Sessions_2_token) AND ([SesSts] = 'F') ORDER BY [RepId], [SesToken] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00MM6,1, GxCacheFrequency.OFF ,false,true )
              ,new CursorDef("P00MM7", "SELECT TOP 1 [SesExtToken2], [SesSts], [RepId], [SesToken] FROM gam.[Session] WITH (NOLOCK) WHERE ([RepId] = @AV15CacheRepository__Id) AND ([SesSts] = 'A') AND ([SesExtToken2] = @AV44TokenToFinish) ORDER BY [RepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00MM7,1, GxCacheFrequency.OFF ,false,true )
-             ,new CursorDef("P00MM8", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]='F', [SesRefreshToken]=''  WHERE ([RepId] = @AV15CacheRepository__Id) AND ([SesSts] = 'A') AND ([SesExtToken2] = @AV44TokenToFinish)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00MM8)
+             ,new CursorDef("P00MM8", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]='F', [SesRefreshToken]=''  WHERE ([RepId] = @AV15CacheRepository__Id) AND ([SesSts] = 'A') AND ([SesToken] = @AV48Token)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00MM8)
              ,new CursorDef("P00MM9", "UPDATE gam.[Session] SET [SesSts]='F'  WHERE ([RepId] = @AV15CacheRepository__Id) AND ([SesExtToken] = @AV43TokenParentIP) AND ([SesSts] = 'A')", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00MM9)
              ,new CursorDef("P00MM10", "SELECT TOP 1 [SesEndDate], [SesSts], [SesExtToken], [RepId], [SesToken], [SesAppId], [SesURL], [SesJson] FROM gam.[Session] WITH (NOLOCK) WHERE ([RepId] = @AV15CacheRepository__Id and [SesExtToken] = @AV43TokenParentIP) AND (([SesEndDate] = convert( DATETIME, '17530101', 112 ))) AND ([SesSts] = 'F') ORDER BY [RepId], [SesExtToken] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00MM10,1, GxCacheFrequency.OFF ,false,true )
              ,new CursorDef("P00MM11", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]='F'  WHERE [RepId] = @AV63Sessions_1_repositoryid and [SesToken] = @AV64Sessions_2_token", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00MM11)

@@ -177,6 +177,46 @@ namespace Security.Tests
          }
       }
 
+      /// <summary>Step 9 of the type, the client's sign-out of the session with its token, as the
+      /// sign-out page calls it; gives the redirect to the remote server.</summary>
+      string SignOut( string typeName, SdtSessionSDT session, ProviderStep step, out GXBaseCollection<SdtErrorSDT> errors)
+      {
+         SdtCacheRepository cache = Cache();
+         string typeNameRef = typeName, masterGuid, redirect;
+         bool valid;
+         SdtCacheRepository_Authentication authType;
+         new gamvalidrepositoryauthenticationtype( context).execute( cache, false, out masterGuid, ref typeNameRef, out authType, out valid);
+         SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT( context);
+         input.gxTpr_Parm_token = session.gxTpr_Token;
+         input.gxTpr_Parm_clientid = "client-9";
+         input.gxTpr_Parm_redirecturi = "http://app.example.com/app/signedout";
+         input.gxTpr_Parm_state = "s-1";
+         SdtLoginTmpParSDT loginTmpPar = new SdtLoginTmpParSDT( context);
+         SdtValidRequiredDataParSDT validRequiredData = new SdtValidRequiredDataParSDT( context);
+         SdtUserSDT user = session.gxTpr_User;
+         SdtGAMExternalAuthenticationOutputSDT signOutput;
+         step( 9, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out signOutput, out errors);
+         return redirect;
+      }
+
+      [Fact]
+      public void RemoteRestSignOutRedirectsToTheRestTypesServer( )
+      {
+         using (RemoteServerStandIn remote = new RemoteServerStandIn( "client-9", "secret-9"))
+         {
+            Config.SetValue( "HttpHostMap", remote.HostMap( "remote.example.com"));
+            remote.AddUser( "gina", "gina-pw", "gina@remote.example.com", "Gina", "Remote");
+            SdtCacheRepository cache = ConfigureAnyToken( "remoterest", "GAMRemoteRest", "ClientId", "client-9", "ClientSecret", "secret-9", "RemoteServerURL", "http://remote.example.com/app");
+            GXBaseCollection<SdtErrorSDT> errors;
+            SdtSessionSDT session = SignIn( cache, "remoterest", "gina", "gina-pw", out errors);
+            string redirect = SignOut( "remoterest", session, new gamexternalauthenticationgamremoterest( context).execute, out errors);
+            Assert.Equal( "", Messages( errors));
+            Assert.StartsWith( "http://remote.example.com/app/oauth/gam/signout?oauth=signout&client_id=client-9&server_ip=1&", redirect);
+            Assert.Equal( "http://app.example.com/app/signedout", Query( redirect, "redirect_uri"));
+            Assert.Equal( "s-1", Query( redirect, "state"));
+         }
+      }
+
       /// <summary>The call back from the remote server with the state and a code (the program has no
       /// handler of its own): the saved login state is read back, the type's procedure gets the
       /// token and the user (step 3), the user is created or updated as gamauthenticationlogin does
@@ -229,6 +269,24 @@ namespace Security.Tests
             url = SignInUrl( cache, "remote");
             Assert.Null( CallBack( Query( url, "state"), "forged", out errors));
             Assert.Equal( "103 The code is not valid.", Messages( errors));
+         }
+      }
+
+      [Fact]
+      public void RemoteClientSignOutWithTheSessionTokenEndsTheSession( )
+      {
+         using (RemoteServerStandIn remote = new RemoteServerStandIn( "client-9", "secret-9"))
+         {
+            Config.SetValue( "HttpHostMap", remote.HostMap( "remote.example.com"));
+            remote.AddUser( "hank", "hank-pw", "hank@remote.example.com", "Hank", "Remote");
+            SdtCacheRepository cache = ConfigureAnyToken( "remote", "GAMRemote", "ClientId", "client-9", "ClientSecret", "secret-9", "SiteURL", "http://app.example.com/app", "RemoteServerURL", "http://remote.example.com/app");
+            string back = remote.SignIn( SignInUrl( cache, "remote"), "hank", "hank-pw");
+            GXBaseCollection<SdtErrorSDT> errors;
+            SdtSessionSDT session = CallBack( Query( back, "state"), Query( back, "code"), out errors);
+            SignOut( "remote", session, new gamexternalauthenticationgamremote( context).execute, out errors);
+            Assert.Equal( "", Messages( errors));
+            context.CloseConnections();
+            Assert.Equal( "F", repository.Sql( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
          }
       }
    }
