@@ -119,8 +119,8 @@ namespace GeneXus.Security.API
 				prmBC001311 = new Object[] {
 				new ParDef("@UserGUID",GXType.NChar,40,0) ,
 				new ParDef("@RepId",GXType.Int32,9,0) ,
-				new ParDef("@UserMemAppRoleAppId",GXType.Decimal,12,0) ,
-				new ParDef("@UserMemAppRoleRoleId",GXType.Decimal,12,0)
+				new ParDef("@UserMemAppRoleRoleId",GXType.Decimal,12,0) ,
+				new ParDef("@UserMemAppRoleAppId",GXType.Decimal,12,0)
 				};
 				Object[] prmBC001312;
 				prmBC001312 = new Object[] {
@@ -167,8 +167,8 @@ namespace GeneXus.Security.API
 				prmBC001317 = new Object[] {
 				new ParDef("@UserGUID",GXType.NChar,40,0) ,
 				new ParDef("@RepId",GXType.Int32,9,0) ,
-				new ParDef("@UserMemAppRoleAppId",GXType.Decimal,12,0) ,
-				new ParDef("@UserMemAppRoleRoleId",GXType.Decimal,12,0)
+				new ParDef("@UserMemAppRoleRoleId",GXType.Decimal,12,0) ,
+				new ParDef("@UserMemAppRoleAppId",GXType.Decimal,12,0)
 				};
 				Object[] prmBC001318;
 				prmBC001318 = new Object[] {

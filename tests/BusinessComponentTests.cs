@@ -118,5 +118,47 @@ namespace Security.Tests
             Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM ApplicationProp WHERE AppPropId = @p0", removed));
          }
       }
+
+      [Fact]
+      public void MembershipWhoseApplicationAndRoleIdsDifferIsSavedLoadedUpdatedAndDeleted( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            repository.Sql( "CREATE TABLE t AS SELECT * FROM Application WHERE AppId = 1; UPDATE t SET AppId = 3, AppGUID = @p0, AppName = 'Third', AppCliId = 'thirdclient'; INSERT INTO Application SELECT * FROM t; DROP TABLE t", Guid.NewGuid().ToString());
+            repository.Sql( "CREATE TABLE t AS SELECT * FROM Role WHERE RoleId = 2; UPDATE t SET RoleExtId = ''; UPDATE t SET RoleId = 3, RoleGUID = @p0, RoleName = 'Manager'; INSERT INTO Role SELECT * FROM t; UPDATE t SET RoleId = 4, RoleGUID = @p1, RoleName = 'Clerk'; INSERT INTO Role SELECT * FROM t; DROP TABLE t", Guid.NewGuid().ToString(), Guid.NewGuid().ToString());
+            string user = (string)repository.Sql( "SELECT UserGUID FROM User WHERE UserName = 'admin'");
+            const string row = "SELECT COUNT(*) FROM UserMemAppRole WHERE UserMemAppRoleAppId = 3 AND UserMemAppRoleRoleId = 4";
+
+            IGxContext context = new GxContext();
+            SdtUserMemAppRole membership = new SdtUserMemAppRole( context);
+            membership.gxTpr_Userguid = user;
+            membership.gxTpr_Repid = 1;
+            membership.gxTpr_Usermemapproleappid = 3;
+            membership.gxTpr_Usermemapproleroleid = 4;
+            membership.Save();
+            Assert.True( membership.Success());
+            context.CommitDataStores( "test", null);
+            Assert.Equal( 1L, repository.Sql( row));
+
+            membership = new SdtUserMemAppRole( context);
+            membership.Load( user, 1, 3, 4);
+            Assert.True( membership.Success());
+            Assert.Equal( "Clerk", membership.gxTpr_Usermemapprolerolename.Trim());
+            membership.gxTpr_Usermemapprolecreuser = "editor";
+            membership.Save();
+            Assert.True( membership.Success());
+            context.CommitDataStores( "test", null);
+            context.CloseConnections();
+            Assert.Equal( "editor", repository.Sql( "SELECT UserMemAppRoleCreUser FROM UserMemAppRole WHERE UserMemAppRoleAppId = 3"));
+
+            membership = new SdtUserMemAppRole( context);
+            membership.Load( user, 1, 3, 4);
+            membership.Delete();
+            Assert.True( membership.Success());
+            context.CommitDataStores( "test", null);
+            context.CloseConnections();
+            Assert.Equal( 0L, repository.Sql( row));
+         }
+      }
    }
 }
