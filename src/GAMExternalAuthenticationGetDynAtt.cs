@@ -151,8 +151,9 @@ namespace GeneXus.Security.API
 					if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV17Value)), context.GetMessage( "true", "")) == 0 )
 					{
 						AV15User.gxTpr_Isblocked = true;
-						// AV13Now is initialized to DateTime.MinValue and never reassigned, so
-						// this stores the same value as the unblocked branch.
+						// AV13Now takes the current time here, so the block date records when the
+						// user was blocked.
+						AV13Now = DateTimeUtil.Now( context);
 						AV15User.gxTpr_Lastblockeddate = AV13Now;
 						// Error code 10 is added to AV11Errors. That collection is local and is
 						// never returned to the caller.
