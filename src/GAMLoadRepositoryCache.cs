@@ -3025,11 +3025,11 @@ namespace GeneXus.Security.API
 						A340AutTypeType = P00CL22_A340AutTypeType[0];
 						AV71GXLvl1247 = 1;
 						AV46TwoFactorAuthenticationSDT.gxTpr_Authenticationtype = StringUtil.Trim( A340AutTypeType);
-						// An OTP second-factor type counts as TOTP here without looking at its
-						// generation type.
+						// An OTP second-factor type starts as not TOTP; its generation type, read
+						// below, decides.
 						if ( StringUtil.StrCmp(AV46TwoFactorAuthenticationSDT.gxTpr_Authenticationtype, "OTP") == 0 )
 						{
-							AV46TwoFactorAuthenticationSDT.gxTpr_Istotp = true;
+							AV46TwoFactorAuthenticationSDT.gxTpr_Istotp = false;
 						}
 						/* Using cursor P00CL23 */
 						pr_default.execute(21, new Object[] {A1RepId, A344AutTypeName});
