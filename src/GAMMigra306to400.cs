@@ -168,6 +168,10 @@ namespace GeneXus.Security.API
 				// The same AV36Application object is passed by ref for each repository in turn.
 				// Errors come back in AV38ErrorsAppGAM, which is replaced on every pass.
 				new createappgam(context ).execute(  ref AV36Application, AV24RepId, AV37UserGUIDLoged, out  AV38ErrorsAppGAM) ;
+				if ( AV38ErrorsAppGAM.Count > 0 )
+				{
+					AV9IsOk = false;
+				}
 				AV43GXV1 = (int)(AV43GXV1+1);
 			}
 			/* Using cursor P00FQ4 */
