@@ -109,9 +109,9 @@ namespace GeneXus.Security.API
 			else
 			{
 				AV8Cache = GeneXus.Utils.CacheAPI.GetCache(AV13CacheName);
-				// The key removed is the caller's original key, not the one returned by
-				// gamgetcachename. That returned key appears only in the trace text.
-				AV8Cache.Remove(AV9GAMCacheKey);
+				// The key removed is the one returned by gamgetcachename, not the caller's
+				// original key. That returned key also appears in the trace text.
+				AV8Cache.Remove(AV12CacheKey);
 				if ( AV11CacheRepository.gxTpr_Enabletracing > 0 )
 				{
 					context.StatusMessage( StringUtil.Format( "GAMTrace-GAMRemoveCache: Remove %1 key from %2 cache", AV12CacheKey, AV13CacheName, "", "", "", "", "", "", ""));
