@@ -143,11 +143,11 @@ namespace GeneXus.Security.API {
             {
                if ( StringUtil.StrCmp(StringUtil.Substring( AV12jsonIn, AV31EndLevel, 1), "\"") != 0 )
                {
-                  // A bare value (number, true, null) runs up to the next comma, or to the next
-                  // closing brace when no comma follows. In the "{"a":5}" example the brace is at
+                  // A bare value (number, true, null) runs up to the next comma or the next
+                  // closing brace, whichever comes first. In the "{"a":5}" example the brace is at
                   // 7, so the length is 1 and the value is "5".
                   AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, ",", AV31EndLevel)-AV31EndLevel);
-                  if ( AV10EndJson <= 0 )
+                  if ( AV10EndJson <= 0 || ( StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel) > 0 && StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel)-AV31EndLevel < AV10EndJson ) )
                   {
                      AV10EndJson = (short)(StringUtil.StringSearch( AV12jsonIn, "}", AV31EndLevel)-AV31EndLevel);
                   }
@@ -158,7 +158,7 @@ namespace GeneXus.Security.API {
                   AV22subJsonIN = StringUtil.Substring( AV12jsonIn, AV31EndLevel, -1);
                   // A quoted value has its surrounding quotes stripped below, so "x" becomes x.
                   // Escape sequences inside are kept as written.
-                  AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN, "\"[^\"]*(?:(?<=\\\\)\"[^\"])*\"");
+                  AV21jsonValueResponseColl = GxRegex.Matches(AV22subJsonIN, "\"[^\"]*(?:(?<=\\\\)\"[^\"]*)*\"");
                   if ( AV21jsonValueResponseColl.Count > 0 )
                   {
                      AV15jsonValueResponse = ((GxRegexMatch)AV21jsonValueResponseColl.Item(1)).Value;
