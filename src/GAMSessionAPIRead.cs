@@ -280,7 +280,7 @@ namespace GeneXus.Security.API {
          AV25String = AV27WebSession.Get("GAMSession");
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
          {
-            context.StatusMessage( "GAMTrace-GAMSessionAPIRead - &SessionType:"+AV24SessionType.ToString()+context.GetMessage( "   WebSession:", "")+AV25String) ;
+            context.StatusMessage( "GAMTrace-GAMSessionAPIRead - &SessionType:"+AV24SessionType.ToString()+context.GetMessage( "   WebSession:", "")+MaskToken( AV25String)) ;
          }
          if ( AV24SessionType == 3 )
          {
