@@ -681,90 +681,90 @@ namespace GeneXus.Security.API
 							break;
 						}
 						pr_default.close(12);
-						// Environment id 0 means no environment is attached, and the lookup is
-						// skipped.
-						if ( AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id != 0 )
+					}
+					// Environment id 0 means no environment is attached, and the lookup is
+					// skipped.
+					if ( AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id != 0 )
+					{
+						/* Using cursor P007Y17 */
+						pr_default.execute(15, new Object[] {AV15CacheRepository.gxTpr_Id, AV23ApplicationId, AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id});
+						while ( (pr_default.getStatus(15) != 101) )
 						{
-							/* Using cursor P007Y17 */
-							pr_default.execute(15, new Object[] {AV15CacheRepository.gxTpr_Id, AV23ApplicationId, AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id});
-							while ( (pr_default.getStatus(15) != 101) )
+							A576AppEnvId = P007Y17_A576AppEnvId[0];
+							A131AppId = P007Y17_A131AppId[0];
+							A1RepId = P007Y17_A1RepId[0];
+							A577AppEnvGUID = P007Y17_A577AppEnvGUID[0];
+							A578AppEnvSrvHost = P007Y17_A578AppEnvSrvHost[0];
+							A715AppEnvName = P007Y17_A715AppEnvName[0];
+							n715AppEnvName = P007Y17_n715AppEnvName[0];
+							A584AppEnvOrder = P007Y17_A584AppEnvOrder[0];
+							A579AppEnvSrvPort = P007Y17_A579AppEnvSrvPort[0];
+							n579AppEnvSrvPort = P007Y17_n579AppEnvSrvPort[0];
+							A583AppEnvSrvPgmExt = P007Y17_A583AppEnvSrvPgmExt[0];
+							n583AppEnvSrvPgmExt = P007Y17_n583AppEnvSrvPgmExt[0];
+							A581AppEnvSrvHttps = P007Y17_A581AppEnvSrvHttps[0];
+							A580AppEnvSrvVirDir = P007Y17_A580AppEnvSrvVirDir[0];
+							n580AppEnvSrvVirDir = P007Y17_n580AppEnvSrvVirDir[0];
+							A623AppEnvCreUser = P007Y17_A623AppEnvCreUser[0];
+							n623AppEnvCreUser = P007Y17_n623AppEnvCreUser[0];
+							A625AppEnvUpdUser = P007Y17_A625AppEnvUpdUser[0];
+							n625AppEnvUpdUser = P007Y17_n625AppEnvUpdUser[0];
+							A622AppEnvCreDate = P007Y17_A622AppEnvCreDate[0];
+							n622AppEnvCreDate = P007Y17_n622AppEnvCreDate[0];
+							A624AppEnvUpdDate = P007Y17_A624AppEnvUpdDate[0];
+							n624AppEnvUpdDate = P007Y17_n624AppEnvUpdDate[0];
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id = A576AppEnvId;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Guid = A577AppEnvGUID;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Host = A578AppEnvSrvHost;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Applicationid = A131AppId;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Name = A715AppEnvName;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Order = A584AppEnvOrder;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Port = A579AppEnvSrvPort;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Programextension = A583AppEnvSrvPgmExt;
+							// Program package is filled from the same stored extension column
+							// as program extension.
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Programpackage = A583AppEnvSrvPgmExt;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Secureprotocol = A581AppEnvSrvHttps;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Virtualdirectory = A580AppEnvSrvVirDir;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Usercreated = A623AppEnvCreUser;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Userupdated = A625AppEnvUpdUser;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Datecreated = A622AppEnvCreDate;
+							AV9ApplicationPermission.gxTpr_Environment.gxTpr_Dateupdated = A624AppEnvUpdDate;
+							/* Using cursor P007Y18 */
+							pr_default.execute(16, new Object[] {A1RepId, A131AppId, A576AppEnvId});
+							while ( (pr_default.getStatus(16) != 101) )
 							{
-								A576AppEnvId = P007Y17_A576AppEnvId[0];
-								A131AppId = P007Y17_A131AppId[0];
-								A1RepId = P007Y17_A1RepId[0];
-								A577AppEnvGUID = P007Y17_A577AppEnvGUID[0];
-								A578AppEnvSrvHost = P007Y17_A578AppEnvSrvHost[0];
-								A715AppEnvName = P007Y17_A715AppEnvName[0];
-								n715AppEnvName = P007Y17_n715AppEnvName[0];
-								A584AppEnvOrder = P007Y17_A584AppEnvOrder[0];
-								A579AppEnvSrvPort = P007Y17_A579AppEnvSrvPort[0];
-								n579AppEnvSrvPort = P007Y17_n579AppEnvSrvPort[0];
-								A583AppEnvSrvPgmExt = P007Y17_A583AppEnvSrvPgmExt[0];
-								n583AppEnvSrvPgmExt = P007Y17_n583AppEnvSrvPgmExt[0];
-								A581AppEnvSrvHttps = P007Y17_A581AppEnvSrvHttps[0];
-								A580AppEnvSrvVirDir = P007Y17_A580AppEnvSrvVirDir[0];
-								n580AppEnvSrvVirDir = P007Y17_n580AppEnvSrvVirDir[0];
-								A623AppEnvCreUser = P007Y17_A623AppEnvCreUser[0];
-								n623AppEnvCreUser = P007Y17_n623AppEnvCreUser[0];
-								A625AppEnvUpdUser = P007Y17_A625AppEnvUpdUser[0];
-								n625AppEnvUpdUser = P007Y17_n625AppEnvUpdUser[0];
-								A622AppEnvCreDate = P007Y17_A622AppEnvCreDate[0];
-								n622AppEnvCreDate = P007Y17_n622AppEnvCreDate[0];
-								A624AppEnvUpdDate = P007Y17_A624AppEnvUpdDate[0];
-								n624AppEnvUpdDate = P007Y17_n624AppEnvUpdDate[0];
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Id = A576AppEnvId;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Guid = A577AppEnvGUID;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Host = A578AppEnvSrvHost;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Applicationid = A131AppId;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Name = A715AppEnvName;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Order = A584AppEnvOrder;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Port = A579AppEnvSrvPort;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Programextension = A583AppEnvSrvPgmExt;
-								// Program package is filled from the same stored extension column
-								// as program extension.
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Programpackage = A583AppEnvSrvPgmExt;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Secureprotocol = A581AppEnvSrvHttps;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Virtualdirectory = A580AppEnvSrvVirDir;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Usercreated = A623AppEnvCreUser;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Userupdated = A625AppEnvUpdUser;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Datecreated = A622AppEnvCreDate;
-								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Dateupdated = A624AppEnvUpdDate;
-								/* Using cursor P007Y18 */
-								pr_default.execute(16, new Object[] {A1RepId, A131AppId, A576AppEnvId});
-								while ( (pr_default.getStatus(16) != 101) )
-								{
-									A716AppEnvLngId = P007Y18_A716AppEnvLngId[0];
-									A717AppEnvNameLng = P007Y18_A717AppEnvNameLng[0];
-									n717AppEnvNameLng = P007Y18_n717AppEnvNameLng[0];
-									A743AppEnvDscLng = P007Y18_A743AppEnvDscLng[0];
-									n743AppEnvDscLng = P007Y18_n743AppEnvDscLng[0];
-									AV22Description = new SdtDescriptionSDT(context);
-									AV22Description.gxTpr_Language = A716AppEnvLngId;
-									AV22Description.gxTpr_Name = A717AppEnvNameLng;
-									AV22Description.gxTpr_Text = A743AppEnvDscLng;
-									AV9ApplicationPermission.gxTpr_Environment.gxTpr_Descriptions.Add(AV22Description, 0);
-									pr_default.readNext(16);
-								}
-								pr_default.close(16);
-								break;
+								A716AppEnvLngId = P007Y18_A716AppEnvLngId[0];
+								A717AppEnvNameLng = P007Y18_A717AppEnvNameLng[0];
+								n717AppEnvNameLng = P007Y18_n717AppEnvNameLng[0];
+								A743AppEnvDscLng = P007Y18_A743AppEnvDscLng[0];
+								n743AppEnvDscLng = P007Y18_n743AppEnvDscLng[0];
+								AV22Description = new SdtDescriptionSDT(context);
+								AV22Description.gxTpr_Language = A716AppEnvLngId;
+								AV22Description.gxTpr_Name = A717AppEnvNameLng;
+								AV22Description.gxTpr_Text = A743AppEnvDscLng;
+								AV9ApplicationPermission.gxTpr_Environment.gxTpr_Descriptions.Add(AV22Description, 0);
+								pr_default.readNext(16);
 							}
-							pr_default.close(15);
-						}
-						/* Using cursor P007Y19 */
-						pr_default.execute(17, new Object[] {AV15CacheRepository.gxTpr_Id, AV23ApplicationId, AV9ApplicationPermission.gxTpr_Guid});
-						// Repeats the parent check by repository, application and GUID. Isparent
-						// can be set true by either check.
-						while ( (pr_default.getStatus(17) != 101) )
-						{
-							A671AppPrmMemPrmParent = P007Y19_A671AppPrmMemPrmParent[0];
-							A131AppId = P007Y19_A131AppId[0];
-							A1RepId = P007Y19_A1RepId[0];
-							A672AppPrmMemPrmChild = P007Y19_A672AppPrmMemPrmChild[0];
-							AV9ApplicationPermission.gxTpr_Isparent = true;
+							pr_default.close(16);
 							break;
 						}
-						pr_default.close(17);
+						pr_default.close(15);
 					}
+					/* Using cursor P007Y19 */
+					pr_default.execute(17, new Object[] {AV15CacheRepository.gxTpr_Id, AV23ApplicationId, AV9ApplicationPermission.gxTpr_Guid});
+					// Repeats the parent check by repository, application and GUID. Isparent
+					// can be set true by either check.
+					while ( (pr_default.getStatus(17) != 101) )
+					{
+						A671AppPrmMemPrmParent = P007Y19_A671AppPrmMemPrmParent[0];
+						A131AppId = P007Y19_A131AppId[0];
+						A1RepId = P007Y19_A1RepId[0];
+						A672AppPrmMemPrmChild = P007Y19_A672AppPrmMemPrmChild[0];
+						AV9ApplicationPermission.gxTpr_Isparent = true;
+						break;
+					}
+					pr_default.close(17);
 				}
 			}
 			else if ( ( StringUtil.StrCmp(AV8APIMode, "Delete") == 0 ) )
@@ -867,13 +867,14 @@ namespace GeneXus.Security.API
 					pr_default.close(28);
 					// The permission row is deleted last, through the business component, after
 					// all dependents are gone.
+					AV35OLD_AppPrmName = AV14AppPermissionBC.gxTpr_Appprmname;
 					GXt_char1 = "Delete";
 					new apppermissionbc(context ).execute( ref  AV14AppPermissionBC, ref  GXt_char1, ref  AV13Messages, out  AV11StatusBC) ;
 					if ( AV11StatusBC )
 					{
 						// The name used in this key is the one loaded by the Display call above.
 						// For application 7 and name "Reports" the key is "AppId:7-Prm:Reports".
-						AV32GAMCacheKey = "AppId:" + StringUtil.Trim( StringUtil.Str( (decimal)(AV23ApplicationId), 12, 0)) + "-Prm:" + StringUtil.Trim( AV9ApplicationPermission.gxTpr_Name);
+						AV32GAMCacheKey = "AppId:" + StringUtil.Trim( StringUtil.Str( (decimal)(AV23ApplicationId), 12, 0)) + "-Prm:" + StringUtil.Trim( AV35OLD_AppPrmName);
 						new gamremovecache(context ).execute(  AV15CacheRepository,  "com.genexus.gam.apppermission",  AV34GAMChacheAdditionalName,  AV32GAMCacheKey) ;
 						new gamdeleteapppermissioncache(context ).execute(  AV15CacheRepository,  AV23ApplicationId,  AV9ApplicationPermission.gxTpr_Guid) ;
 						new gamdeleteuserapppermissioncache(context ).execute(  AV15CacheRepository,  AV33UserGUID,  AV23ApplicationId,  AV9ApplicationPermission.gxTpr_Guid,  false) ;
