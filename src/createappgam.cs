@@ -905,8 +905,8 @@ namespace GeneXus.Security.API
          n582AppEnvSrvPgmPac = false;
          n580AppEnvSrvVirDir = false;
          // The package name column is cleared for environment AV29DefaultEnvironmentId of
-         // application AV36AppId. AV36AppId is the id found before saving, not AV13AppIdAppGAM.
-         pr_default.execute(8, new Object[] {n582AppEnvSrvPgmPac, AV42PackageName, AV8RepId, AV36AppId, AV29DefaultEnvironmentId});
+         // application AV13AppIdAppGAM, the id assigned by the save.
+         pr_default.execute(8, new Object[] {n582AppEnvSrvPgmPac, AV42PackageName, AV8RepId, AV13AppIdAppGAM, AV29DefaultEnvironmentId});
          pr_default.close(8);
          pr_default.SmartCacheProvider.SetUpdated("AppEnvironment") ;
       }
