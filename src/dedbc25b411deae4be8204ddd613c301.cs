@@ -113,8 +113,7 @@ namespace GeneXus.Security.API
          pr_default.close(0);
          if ( AV14GXLvl4 == 0 )
          {
-            // Each insert replaces AV11Errors, so errors from the first insert are lost if the
-            // second insert also runs.
+            // The first insert sets AV11Errors; errors from the second insert are appended to it.
             new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  AV11Errors) ;
          }
          // A new object is created so that fields set on the first permission do not carry over
@@ -136,7 +135,12 @@ namespace GeneXus.Security.API
          pr_default.close(1);
          if ( AV15GXLvl15 == 0 )
          {
-            new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  AV11Errors) ;
+            GXBaseCollection<SdtErrorSDT> GXt_Errors;
+            new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  GXt_Errors) ;
+            for ( int GXt_Idx = 1 ; GXt_Idx <= GXt_Errors.Count ; GXt_Idx++ )
+            {
+               AV11Errors.Add((SdtErrorSDT)GXt_Errors.Item(GXt_Idx), 0);
+            }
          }
          // cleanup calls ExitApp, so nothing after this point in the flow runs.
          cleanup();
