@@ -374,6 +374,7 @@ namespace GeneXus.Security.API
             A645AudActId = P00J86_A645AudActId[0];
             A646AudActDsc = P00J86_A646AudActDsc[0];
             AV108GXLvl128 = 1;
+            AV25AuditoryActionSDT = new SdtDP_AuditoryActionSDT(context);
             AV25AuditoryActionSDT.gxTpr_Audactdsc = A646AudActDsc;
             AV25AuditoryActionSDT.gxTpr_Audactid = A645AudActId;
             /* Using cursor P00J87 */
