@@ -133,7 +133,9 @@ namespace GeneXus.Security.API
                // Recursion is depth first, one level per child; each nested call opens its own
                // cursors on the shared context and does not close connections because IsMain is
                // false.
-               new dp_getlistofrolehierarchy(context ).execute( AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
+               dp_getlistofrolehierarchy objChildHierarchy = new dp_getlistofrolehierarchy(context );
+               objChildHierarchy.AV16AncestorRoles = AV12RoleHierarchy;
+               objChildHierarchy.execute( AV10pRepId,  A19RoleMemRoleChild, out  AV14RoleIdCollection) ;
                /* Execute user subroutine: 'CHECKROLEIDCOLLECTION' */
                S121 ();
                if ( returnInSub )
@@ -211,8 +213,15 @@ namespace GeneXus.Security.API
       public override void initialize( )
       {
          // The collection is replaced here, after execute has already assigned one, so the list
-         // always starts empty.
+         // starts with only the roles already collected by the calling level, if any.
          AV12RoleHierarchy = new GxSimpleCollection<long>();
+         if ( AV16AncestorRoles != null )
+         {
+            for ( int i = 1 ; i <= AV16AncestorRoles.Count ; i++ )
+            {
+               AV12RoleHierarchy.Add(AV16AncestorRoles.GetNumeric(i), 0);
+            }
+         }
          scmdbuf = "";
          P00DZ2_A1RepId = new int[1] ;
          P00DZ2_A2RoleId = new long[1] ;
@@ -258,6 +267,7 @@ namespace GeneXus.Security.API
       private GxSimpleCollection<long> AV14RoleIdCollection ;
       private GxSimpleCollection<long> aP2_RoleHierarchy ;
       private GxSimpleCollection<long> AV12RoleHierarchy ;
+      private GxSimpleCollection<long> AV16AncestorRoles ;
    }
 
    public class dp_getlistofrolehierarchy__default : DataStoreHelperBase, IDataStoreHelper
