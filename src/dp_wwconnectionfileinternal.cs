@@ -271,11 +271,13 @@ namespace GeneXus.Security.API {
 				{
 					AV12DirPath = AV18Input.gxTpr_Targetdirectories.GetString(AV35GXV2);
 					// Each save overwrites AV14Errors, so the check below sees only the errors
-					// from this directory. Their errors are copied into the result, but the status
-					// code is not set to 1 here.
+					// from this directory. Their errors are copied into the result, and the status
+					// code is set to 1.
 					new gamsaveconnectiongamtodir(context ).execute( AV12DirPath, AV27TextXML, out  AV14Errors) ;
 					if ( AV14Errors.Count > 0 )
 					{
+						AV20IsOK = false;
+						AV25Result.gxTpr_Status.gxTpr_Code = 1;
 						S131 ();
 						if ( returnInSub )
 						{
@@ -285,10 +287,13 @@ namespace GeneXus.Security.API {
 					}
 					AV35GXV2 = (int)(AV35GXV2+1);
 				}
-				// CLEANERRORS runs after all directories are tried, so per-directory errors
-				// already copied into the result are wiped and the status ends at 0. With no
+				// CLEANERRORS runs after all directories are tried, and only when no directory
+				// reported errors, so the status ends at 0 only on success. With no
 				// target directories the XML is built but never written.
-				S122 ();
+				if ( AV25Result.gxTpr_Status.gxTpr_Errors.Count == 0 )
+				{
+					S122 ();
+				}
 			}
 			else
 			{
