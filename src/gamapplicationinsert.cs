@@ -302,6 +302,8 @@ namespace GeneXus.Security.API
 				new gamapplicationvalidapprelated(context ).execute(  AV13CacheRepository,  AV9Application.gxTpr_Type, ref  GXt_int2, ref  GXt_int3,  true, out  AV16Errors) ;
 				AV9Application.gxTpr_Applicationbase = (long)(GXt_int2);
 				AV9Application.gxTpr_Applicationparent = (long)(GXt_int3);
+				AV8AppBaseAppId = GXt_int2;
+				AV11AppParAppId = GXt_int3;
 			}
 			if ( AV9Application.gxTpr_Order == 0 )
 			{
@@ -315,9 +317,8 @@ namespace GeneXus.Security.API
 			AV10ApplicationBC.gxTpr_Appcomname = AV9Application.gxTpr_Companyname;
 			AV10ApplicationBC.gxTpr_Appcopyright = AV9Application.gxTpr_Copyright;
 			AV10ApplicationBC.gxTpr_Appisbaseapplication = AV9Application.gxTpr_Isbaseapplication;
-			// AV8AppBaseAppId and AV11AppParAppId are set only on the base-application branch. In
-			// the other branch they keep their earlier values (0 on a fresh instance), not the
-			// validated ids written back to the input above.
+			// AV8AppBaseAppId and AV11AppParAppId hold 0 for a base application and the validated
+			// ids written back to the input above otherwise.
 			AV10ApplicationBC.gxTpr_Appbaseappid = AV8AppBaseAppId;
 			AV10ApplicationBC.gxTpr_Appparappid = AV11AppParAppId;
 			AV10ApplicationBC.gxTpr_Appretmnuoptwithoutprm = AV9Application.gxTpr_Returnmenuoptionswithoutpermission;
@@ -400,13 +401,12 @@ namespace GeneXus.Security.API
 					if ( !string.IsNullOrEmpty(StringUtil.RTrim( AV9Application.gxTpr_Stsauthorizationuserguid)) )
 					{
 						AV41User.gxTpr_Guid = AV9Application.gxTpr_Stsauthorizationuserguid;
-						// This lookup replaces the error list through an out parameter. Errors
-						// gathered before it, such as 220 or 221, are replaced by whatever the
-						// lookup returns.
-						new userapi(context ).execute( "Display",  AV41User, out  AV16Errors) ;
+						// This lookup returns its own error list through an out parameter. Errors
+						// gathered before it, such as 220 or 221, are kept.
+						new userapi(context ).execute( "Display",  AV41User, out  GXBaseCollection<SdtErrorSDT> AV41UserErrors) ;
 						// A user found in a different namespace than the repository is rejected in
 						// the same way as a missing user.
-						if ( ( AV16Errors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
+						if ( ( AV41UserErrors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
 						{
 							AV15Error = new SdtErrorSDT(context);
 							AV15Error.gxTpr_Code = 7;
@@ -465,8 +465,8 @@ namespace GeneXus.Security.API
 					if ( !string.IsNullOrEmpty(StringUtil.RTrim( AV9Application.gxTpr_Stsauthorizationuserguid)) )
 					{
 						AV41User.gxTpr_Guid = AV9Application.gxTpr_Stsauthorizationuserguid;
-						new userapi(context ).execute( "Display",  AV41User, out  AV16Errors) ;
-						if ( ( AV16Errors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
+						new userapi(context ).execute( "Display",  AV41User, out  GXBaseCollection<SdtErrorSDT> AV41UserErrors) ;
+						if ( ( AV41UserErrors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
 						{
 							AV15Error = new SdtErrorSDT(context);
 							AV15Error.gxTpr_Code = 7;
@@ -500,8 +500,8 @@ namespace GeneXus.Security.API
 					if ( !string.IsNullOrEmpty(StringUtil.RTrim( AV9Application.gxTpr_Stsauthorizationuserguid)) )
 					{
 						AV41User.gxTpr_Guid = AV9Application.gxTpr_Stsauthorizationuserguid;
-						new userapi(context ).execute( "Display",  AV41User, out  AV16Errors) ;
-						if ( ( AV16Errors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
+						new userapi(context ).execute( "Display",  AV41User, out  GXBaseCollection<SdtErrorSDT> AV41UserErrors) ;
+						if ( ( AV41UserErrors.Count != 0 ) || ( StringUtil.StrCmp(StringUtil.Trim( AV13CacheRepository.gxTpr_Namespace), StringUtil.Trim( AV41User.gxTpr_Namespace)) != 0 ) )
 						{
 							AV15Error = new SdtErrorSDT(context);
 							AV15Error.gxTpr_Code = 7;
