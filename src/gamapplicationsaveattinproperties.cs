@@ -59,6 +59,7 @@ namespace GeneXus.Security.API
 										  SdtApplicationSDT aP1_Application ,
 										  GXBaseCollection<SdtPropertySDT> aP2_CallbackURL_List )
 		{
+			aP3_ApplicationBC = new SdtApplication(context);
 			execute(aP0_CacheRepository, aP1_Application, aP2_CallbackURL_List, ref aP3_ApplicationBC);
 			return AV8ApplicationBC ;
 		}
