@@ -37,12 +37,13 @@ public class gamassignuserrolestosession : GXProcedure
    }
 
    /// <summary>
-   /// Passes the session field, which is never assigned here, so the run starts from that field's
-   /// own value rather than from a caller's session.
+   /// Passes a new empty session, so the run starts from that session rather than from a caller's
+   /// session.
    /// </summary>
    public SdtSessionSDT executeUdp( SdtCacheRepository aP0_CacheRepository ,
                                     GXBaseCollection<SdtRoleSDT> aP1_Roles )
    {
+      aP2_Session = new SdtSessionSDT(context);
       execute(aP0_CacheRepository, aP1_Roles, ref aP2_Session);
       return AV9Session ;
    }
