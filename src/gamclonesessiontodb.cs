@@ -17,7 +17,7 @@ namespace GeneXus.Security.API {
       short A275SesTimeOut ;
       short A86OpeSysId ;
       short A259SesType ;
-      short AV31Seconds ;
+      long AV31Seconds ;
       int AV35Sessions_1_repositoryid ;
       int A90SesLogAtt ;
       int A1084SesOauthTokenExpires ;
@@ -331,11 +331,9 @@ namespace GeneXus.Security.API {
             {
                // Keeps the original lifetime rather than the remaining time. For example, if the
                // session logged in at 10:00:00 with expiry 10:30:00, the span is 1800 seconds and
-               // the clone expires 1800 seconds after AV12Now. The cast to short limits the span
-               // that survives intact to 32767 seconds; a longer difference does not fit in a
-               // short.
-               AV31Seconds = (short)(DateTimeUtil.TDiff(A892SesAppTokenExp, A91SesLogDate));
-               AV30SesAppTokenExp = DateTimeUtil.TAdd( AV12Now, (int)(AV31Seconds));
+               // the clone expires 1800 seconds after AV12Now.
+               AV31Seconds = DateTimeUtil.TDiff(A892SesAppTokenExp, A91SesLogDate);
+               AV30SesAppTokenExp = DateTimeUtil.TAdd( AV12Now, AV31Seconds);
             }
             // The W* copies save the columns that are about to be overwritten for the insert.
             // Lines 341-350 restore them, so the A* fields hold the original row again once the
