@@ -42,6 +42,7 @@ namespace GeneXus.Security.API
 		public SdtValidRequiredDataParSDT executeUdp( string aP0_FullName ,
                                                       ref SdtUserSDT aP1_User )
 		{
+			aP2_ValidRequiredDataPar = new SdtValidRequiredDataParSDT(context);
 			execute(aP0_FullName, ref aP1_User, ref aP2_ValidRequiredDataPar);
 			return AV12ValidRequiredDataPar ;
 		}
