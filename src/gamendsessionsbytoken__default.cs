@@ -101,7 +101,7 @@ namespace GeneXus.Security.API {
 					,new CursorDef("P00J13", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts, [SesRefreshToken]=''  WHERE ([RepId] = @AV12SessionRepId and [SesToken] = @AV14Token) AND ([SesSts] <> 'F' and [SesSts] <> 'R') AND ([SesType] <> 3)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J13)
 					,new CursorDef("P00J14", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts, [SesRefreshToken]=''  WHERE ([RepId] = @AV12SessionRepId and [SesToken] = @AV14Token) AND ([SesSts] <> 'F' and [SesSts] <> 'R')", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J14)
 					,new CursorDef("P00J15", "SELECT TOP 1 [UserGUID], [SesToken], [RepId] FROM gam.[Session] WITH (NOLOCK) WHERE ([SesToken] = @AV11ParentToken) AND ([UserGUID] = @AV15UserGUID) ORDER BY [SesToken] ", false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00J15,1, GxCacheFrequency.OFF ,false,true )
-					,new CursorDef("P00J16", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts, [SesRefreshToken]=''  WHERE ([RepId] = @AV10ParentRepId and [SesToken] = @AV11ParentToken) AND ([SesSts] <> 'F' and [SesSts] <> 'R') AND ([SesType] = 3)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J16)
+					,new CursorDef("P00J16", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts  WHERE ([RepId] = @AV10ParentRepId and [SesToken] = @AV11ParentToken) AND ([SesSts] <> 'F' and [SesSts] <> 'R') AND ([SesType] = 3)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J16)
 					,new CursorDef("P00J17", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts, [SesRefreshToken]=''  WHERE ([RepId] = @AV10ParentRepId and [SesToken] = @AV11ParentToken) AND ([SesSts] <> 'F' and [SesSts] <> 'R') AND ([SesType] <> 3)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J17)
 					,new CursorDef("P00J18", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts, [SesRefreshToken]=''  WHERE ([RepId] = @AV10ParentRepId and [SesToken] = @AV11ParentToken) AND ([SesSts] <> 'F' and [SesSts] <> 'R')", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J18)
 					,new CursorDef("P00J19", "UPDATE gam.[Session] SET [SesEndDate]=@SesEndDate, [SesSts]=@SesSts  WHERE ([SesExtToken] = @AV11ParentToken and [UserGUID] = @AV15UserGUID) AND ([SesSts] <> 'F' and [SesSts] <> 'R') AND ([SesType] = 3)", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,prmP00J19)
@@ -122,7 +122,7 @@ namespace GeneXus.Security.API {
 		{
 			switch ( cursor )
 			{
-					// Sessions of type 3 keep their refresh token in P00J12 and P00J19, while the
+					// Sessions of type 3 keep their refresh token in P00J12, P00J16 and P00J19, while the
 					// other variants clear it to an empty string.
 					case 3 :
 					((string[]) buf[0])[0] = rslt.getString(1, 40);
