@@ -857,14 +857,13 @@ namespace GeneXus.Security.API
          returnInSub = false;
          if ( StringUtil.StrCmp(AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Versionpath, "v1.0") == 0 )
          {
-            // On first entry AV11Error is usually the empty instance from initialize, so its zero
-            // code sends the flow into the fallback parse below even after a successful
-            // ErrorRestSDT parse.
+            // A zero code in the parsed ErrorRestSDT error sends the flow into the fallback parse
+            // below.
             if ( AV12ErrorRestSDT.FromJSonString(AV28ResultHttpC, null) )
             {
                AV13Errors.Add(AV12ErrorRestSDT.gxTpr_Error, 0);
             }
-            if ( AV11Error.gxTpr_Code == 0 )
+            if ( AV12ErrorRestSDT.gxTpr_Error.gxTpr_Code == 0 )
             {
                // The list is cleared before the fallback attempt, which discards anything added
                // just above as well as any earlier errors from this call.
