@@ -165,7 +165,10 @@ namespace GeneXus.Security.API
 				context.StatusMessage( "GAMTrace-"+"Parm2:"+AV10CacheRepository.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-"+"Parm3:"+AV9AuthenticationType.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-"+"Parm4:"+AV30LoginTmpPar.ToJSonString(false, true));
+				string tracedPassword = AV21GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
+				AV21GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = "";
 				context.StatusMessage( "GAMTrace-"+"Parm5:"+AV21GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
+				AV21GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = tracedPassword;
 				context.StatusMessage( "GAMTrace-"+"Parm6:"+AV48ValidRequiredDataPar.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-"+"Parm7:"+AV47User.ToJSonString(false, true));
 				context.StatusMessage( "GAMTrace-"+"Parm8:"+AV41Session.ToJSonString(false, true));
@@ -650,7 +653,7 @@ namespace GeneXus.Security.API
 				}
 				if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
 				{
-					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"Parameters: "+AV46URLParameters);
+					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"Parameters: "+MaskSecretParameters( AV46URLParameters));
 				}
 				// The query string is only attached when it is non-empty. A "?" already present in
 				// the token URL makes the join use "&".
@@ -683,12 +686,12 @@ namespace GeneXus.Security.API
 			{
 				if ( AV57GAMAuthenticationStep == 3 )
 				{
-					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"Token URL:"+AV52GetTokenURL);
+					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"Token URL:"+MaskSecretParameters( AV52GetTokenURL));
 					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"Token Response:"+StringUtil.Trim( AV38ResultHttpC));
 				}
 				else
 				{
-					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"RefreshToken URL:"+AV52GetTokenURL);
+					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"RefreshToken URL:"+MaskSecretParameters( AV52GetTokenURL));
 					context.StatusMessage( "GAMTrace-"+AV66TraceTXT+" "+"RefreshToken Response:"+StringUtil.Trim( AV38ResultHttpC));
 				}
 			}
@@ -1480,6 +1483,20 @@ namespace GeneXus.Security.API
 			{
 				context.StatusMessage( "GAMTrace-"+"&CustomParameters: "+AV63CustomParameters);
 			}
+		}
+
+		private string MaskSecretParameters( string sText )
+		{
+			string sMasked = sText;
+			if ( ! string.IsNullOrEmpty(StringUtil.RTrim( AV21GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password)) )
+			{
+				sMasked = StringUtil.StringReplace( sMasked, "password=" + AV21GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password, "password=******");
+			}
+			if ( ! string.IsNullOrEmpty(StringUtil.RTrim( AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value)) )
+			{
+				sMasked = StringUtil.StringReplace( sMasked, AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + "=" + AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_value, AV9AuthenticationType.gxTpr_Oauth20.gxTpr_Clientsecret_name + "=******");
+			}
+			return sMasked;
 		}
 
 		/// <summary>
