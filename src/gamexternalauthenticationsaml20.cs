@@ -377,10 +377,9 @@ namespace GeneXus.Security.API
             while ( AV36GXV2 <= AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Count )
             {
                AV8PropertySimpleSDT = ((SdtPropertySimpleSDT)AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Item(AV36GXV2));
-               // Unlike the standard fields, this comparison lower-cases only the key, not the
-               // configured property value. A configured value with capital letters therefore
-               // never matches.
-               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( AV8PropertySimpleSDT.gxTpr_Value)) == 0 )
+               // Like the standard fields, this comparison lower-cases both the key and the
+               // configured property value, so the match is case-insensitive.
+               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( StringUtil.Lower( AV8PropertySimpleSDT.gxTpr_Value))) == 0 )
                {
                   if ( AV11CacheRepository.gxTpr_Enabletracing > 0 )
                   {
