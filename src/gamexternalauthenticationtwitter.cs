@@ -345,7 +345,10 @@ namespace GeneXus.Security.API
 						// Only the first error in the provider's list is shown, with its code
 						// formatted to four digits. An empty or non-JSON body skips this and
 						// leaves the message built from the HTTP error fields.
-						AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+						{
+							AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						}
 					}
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 97;
@@ -444,7 +447,10 @@ namespace GeneXus.Security.API
 					AV33twitterError.FromJSonString(AV26ResultHttpC, null);
 					// Unlike step 3, the provider's message becomes the error text directly and is
 					// not wrapped in the domain message for code 97.
-					AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+					if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+					{
+						AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+					}
 				}
 				AV11Error = new SdtErrorSDT(context);
 				AV11Error.gxTpr_Code = 97;
