@@ -266,7 +266,7 @@ namespace GeneXus.Security.API {
 					{
 						AV54GAMGetRememberUser_Out.gxTpr_Rememberusertype = AV21RememberUserType;
 						AV54GAMGetRememberUser_Out.gxTpr_Token = AV62NewToken;
-						AV54GAMGetRememberUser_Out.gxTpr_Username = AV23UserName;
+						AV54GAMGetRememberUser_Out.gxTpr_Username = AV20UserLogin;
 						AV54GAMGetRememberUser_Out.gxTpr_Userauthtypename = AV61AuthenticationTypeName;
 						AV54GAMGetRememberUser_Out.gxTpr_Isok = true;
 					}
