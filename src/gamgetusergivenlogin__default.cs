@@ -141,7 +141,7 @@ namespace GeneXus.Security.API
             };
             Object[] prmP00184;
             prmP00184 = new Object[] {
-            new ParDef("@UserActDate",GXType.Date,10,5){Nullable=true} ,
+            new ParDef("@UserActDate",GXType.DateTime,10,5){Nullable=true} ,
             new ParDef("@UserIsAct",GXType.Boolean,4,0) ,
             new ParDef("@AV21UserGUID",GXType.NChar,40,0)
             };
