@@ -322,7 +322,7 @@ namespace GeneXus.Security.API
 					new CursorDef("P00962", "SELECT [RepId], [RepCanRegUser], [RepVer], [RepUpg] FROM gam.[Repository] WITH (NOLOCK) ORDER BY [RepId] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00962,100, GxCacheFrequency.HARDLY_EVER,true,false )
 					,new CursorDef("P00963", "SELECT [RepId], [RepConUser], [RepConPwd], [RepConName] FROM gam.[RepositoryConnection] WITH (UPDLOCK) WHERE [RepId] = @RepId ORDER BY [RepId] ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00963,1, GxCacheFrequency.OFF,true,false )
 					,new CursorDef("P00964", "UPDATE gam.[RepositoryConnection] SET [RepConPwd]=@RepConPwd  WHERE [RepId] = @RepId AND [RepConName] = @RepConName", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00964)
-					,new CursorDef("P00965", "UPDATE gam.[SysPar] SET [SysParVal]='4.0.7'  WHERE [SysParId] = 'GAMVersion'", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00965)
+					,new CursorDef("P00965", "UPDATE gam.[SysPar] SET [SysParVal]='3.0.2'  WHERE [SysParId] = 'GAMVersion'", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, prmP00965)
 					,new CursorDef("P00966", "INSERT INTO gam.[SysPar]([SysParId], [SysParVal]) VALUES(@SysParId, @SysParVal)", GxErrorMask.GX_NOMASK, prmP00966)
 				 };
 			 }
