@@ -360,6 +360,7 @@ namespace GeneXus.Security.API
       {
          /* 'UPDATE SETTINGS MENU' Routine */
          returnInSub = false;
+         AV21SettingsMenuId = 0;
          /* Using cursor P00OZ27 */
          pr_default.execute(17, new Object[] {AV19RepId, AV10AppIdAppGAM});
          while ( (pr_default.getStatus(17) != 101) )
@@ -368,9 +369,8 @@ namespace GeneXus.Security.API
             A131AppId = P00OZ19_A131AppId[0];
             A1RepId = P00OZ19_A1RepId[0];
             A604AppMnuId = P00OZ19_A604AppMnuId[0];
-            // The first matching menu id is kept. The field is never reset, so a later call for a
-            // second application finds the earlier id still set even when its own query returns no
-            // rows.
+            // The first matching menu id is kept. The field is reset at entry, so it stays 0 when
+            // this application's query returns no rows.
             AV21SettingsMenuId = A604AppMnuId;
             if (true) break;
          }
