@@ -154,7 +154,7 @@ namespace GeneXus.Security.API {
 		{
 			cursorDefinitions();
 			return new Cursor[] {
-			new ForEachCursor(def[0])
+			new UpdateCursor(def[0])
 			};
 		}
 
