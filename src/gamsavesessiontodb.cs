@@ -83,7 +83,7 @@ namespace GeneXus.Security.API {
          objgamsavesessiontodb.context.SetSubmitInitialConfig(context);
          objgamsavesessiontodb.initialize();
          Submit( executePrivateCatch,objgamsavesessiontodb);
-         aP1_Session=this.AV19Session;
+         aP1_Session=objgamsavesessiontodb.AV19Session;
       }
 
       /// <summary>
