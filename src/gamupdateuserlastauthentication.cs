@@ -88,14 +88,15 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// No commit is done here, so the update is committed only when the caller's context
-		/// commits.
+		/// When run with a caller's context, no commit is done here, so the update is committed
+		/// only when the caller's context commits.
 		/// </summary>
 		public override void cleanup( )
 		{
 			CloseOpenCursors();
 			if ( IsMain )
 			{
+				context.CommitDataStores("gamupdateuserlastauthentication",pr_default);
 				context.CloseConnections();
 			}
 			ExitApp();
