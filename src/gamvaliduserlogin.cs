@@ -185,7 +185,7 @@ namespace GeneXus.Security.API
 					AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
 					AV29Errors.Add(AV15Error, 0);
 				}
-				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8UserLogin)) )
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11UserName)) )
 				{
 					AV15Error = new SdtErrorSDT(context);
 					AV15Error.gxTpr_Code = (long)(6);
