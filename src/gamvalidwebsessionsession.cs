@@ -128,8 +128,9 @@ namespace GeneXus.Security.API
 				{
 					if ( AV8CacheRepository.gxTpr_Sessionexpiresonipchange )
 					{
-						// AV9IPAddress is only ever set to an empty string in this class, so any
-						// session with a non-empty initial IP fails this comparison.
+						// AV9IPAddress holds the address of the current request, read the same way as
+						// the session's initial IP, and compared with it.
+						AV9IPAddress = new gamreturncurrentipaddress(context ).executeUdp( );
 						if ( StringUtil.StrCmp(AV15Session.gxTpr_Initialipaddress, AV9IPAddress) != 0 )
 						{
 							AV13Error = new SdtErrorSDT(context);
