@@ -65,9 +65,9 @@ namespace GeneXus.Security.API
 			objgamwebsessionerrorapi.context.SetSubmitInitialConfig(context);
 			objgamwebsessionerrorapi.initialize();
 			Submit( executePrivateCatch,objgamwebsessionerrorapi);
-			// The errors come from this instance, so for the submitted run the caller gets back
+			// The errors come from the submitted instance, so for the submitted run the caller gets back
 			// its own list, not one read from the session.
-			aP1_Errors=this.AV14Errors;
+			aP1_Errors=objgamwebsessionerrorapi.AV14Errors;
 		}
 
 		void executePrivateCatch( object stateInfo )
