@@ -39,6 +39,7 @@ namespace GeneXus.Security.API
 
 		public SdtGAMGeneralSettingSDT executeUdp( )
 		{
+			aP0_GAMGeneralSettingSDT = new SdtGAMGeneralSettingSDT(context);
 			execute(ref aP0_GAMGeneralSettingSDT);
 			return AV13GAMGeneralSettingSDT ;
 		}
