@@ -732,9 +732,8 @@ namespace GeneXus.Security.API
 				AnyError = 1;
 			}
 			pr_default.close(13);
-			// The name is required: an empty or space-only value, or a null flag from the BC000J9
-			// buffer, is rejected.
-			if ( String.IsNullOrEmpty(StringUtil.RTrim( A446RepName)) || BC000J9_n446RepName[0] )
+			// The name is required: an empty or space-only value is rejected.
+			if ( String.IsNullOrEmpty(StringUtil.RTrim( A446RepName)) )
 			{
 				GX_msglist.addItem(GeneXus.Programs.genexussecuritycommon.gxdomaingamerrormessages.getDescription(context,(long)178), 1, "");
 				AnyError = 1;
