@@ -46,6 +46,7 @@ namespace GeneXus.Security.API
 		bool AV95HayCambioUserEmail ;
 		bool AV74StatusBCRep ;
 		bool AV75isChangeSecPolRole ;
+		bool AV110isChangeMainRole ;
 		string AV96OLDUserEmail ;
 		string AV98TextToRepalceSubject ;
 		string AV100MailMessageBody ;
@@ -174,7 +175,10 @@ namespace GeneXus.Security.API
 			{
 				context.StatusMessage( "GAMTrace-==+++UserAPI ====== START ---");
 				context.StatusMessage( "GAMTrace-Parm1:"+AV10APIMode+"");
+				string tracePassword = AV12User.gxTpr_Password;
+				AV12User.gxTpr_Password = "";
 				context.StatusMessage( "GAMTrace-Parm2:"+AV12User.ToJSonString(false, true)+"");
+				AV12User.gxTpr_Password = tracePassword;
 				context.StatusMessage( "GAMTrace-&CacheRepository:"+AV14CacheRepository.ToJSonString(false, true)+"");
 			}
 			AV103isImpersonate = false;
@@ -588,6 +592,7 @@ namespace GeneXus.Security.API
 								if ( AV74StatusBCRep )
 								{
 									AV75isChangeSecPolRole = false;
+									AV110isChangeMainRole = false;
 									if ( AV16UserRepBC.gxTpr_Userrepsecpolid != AV12User.gxTpr_Securitypolicyid )
 									{
 										AV16UserRepBC.gxTpr_Userrepsecpolid = AV12User.gxTpr_Securitypolicyid;
@@ -597,6 +602,7 @@ namespace GeneXus.Security.API
 									{
 										AV16UserRepBC.gxTpr_Userrepmainroleid = AV12User.gxTpr_Defaultroleid;
 										AV75isChangeSecPolRole = true;
+										AV110isChangeMainRole = true;
 									}
 									if ( AV75isChangeSecPolRole )
 									{
@@ -606,8 +612,12 @@ namespace GeneXus.Security.API
 										{
 											context.StatusMessage( "GAMTrace-&UserRepositoryBC &StatusBC:"+StringUtil.BoolToStr( AV74StatusBCRep)+context.GetMessage( "   &Messages:", "")+AV8Messages.ToJSonString(false)+"");
 										}
+										if ( ! AV74StatusBCRep )
+										{
+											new gamconcaterrorsmessagesbc(context ).execute( ref  AV47Errors,  AV8Messages) ;
+										}
 										AV8Messages.Clear();
-										if ( AV16UserRepBC.gxTpr_Userrepmainroleid != AV12User.gxTpr_Defaultroleid )
+										if ( AV74StatusBCRep && AV110isChangeMainRole )
 										{
 											AV34UserMemRoleBC.gxTpr_Userguid = AV12User.gxTpr_Guid;
 											AV34UserMemRoleBC.gxTpr_Repid = AV14CacheRepository.gxTpr_Id;
@@ -688,7 +698,7 @@ namespace GeneXus.Security.API
 										AV85ExecuteEventSubscriptions_IN.gxTpr_Event = "user-update";
 										AV85ExecuteEventSubscriptions_IN.gxTpr_Input_json = AV12User.ToJSonString(false, true);
 										new executeeventsubscriptions(context ).execute(  AV14CacheRepository,  AV85ExecuteEventSubscriptions_IN, out  AV88EventOutput, out  AV86isEventOK) ;
-										if ( ( AV16UserRepBC.gxTpr_Userrepmainroleid != AV12User.gxTpr_Defaultroleid ) && AV71StatusBCRole && ( AV12User.gxTpr_Defaultroleid != 0 ) && AV71StatusBCRole )
+										if ( AV110isChangeMainRole && AV71StatusBCRole && ( AV12User.gxTpr_Defaultroleid != 0 ) && AV71StatusBCRole )
 										{
 											AV87Users.Add(AV12User.gxTpr_Guid, 0);
 											AV85ExecuteEventSubscriptions_IN = new SdtExecuteEventSubscriptions_IN(context);
@@ -772,7 +782,10 @@ namespace GeneXus.Security.API
 			}
 			if ( AV14CacheRepository.gxTpr_Enabletracing > 0 )
 			{
+				string tracePassword = AV12User.gxTpr_Password;
+				AV12User.gxTpr_Password = "";
 				context.StatusMessage( "GAMTrace-&User:"+AV12User.ToJSonString(false, true)+"");
+				AV12User.gxTpr_Password = tracePassword;
 				context.StatusMessage( "GAMTrace-&Errors:"+AV47Errors.ToJSonString(false)+"");
 				context.StatusMessage( "GAMTrace-==-UserAPI ====== END !!!");
 			}
