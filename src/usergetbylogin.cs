@@ -143,9 +143,14 @@ namespace GeneXus.Security.API
 				// Without one, the current repository is used.
 				if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV27MasterRepositoryGUID)) )
 				{
-					// This call replaces AV13Errors, but the lookup below goes ahead whatever it
-					// returns.
+					// This call replaces AV13Errors. If it reports errors, the run ends and
+					// they are returned.
 					new gamgetcacherepository(context ).execute( AV27MasterRepositoryGUID, out  AV28CacheMasterRepository, out  AV13Errors) ;
+					if ( AV13Errors.Count > 0 )
+					{
+						this.cleanup();
+						return;
+					}
 				}
 				else
 				{
