@@ -117,7 +117,7 @@ namespace GeneXus.Security.API
 			objgamauthenticationlogingamlocal.context.SetSubmitInitialConfig(context);
 			objgamauthenticationlogingamlocal.initialize();
 			Submit( executePrivateCatch,objgamauthenticationlogingamlocal);
-			aP5_User=this.AV17User;
+			aP5_User=objgamauthenticationlogingamlocal.AV17User;
 			aP6_SecurityPolicy=this.AV16SecurityPolicy;
 			aP7_Errors=this.AV12Errors;
 		}

@@ -55,7 +55,7 @@ namespace GeneXus.Security.API {
 			objgamcompletestringtousebase64.context.SetSubmitInitialConfig(context);
 			objgamcompletestringtousebase64.initialize();
 			Submit( executePrivateCatch,objgamcompletestringtousebase64);
-			aP0_String=this.AV11String;
+			aP0_String=objgamcompletestringtousebase64.AV11String;
 		}
 
 		void executePrivateCatch( object stateInfo )

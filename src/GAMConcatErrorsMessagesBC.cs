@@ -44,7 +44,7 @@ namespace GeneXus.Security.API
 			objgamconcaterrorsmessagesbc.context.SetSubmitInitialConfig(context);
 			objgamconcaterrorsmessagesbc.initialize();
 			Submit( executePrivateCatch,objgamconcaterrorsmessagesbc);
-			aP0_Errors=this.AV9Errors;
+			aP0_Errors=objgamconcaterrorsmessagesbc.AV9Errors;
 		}
 
 		void executePrivateCatch( object stateInfo )

@@ -69,8 +69,8 @@ namespace GeneXus.Security.API {
          objgamcookieapi.context.SetSubmitInitialConfig(context);
          objgamcookieapi.initialize();
          Submit( executePrivateCatch,objgamcookieapi);
-         aP2_String=this.AV16String;
-         aP4_Errors=this.AV11Errors;
+         aP2_String=objgamcookieapi.AV16String;
+         aP4_Errors=objgamcookieapi.AV11Errors;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -105,11 +105,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationapple.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationapple.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationapple);
-			aP3_LoginTmpPar=this.AV21LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV13GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV32ValidRequiredDataPar;
-			aP6_User=this.AV31User;
-			aP7_Session=this.AV27Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationapple.AV21LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationapple.AV13GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationapple.AV32ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationapple.AV31User;
+			aP7_Session=objgamexternalauthenticationapple.AV27Session;
 			aP8_RedirToURL=this.AV23RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV14GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;

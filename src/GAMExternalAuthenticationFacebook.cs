@@ -121,11 +121,11 @@ namespace GeneXus.Security.API {
          objgamexternalauthenticationfacebook.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationfacebook.initialize();
          Submit( executePrivateCatch,objgamexternalauthenticationfacebook);
-         aP3_LoginTmpPar=this.AV21LoginTmpPar;
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV17GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV33ValidRequiredDataPar;
-         aP6_User=this.AV32User;
-         aP7_Session=this.AV28Session;
+         aP3_LoginTmpPar=objgamexternalauthenticationfacebook.AV21LoginTmpPar;
+         aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationfacebook.AV17GAMExternalAuthenticatinInputSDT;
+         aP5_ValidRequiredDataPar=objgamexternalauthenticationfacebook.AV33ValidRequiredDataPar;
+         aP6_User=objgamexternalauthenticationfacebook.AV32User;
+         aP7_Session=objgamexternalauthenticationfacebook.AV28Session;
          aP8_RedirToURL=this.AV24RedirToURL;
          aP9_GAMExternalAuthenticationOutputSDT=this.AV34GAMExternalAuthenticationOutputSDT;
          aP10_Errors=this.AV13Errors;

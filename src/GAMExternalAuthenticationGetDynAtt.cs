@@ -73,12 +73,12 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationgetdynatt.AV12jsonIn = aP2_jsonIn;
 			objgamexternalauthenticationgetdynatt.AV8PropertySimpleSDT = aP3_PropertySimpleSDT;
 			objgamexternalauthenticationgetdynatt.AV15User = aP4_User;
-			// The copy runs asynchronously. aP4_User receives this instance's AV15User, not the
-			// copy's result.
+			// The copy runs asynchronously. aP4_User receives the copy's AV15User, the user the
+			// caller passed in.
 			objgamexternalauthenticationgetdynatt.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationgetdynatt.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationgetdynatt);
-			aP4_User=this.AV15User;
+			aP4_User=objgamexternalauthenticationgetdynatt.AV15User;
 		}
 
 		void executePrivateCatch( object stateInfo )

@@ -78,8 +78,9 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// The outputs are copied from this instance and not from the submitted copy, so they
-		/// reflect only this instance's initial values.
+		/// The by-reference values are read back from the submitted copy, so the caller keeps its
+		/// own; the out values are copied from this instance, so they reflect only this instance's
+		/// initial values.
 		/// </summary>
 		public void executeSubmit( short aP0_GAMAuthenticationStep ,
 								   SdtCacheRepository aP1_CacheRepository ,
@@ -109,10 +110,10 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationotp.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationotp.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationotp);
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV12GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV21ValidRequiredDataPar;
-			aP6_User=this.AV20User;
-			aP7_Session=this.AV19Session;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationotp.AV12GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationotp.AV21ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationotp.AV20User;
+			aP7_Session=objgamexternalauthenticationotp.AV19Session;
 			aP8_RedirToURL=this.AV18RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV13GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV10Errors;

@@ -87,9 +87,9 @@ namespace GeneXus.Security.API
 			objgamlogintmpapichild.context.SetSubmitInitialConfig(context);
 			objgamlogintmpapichild.initialize();
 			Submit( executePrivateCatch,objgamlogintmpapichild);
-			// These copy this instance's fields and not the submitted object's, so the caller does
-			// not get the background result.
-			aP4_String=this.AV18String;
+			// The string is read back from the submitted object, so the caller keeps its own; the
+			// errors are this instance's field, so the caller does not get the background result.
+			aP4_String=objgamlogintmpapichild.AV18String;
 			aP5_Errors=this.AV12Errors;
 		}
 

@@ -63,8 +63,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// The work runs on a separate instance through Submit. The value copied back to the caller
-		/// comes from this instance, not from the submitted one, so it does not reflect the
-		/// migration's result.
+		/// is read from that instance, so the caller keeps its own repository object; it does not
+		/// wait for the migration's result.
 		/// </summary>
 		public void executeSubmit( ref SdtRepositoryCreateSDT aP0_RepositoryCreate )
 		{
@@ -74,7 +74,7 @@ namespace GeneXus.Security.API
 			objgammigra306to400.context.SetSubmitInitialConfig(context);
 			objgammigra306to400.initialize();
 			Submit( executePrivateCatch,objgammigra306to400);
-			aP0_RepositoryCreate=this.AV14RepositoryCreate;
+			aP0_RepositoryCreate=objgammigra306to400.AV14RepositoryCreate;
 		}
 
 		/// <summary>

@@ -96,7 +96,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// A new instance is filled with the inputs and handed to Submit, which runs
-		/// executePrivateCatch with it. The outputs here are copied from this instance's fields.
+		/// executePrivateCatch with it. The by-reference values are read back from that instance,
+		/// so the caller keeps its own; the out values are copied from this instance's fields.
 		/// </summary>
 		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  ref SdtUserSDT aP1_User ,
@@ -124,8 +125,8 @@ namespace GeneXus.Security.API
 			objgamsearchuserbyexternalidemail.context.SetSubmitInitialConfig(context);
 			objgamsearchuserbyexternalidemail.initialize();
 			Submit( executePrivateCatch,objgamsearchuserbyexternalidemail);
-			aP1_User=this.AV15User;
-			aP5_AuthenticationTypeName=this.AV8AuthenticationTypeName;
+			aP1_User=objgamsearchuserbyexternalidemail.AV15User;
+			aP5_AuthenticationTypeName=objgamsearchuserbyexternalidemail.AV8AuthenticationTypeName;
 			aP6_UserGUID=this.AV17UserGUID;
 			aP7_UserExist=this.AV16UserExist;
 			aP8_Errors=this.AV12Errors;

@@ -65,11 +65,11 @@ namespace GeneXus.Security.API
 			objapplicationbc.context.SetSubmitInitialConfig(context);
 			objapplicationbc.initialize();
 			Submit( executePrivateCatch,objapplicationbc);
-			// These write back this instance's fields, not the submitted copy's, so the caller
-			// gets its own inputs and a false return, not the result of the work.
-			aP0_ApplicationBC=this.AV12ApplicationBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
+			// The by-reference values are read back from the submitted copy, so the caller keeps
+			// its own inputs; Return is this instance's false, not the result of the work.
+			aP0_ApplicationBC=objapplicationbc.AV12ApplicationBC;
+			aP1_APIMode=objapplicationbc.AV9APIMode;
+			aP2_Messages=objapplicationbc.AV11Messages;
 			aP3_Return=this.AV8Return;
 		}
 

@@ -75,12 +75,13 @@ namespace GeneXus.Security.API
          objapppermissionbc.AV8Return = false ;
          objapppermissionbc.context.SetSubmitInitialConfig(context);
          objapppermissionbc.initialize();
-         // The work runs on a separate instance, yet the out values below are copied from this
-         // instance's fields, not from the submitted one.
+         // The work runs on a separate instance. The by-reference values are read back from it, so
+         // the caller keeps its own inputs; Return is copied from this instance's field, not from
+         // the submitted one.
          Submit( executePrivateCatch,objapppermissionbc);
-         aP0_AppPermissionBC=this.AV12AppPermissionBC;
-         aP1_APIMode=this.AV9APIMode;
-         aP2_Messages=this.AV11Messages;
+         aP0_AppPermissionBC=objapppermissionbc.AV12AppPermissionBC;
+         aP1_APIMode=objapppermissionbc.AV9APIMode;
+         aP2_Messages=objapppermissionbc.AV11Messages;
          aP3_Return=this.AV8Return;
       }
 

@@ -68,7 +68,7 @@ namespace GeneXus.Security.API
 			objchangeurltocurrentvirtualdir.context.SetSubmitInitialConfig(context);
 			objchangeurltocurrentvirtualdir.initialize();
 			Submit( executePrivateCatch,objchangeurltocurrentvirtualdir);
-			aP1_RedirURL=this.AV10RedirURL;
+			aP1_RedirURL=objchangeurltocurrentvirtualdir.AV10RedirURL;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -54,9 +54,9 @@ namespace GeneXus.Security.API
 			objcleanaccesstoken.context.SetSubmitInitialConfig(context);
 			objcleanaccesstoken.initialize();
 			Submit( executePrivateCatch,objcleanaccesstoken);
-			// These values come from this instance, not the submitted copy, so the caller receives
-			// them before the background run has changed anything.
-			aP0_AccessToken=this.AV10AccessToken;
+			// The token is read back from the submitted copy, so the caller keeps its own; the
+			// errors come from this instance, not from the background run.
+			aP0_AccessToken=objcleanaccesstoken.AV10AccessToken;
 			aP1_Errors=this.AV9Errors;
 		}
 

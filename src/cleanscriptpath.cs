@@ -56,7 +56,7 @@ namespace GeneXus.Security.API {
          // Runs executePrivate on a new instance with its own copy of the path and its own
          // context.
          Submit( executePrivateCatch,objcleanscriptpath);
-         aP0_ScriptPath=this.AV8ScriptPath;
+         aP0_ScriptPath=objcleanscriptpath.AV8ScriptPath;
       }
 
       void executePrivateCatch( object stateInfo )

@@ -89,7 +89,7 @@ namespace GeneXus.Security.API
          objcreateappgam.context.SetSubmitInitialConfig(context);
          objcreateappgam.initialize();
          Submit( executePrivateCatch,objcreateappgam);
-         aP0_Application=this.AV33Application;
+         aP0_Application=objcreateappgam.AV33Application;
          aP3_Errors=this.AV19Errors;
       }
 

@@ -67,10 +67,11 @@ namespace GeneXus.Security.API
          objgamapplicationsaveauthremotepermissions.AV11Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
          objgamapplicationsaveauthremotepermissions.context.SetSubmitInitialConfig(context);
          objgamapplicationsaveauthremotepermissions.initialize();
-         // Runs asynchronously, so the out values here are this instance's fields and not the
-         // results of the submitted copy.
+         // Runs asynchronously. The application is read back from the submitted copy, so the caller
+         // keeps its own; the errors are this instance's field and not the results of the submitted
+         // copy.
          Submit( executePrivateCatch,objgamapplicationsaveauthremotepermissions);
-         aP1_Application=this.AV8Application;
+         aP1_Application=objgamapplicationsaveauthremotepermissions.AV8Application;
          aP2_Errors=this.AV11Errors;
       }
 

@@ -518,11 +518,12 @@ namespace GeneXus.Security.API {
 			objusermemrolebc.context.SetSubmitInitialConfig(context);
 			objusermemrolebc.initialize();
 			Submit( executePrivateCatch,objusermemrolebc);
-			// The submitted call runs on its own object, so the values handed back here are this
-			// instance's fields, not the results of the background run.
-			aP0_UserMemRoleBC=this.AV12UserMemRoleBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
+			// The submitted call runs on its own object. The by-reference values are read back from
+			// it, so the caller keeps its own inputs; Return is this instance's field, not the
+			// result of the background run.
+			aP0_UserMemRoleBC=objusermemrolebc.AV12UserMemRoleBC;
+			aP1_APIMode=objusermemrolebc.AV9APIMode;
+			aP2_Messages=objusermemrolebc.AV11Messages;
 			aP3_Return=this.AV8Return;
 		}
 

@@ -55,8 +55,9 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// The background run works on a separate instance, so the flag and errors copied back here
-		/// are this instance's values, not the submitted one's.
+		/// The background run works on a separate instance. The flag is read back from it, so the
+		/// caller keeps its own; the errors copied back here are this instance's values, not the
+		/// submitted one's.
 		/// </summary>
 		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
 								   DateTime aP1_UserBlkLastDate ,
@@ -72,7 +73,7 @@ namespace GeneXus.Security.API
 			objgamcheckuserisblocked.context.SetSubmitInitialConfig(context);
 			objgamcheckuserisblocked.initialize();
 			Submit( executePrivateCatch,objgamcheckuserisblocked);
-			aP2_UserIsBlk=this.AV9UserIsBlk;
+			aP2_UserIsBlk=objgamcheckuserisblocked.AV9UserIsBlk;
 			aP3_Errors=this.AV11Errors;
 		}
 

@@ -73,7 +73,7 @@ namespace GeneXus.Security.API
 			objgamconvertoauthuserinfotouser.context.SetSubmitInitialConfig(context);
 			objgamconvertoauthuserinfotouser.initialize();
 			Submit( executePrivateCatch,objgamconvertoauthuserinfotouser);
-			aP2_GAMExternalAuthenticationOutputSDT=this.AV12GAMExternalAuthenticationOutputSDT;
+			aP2_GAMExternalAuthenticationOutputSDT=objgamconvertoauthuserinfotouser.AV12GAMExternalAuthenticationOutputSDT;
 			aP3_User=this.AV14User;
 			aP4_Errors=this.AV11Errors;
 		}

@@ -102,8 +102,8 @@ namespace GeneXus.Security.API
 			objgamconvertwsattdynandprop_tousersdt.context.SetSubmitInitialConfig(context);
 			objgamconvertwsattdynandprop_tousersdt.initialize();
 			Submit( executePrivateCatch,objgamconvertwsattdynandprop_tousersdt);
-			aP2_User=this.AV17User;
-			aP3_GAMExternalAuthenticationOutputSDT=this.AV11GAMExternalAuthenticationOutputSDT;
+			aP2_User=objgamconvertwsattdynandprop_tousersdt.AV17User;
+			aP3_GAMExternalAuthenticationOutputSDT=objgamconvertwsattdynandprop_tousersdt.AV11GAMExternalAuthenticationOutputSDT;
 			aP4_Errors=this.AV10Errors;
 		}
 

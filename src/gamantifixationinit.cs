@@ -61,9 +61,9 @@ namespace GeneXus.Security.API {
          objgamantifixationinit.context.SetSubmitInitialConfig(context);
          objgamantifixationinit.initialize();
          Submit( executePrivateCatch,objgamantifixationinit);
-         // The flag is read back from this instance, so the caller always gets back the value it
-         // passed in.
-         aP1_isLoginFromGAMRemote=this.AV20isLoginFromGAMRemote;
+         // The flag is read back from the submitted instance, so the caller does not lose the value
+         // it passed in.
+         aP1_isLoginFromGAMRemote=objgamantifixationinit.AV20isLoginFromGAMRemote;
       }
 
       void executePrivateCatch( object stateInfo )

@@ -67,7 +67,7 @@ namespace GeneXus.Security.API {
          objgamapirepositorycache.context.SetSubmitInitialConfig(context);
          objgamapirepositorycache.initialize();
          Submit( executePrivateCatch,objgamapirepositorycache);
-         aP1_CacheRepository=this.AV14CacheRepository;
+         aP1_CacheRepository=objgamapirepositorycache.AV14CacheRepository;
          aP2_Errors=this.AV15Errors;
       }
 

@@ -61,8 +61,9 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// Runs the work on a new instance through Submit. The application and errors returned here
-		/// are this instance's fields, not the submitted instance's.
+		/// Runs the work on a new instance through Submit. The application is read back from that
+		/// instance, so the caller keeps its own; the errors returned here are this instance's
+		/// field, not the submitted instance's.
 		/// </summary>
 		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
 								   SdtGAMApplicationInsertParSDT aP1_GAMApplicationInsertParSDT ,
@@ -78,7 +79,7 @@ namespace GeneXus.Security.API
 			objgamapplicationinsert.context.SetSubmitInitialConfig(context);
 			objgamapplicationinsert.initialize();
 			Submit( executePrivateCatch,objgamapplicationinsert);
-			aP2_Application=this.AV9Application;
+			aP2_Application=objgamapplicationinsert.AV9Application;
 			aP3_Errors=this.AV16Errors;
 		}
 

@@ -77,10 +77,10 @@ namespace GeneXus.Security.API
 			objgamapplicationsaveattinproperties.AV8ApplicationBC = aP3_ApplicationBC;
 			objgamapplicationsaveattinproperties.context.SetSubmitInitialConfig(context);
 			objgamapplicationsaveattinproperties.initialize();
-			// The work runs on a separate instance, so the value handed back to the caller is this
-			// instance's application reference, not the one the submitted copy works on.
+			// The work runs on a separate instance; the value handed back to the caller is that
+			// instance's application reference, the one the caller passed in.
 			Submit( executePrivateCatch,objgamapplicationsaveattinproperties);
-			aP3_ApplicationBC=this.AV8ApplicationBC;
+			aP3_ApplicationBC=objgamapplicationsaveattinproperties.AV8ApplicationBC;
 		}
 
 		void executePrivateCatch( object stateInfo)

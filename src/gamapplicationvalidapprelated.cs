@@ -89,10 +89,10 @@ namespace GeneXus.Security.API
          objgamapplicationvalidapprelated.context.SetSubmitInitialConfig(context);
          objgamapplicationvalidapprelated.initialize();
          Submit( executePrivateCatch,objgamapplicationvalidapprelated);
-         // The ids and errors are copied from this instance, not from the submitted one, so what
-         // the caller gets back reflects this instance's state.
-         aP2_AppBaseAppId=this.AV8AppBaseAppId;
-         aP3_AppParAppId=this.AV9AppParAppId;
+         // The ids are read back from the submitted instance, so the caller keeps its own; the
+         // errors are copied from this instance, not from the submitted one.
+         aP2_AppBaseAppId=objgamapplicationvalidapprelated.AV8AppBaseAppId;
+         aP3_AppParAppId=objgamapplicationvalidapprelated.AV9AppParAppId;
          aP5_Errors=this.AV13Errors;
       }
 

@@ -72,8 +72,9 @@ namespace GeneXus.Security.API {
       }
 
       /// <summary>
-      /// Runs the check on a separate instance through Submit. The out values are read from this
-      /// instance, not from the submitted one, so they do not reflect that run's results.
+      /// Runs the check on a separate instance through Submit. The scope is read back from that
+      /// instance, so the caller keeps its own; the out values are read from this instance, not
+      /// from the submitted one, so they do not reflect that run's results.
       /// </summary>
       public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  SdtApplicationSDT aP1_Application ,
@@ -93,7 +94,7 @@ namespace GeneXus.Security.API {
          objgamapplicationvalidscopes.context.SetSubmitInitialConfig(context);
          objgamapplicationvalidscopes.initialize();
          Submit( executePrivateCatch,objgamapplicationvalidscopes);
-         aP3_Scope=this.AV14Scope;
+         aP3_Scope=objgamapplicationvalidscopes.AV14Scope;
          aP4_GAMApplicationValidScopes_SDT=this.AV16GAMApplicationValidScopes_SDT;
          aP5_Errors=this.AV12Errors;
       }

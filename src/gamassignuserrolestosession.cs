@@ -60,7 +60,7 @@ public class gamassignuserrolestosession : GXProcedure
       objgamassignuserrolestosession.context.SetSubmitInitialConfig(context);
       objgamassignuserrolestosession.initialize();
       Submit( executePrivateCatch,objgamassignuserrolestosession);
-      aP2_Session=this.AV9Session;
+      aP2_Session=objgamassignuserrolestosession.AV9Session;
    }
 
    void executePrivateCatch( object stateInfo )

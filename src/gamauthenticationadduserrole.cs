@@ -92,11 +92,10 @@ namespace GeneXus.Security.API
 			// The work runs on a separate instance through Submit, so its results stay on that
 			// instance.
 			Submit( executePrivateCatch,objgamauthenticationadduserrole);
-			// These values are read from this instance, not from the submitted copy. The caller
-			// gets back the values it passed in and a new, empty error list, not the results of
-			// the background run.
-			aP3_HasMainRole=this.AV11HasMainRole;
-			aP4_MainRoleId=this.AV8MainRoleId;
+			// The role values are read back from the submitted copy, so the caller keeps those it
+			// passed in; the error list is this instance's, not the results of the background run.
+			aP3_HasMainRole=objgamauthenticationadduserrole.AV11HasMainRole;
+			aP4_MainRoleId=objgamauthenticationadduserrole.AV8MainRoleId;
 			aP5_Errors=this.AV10Errors;
 		}
 

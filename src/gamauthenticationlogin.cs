@@ -131,7 +131,7 @@ public class gamauthenticationlogin : GXProcedure
       objgamauthenticationlogin.context.SetSubmitInitialConfig(context);
       objgamauthenticationlogin.initialize();
       Submit( executePrivateCatch,objgamauthenticationlogin);
-      aP2_GAMAuthenticationLoginPar=this.AV114GAMAuthenticationLoginPar;
+      aP2_GAMAuthenticationLoginPar=objgamauthenticationlogin.AV114GAMAuthenticationLoginPar;
       aP3_AuthenticationType=this.AV11AuthenticationType;
       aP4_AuthenticationType2FA=this.AV217AuthenticationType2FA;
       aP5_User=this.AV60User;

@@ -117,11 +117,11 @@ namespace GeneXus.Security.API
 			// caller's context before initialize runs.
 			objgamauthenticationloginnewluw.context.SetSubmitInitialConfig(context);
 			objgamauthenticationloginnewluw.initialize();
-			// Submit hands the new instance to executePrivateCatch. Here, the values assigned to
-			// the out parameters are read from this object's fields, not from the submitted
-			// instance.
+			// Submit hands the new instance to executePrivateCatch. The login parameters are read
+			// back from that instance, so the caller keeps its own; the out parameters are read
+			// from this object's fields, not from the submitted instance.
 			Submit( executePrivateCatch,objgamauthenticationloginnewluw);
-			aP2_GAMAuthenticationLoginPar=this.AV13GAMAuthenticationLoginPar;
+			aP2_GAMAuthenticationLoginPar=objgamauthenticationloginnewluw.AV13GAMAuthenticationLoginPar;
 			aP3_AuthenticationType=this.AV8AuthenticationType;
 			aP4_AuthenticationType2FA=this.AV18AuthenticationType2FA;
 			aP5_User=this.AV12User;

@@ -51,9 +51,9 @@ namespace GeneXus.Security.API
 			objgambuildapplicationenvironmenturl.context.SetSubmitInitialConfig(context);
 			objgambuildapplicationenvironmenturl.initialize();
 			Submit( executePrivateCatch,objgambuildapplicationenvironmenturl);
-			// This reads the caller's field, not the submitted object's, so the rebuilt URL is not
-			// returned to the caller here.
-			aP0_Application=this.AV8Application;
+			// This reads the submitted object's field, the application the caller passed in; the
+			// URL is rebuilt in the background, not before this returns.
+			aP0_Application=objgambuildapplicationenvironmenturl.AV8Application;
 		}
 
 		private void executePrivateCatch( object stateInfo )

@@ -41,8 +41,9 @@ namespace GeneXus.Security.API
          objgamconcaterrors.context.SetSubmitInitialConfig(context);
          objgamconcaterrors.initialize();
          Submit( executePrivateCatch,objgamconcaterrors);
-         // Returns the caller's own field because the submitted copy finishes later on its own.
-         aP0_Errors=this.AV9Errors;
+         // Returns the submitted copy's field, the caller's own list, because the copy finishes
+         // later on its own.
+         aP0_Errors=objgamconcaterrors.AV9Errors;
       }
 
       private void executePrivateCatch( object stateInfo )

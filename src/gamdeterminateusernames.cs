@@ -59,8 +59,8 @@ namespace GeneXus.Security.API
 			objgamdeterminateusernames.context.SetSubmitInitialConfig(context);
 			objgamdeterminateusernames.initialize();
 			Submit( executePrivateCatch,objgamdeterminateusernames);
-			aP1_User=this.AV10User;
-			aP2_ValidRequiredDataPar=this.AV12ValidRequiredDataPar;
+			aP1_User=objgamdeterminateusernames.AV10User;
+			aP2_ValidRequiredDataPar=objgamdeterminateusernames.AV12ValidRequiredDataPar;
 		}
 
 		private void executePrivateCatch( object stateInfo )

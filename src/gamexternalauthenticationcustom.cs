@@ -123,11 +123,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationcustom.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationcustom.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationcustom);
-			aP3_LoginTmpPar=this.AV29LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV17GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV38ValidRequiredDataPar;
-			aP6_User=this.AV37User;
-			aP7_Session=this.AV34Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationcustom.AV29LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationcustom.AV17GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationcustom.AV38ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationcustom.AV37User;
+			aP7_Session=objgamexternalauthenticationcustom.AV34Session;
 			aP8_RedirToURL=this.AV31RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV18GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV14Errors;

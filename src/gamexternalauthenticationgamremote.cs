@@ -87,7 +87,8 @@ namespace GeneXus.Security.API {
 		}
 
 		/// <summary>
-		/// Runs on a separate instance through Submit. The outputs copied back afterwards are this
+		/// Runs on a separate instance through Submit. The by-reference values are read back from
+		/// it, so the caller keeps its own; the out values copied back afterwards are this
 		/// instance's fields, not the worker's results.
 		/// </summary>
 		public void executeSubmit( short aP0_GAMAuthenticationStep ,
@@ -118,11 +119,11 @@ namespace GeneXus.Security.API {
 			objgamexternalauthenticationgamremote.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationgamremote.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationgamremote);
-			aP3_LoginTmpPar=this.AV42LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV24GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV62ValidRequiredDataPar;
-			aP6_User=this.AV60User;
-			aP7_Session=this.AV54Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationgamremote.AV42LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationgamremote.AV24GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationgamremote.AV62ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationgamremote.AV60User;
+			aP7_Session=objgamexternalauthenticationgamremote.AV54Session;
 			aP8_RedirToURL=this.AV47RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV66GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV20Errors;

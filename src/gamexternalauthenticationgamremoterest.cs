@@ -132,13 +132,14 @@ namespace GeneXus.Security.API
          objgamexternalauthenticationgamremoterest.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationgamremoterest.initialize();
          Submit( executePrivateCatch,objgamexternalauthenticationgamremoterest);
-         // The values copied back here come from this instance, not the submitted one. The outputs
-         // therefore reflect this object's state, not the result of the submitted run.
-         aP3_LoginTmpPar=this.AV24LoginTmpPar;
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV16GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV36ValidRequiredDataPar;
-         aP6_User=this.AV35User;
-         aP7_Session=this.AV30Session;
+         // The by-reference values are read back from the submitted instance, so the caller keeps
+         // its own; the out values come from this instance and reflect this object's state, not the
+         // result of the submitted run.
+         aP3_LoginTmpPar=objgamexternalauthenticationgamremoterest.AV24LoginTmpPar;
+         aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationgamremoterest.AV16GAMExternalAuthenticatinInputSDT;
+         aP5_ValidRequiredDataPar=objgamexternalauthenticationgamremoterest.AV36ValidRequiredDataPar;
+         aP6_User=objgamexternalauthenticationgamremoterest.AV35User;
+         aP7_Session=objgamexternalauthenticationgamremoterest.AV30Session;
          aP8_RedirToURL=this.AV27RedirToURL;
          aP9_GAMExternalAuthenticationOutputSDT=this.AV17GAMExternalAuthenticationOutputSDT;
          aP10_Errors=this.AV13Errors;

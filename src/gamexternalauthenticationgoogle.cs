@@ -107,11 +107,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationgoogle.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationgoogle.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationgoogle);
-			aP3_LoginTmpPar=this.AV20LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV13GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV32ValidRequiredDataPar;
-			aP6_User=this.AV31User;
-			aP7_Session=this.AV27Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationgoogle.AV20LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationgoogle.AV13GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationgoogle.AV32ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationgoogle.AV31User;
+			aP7_Session=objgamexternalauthenticationgoogle.AV27Session;
 			aP8_RedirToURL=this.AV23RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV33GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;

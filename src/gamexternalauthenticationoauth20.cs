@@ -128,11 +128,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationoauth20.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationoauth20.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationoauth20);
-			aP3_LoginTmpPar=this.AV30LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV21GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV48ValidRequiredDataPar;
-			aP6_User=this.AV47User;
-			aP7_Session=this.AV41Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationoauth20.AV30LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationoauth20.AV21GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationoauth20.AV48ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationoauth20.AV47User;
+			aP7_Session=objgamexternalauthenticationoauth20.AV41Session;
 			aP8_RedirToURL=this.AV35RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV51GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV16Errors;

@@ -90,12 +90,13 @@ namespace GeneXus.Security.API
          objgamexternalauthenticationoauth20openidconnect.AV12Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
          objgamexternalauthenticationoauth20openidconnect.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationoauth20openidconnect.initialize();
-         // The work runs on a fresh instance, but the outputs below are read from this instance's
-         // fields, not from that worker's.
+         // The work runs on a fresh instance. The by-reference values are read back from it, so the
+         // caller keeps its own; the errors are read from this instance's field, not from that
+         // worker's.
          Submit( executePrivateCatch,objgamexternalauthenticationoauth20openidconnect);
-         aP3_ValidRequiredDataPar=this.AV29ValidRequiredDataPar;
-         aP4_User=this.AV27User;
-         aP5_Session=this.AV25Session;
+         aP3_ValidRequiredDataPar=objgamexternalauthenticationoauth20openidconnect.AV29ValidRequiredDataPar;
+         aP4_User=objgamexternalauthenticationoauth20openidconnect.AV27User;
+         aP5_Session=objgamexternalauthenticationoauth20openidconnect.AV25Session;
          aP6_Errors=this.AV12Errors;
       }
 

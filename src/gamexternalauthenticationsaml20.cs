@@ -123,11 +123,11 @@ namespace GeneXus.Security.API
          objgamexternalauthenticationsaml20.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationsaml20.initialize();
          Submit( executePrivateCatch,objgamexternalauthenticationsaml20);
-         aP3_LoginTmpPar=this.AV21LoginTmpPar;
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV14GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV29ValidRequiredDataPar;
-         aP6_User=this.AV27User;
-         aP7_Session=this.AV25Session;
+         aP3_LoginTmpPar=objgamexternalauthenticationsaml20.AV21LoginTmpPar;
+         aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationsaml20.AV14GAMExternalAuthenticatinInputSDT;
+         aP5_ValidRequiredDataPar=objgamexternalauthenticationsaml20.AV29ValidRequiredDataPar;
+         aP6_User=objgamexternalauthenticationsaml20.AV27User;
+         aP7_Session=objgamexternalauthenticationsaml20.AV25Session;
          aP8_RedirToURL=this.AV23RedirToURL;
          aP9_GAMExternalAuthenticationOutputSDT=this.AV15GAMExternalAuthenticationOutputSDT;
          aP10_Errors=this.AV13Errors;

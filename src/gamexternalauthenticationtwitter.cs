@@ -106,13 +106,14 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationtwitter.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationtwitter.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationtwitter);
-			// These values are copied from this instance, not from the submitted one, so they do
-			// not carry the results of the background run.
-			aP3_LoginTmpPar=this.AV20LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV15GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV36ValidRequiredDataPar;
-			aP6_User=this.AV35User;
-			aP7_Session=this.AV28Session;
+			// The by-reference values are read back from the submitted instance, so the caller
+			// keeps its own; the out values are copied from this instance, so they do not carry the
+			// results of the background run.
+			aP3_LoginTmpPar=objgamexternalauthenticationtwitter.AV20LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationtwitter.AV15GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationtwitter.AV36ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationtwitter.AV35User;
+			aP7_Session=objgamexternalauthenticationtwitter.AV28Session;
 			aP8_RedirToURL=this.AV24RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV37GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;

@@ -130,11 +130,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationwebservice.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationwebservice.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationwebservice);
-			aP3_LoginTmpPar=this.AV35LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV14GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV41ValidRequiredDataPar;
-			aP6_User=this.AV40User;
-			aP7_Session=this.AV38Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationwebservice.AV35LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationwebservice.AV14GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationwebservice.AV41ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationwebservice.AV40User;
+			aP7_Session=objgamexternalauthenticationwebservice.AV38Session;
 			aP8_RedirToURL=this.AV37RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV15GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;

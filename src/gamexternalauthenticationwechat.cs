@@ -118,11 +118,11 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationwechat.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationwechat.initialize();
 			Submit( new System.Action<object>(objgamexternalauthenticationwechat.executePrivateCatch),objgamexternalauthenticationwechat);
-			aP3_LoginTmpPar=this.AV22LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV14GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV32ValidRequiredDataPar;
-			aP6_User=this.AV31User;
-			aP7_Session=this.AV28Session;
+			aP3_LoginTmpPar=objgamexternalauthenticationwechat.AV22LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationwechat.AV14GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationwechat.AV32ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationwechat.AV31User;
+			aP7_Session=objgamexternalauthenticationwechat.AV28Session;
 			aP8_RedirToURL=this.AV24RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV15GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;

@@ -66,7 +66,7 @@ namespace GeneXus.Security.API
          objgamgeneratetoken.context.SetSubmitInitialConfig(context);
          objgamgeneratetoken.initialize();
          Submit( executePrivateCatch,objgamgeneratetoken);
-         aP2_Now=this.AV14Now;
+         aP2_Now=objgamgeneratetoken.AV14Now;
          aP3_Token=this.AV12Token;
       }
 

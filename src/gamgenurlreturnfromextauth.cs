@@ -58,9 +58,9 @@ namespace GeneXus.Security.API
          objgamgenurlreturnfromextauth.context.SetSubmitInitialConfig(context);
          objgamgenurlreturnfromextauth.initialize();
          Submit( executePrivateCatch,objgamgenurlreturnfromextauth);
-         // This copies this instance's AV8RedirURL, not the submitted object's, so the caller gets
-         // back the URL it passed in, unchanged.
-         aP1_RedirURL=this.AV8RedirURL;
+         // This copies the submitted object's AV8RedirURL, so the caller keeps the URL it passed
+         // in.
+         aP1_RedirURL=objgamgenurlreturnfromextauth.AV8RedirURL;
       }
 
       private void executePrivateCatch( object stateInfo )

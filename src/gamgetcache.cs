@@ -90,9 +90,10 @@ namespace GeneXus.Security.API
 			objgamgetcache.context.SetSubmitInitialConfig(context);
 			objgamgetcache.initialize();
 			Submit( executePrivateCatch,objgamgetcache);
-			// These outputs come from this instance, so after a submit they are not the values
+			// The key is read back from the submitted instance, so the caller keeps its own; the
+			// other outputs come from this instance, so after a submit they are not the values
 			// found by the asynchronous lookup.
-			aP3_GAMCacheKey=this.AV9GAMCacheKey;
+			aP3_GAMCacheKey=objgamgetcache.AV9GAMCacheKey;
 			aP4_Cache=this.AV8Cache;
 			aP5_GAMCacheValue=this.AV11GAMCacheValue;
 		}

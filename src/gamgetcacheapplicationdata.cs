@@ -91,7 +91,7 @@ namespace GeneXus.Security.API
 			objgamgetcacheapplicationdata.context.SetSubmitInitialConfig(context);
 			objgamgetcacheapplicationdata.initialize();
 			Submit( executePrivateCatch,objgamgetcacheapplicationdata);
-			aP4_Application=this.AV8Application;
+			aP4_Application=objgamgetcacheapplicationdata.AV8Application;
 		}
 
 		/// <summary>

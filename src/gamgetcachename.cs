@@ -58,10 +58,11 @@ namespace GeneXus.Security.API
             objgamgetcachename.AV10CacheName = "";
             objgamgetcachename.context.SetSubmitInitialConfig(context);
             objgamgetcachename.initialize();
-            // The work runs on the separate object, so the ref and out values copied back below
-            // come from this instance, not from the submitted one.
+            // The work runs on the separate object. The key is read back from it, so the caller
+            // keeps its own; the out values copied back below come from this instance, not from the
+            // submitted one.
             Submit(executePrivateCatch, objgamgetcachename);
-            aP3_CacheKey = this.AV15CacheKey;
+            aP3_CacheKey = objgamgetcachename.AV15CacheKey;
             aP4_CacheName = this.AV10CacheName;
         }
 

@@ -65,7 +65,7 @@ namespace GeneXus.Security.API
          objgamgetrepositoryconnection.context.SetSubmitInitialConfig(context);
          objgamgetrepositoryconnection.initialize();
          Submit( executePrivateCatch,objgamgetrepositoryconnection);
-         aP0_CacheRepository=this.AV12CacheRepository;
+         aP0_CacheRepository=objgamgetrepositoryconnection.AV12CacheRepository;
          aP1_CacheConnectionCli=this.AV18CacheConnectionCli;
          aP2_Errors=this.AV35Errors;
       }

@@ -103,7 +103,7 @@ namespace GeneXus.Security.API
 			objgamgetsessionfromdb.context.SetSubmitInitialConfig(context);
 			objgamgetsessionfromdb.initialize();
 			Submit( executePrivateCatch,objgamgetsessionfromdb);
-			aP2_Session=this.AV21Session;
+			aP2_Session=objgamgetsessionfromdb.AV21Session;
 			aP3_GAMGetSessionFromDBOutput_SDT=this.AV14GAMGetSessionFromDBOutput_SDT;
 			aP4_Errors=this.AV12Errors;
 		}

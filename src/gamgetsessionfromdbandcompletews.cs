@@ -96,8 +96,8 @@ namespace GeneXus.Security.API
 			// Runs on a separate instance through Submit, so the caller does not wait for the work
 			// to finish.
 			Submit( executePrivateCatch,objgamgetsessionfromdbandcompletews);
-			aP3_User=this.AV12User;
-			aP4_Session=this.AV9Session;
+			aP3_User=objgamgetsessionfromdbandcompletews.AV12User;
+			aP4_Session=objgamgetsessionfromdbandcompletews.AV9Session;
 			aP5_GAMGetSessionFromDBOutput_SDT=this.AV22GAMGetSessionFromDBOutput_SDT;
 			aP6_Errors=this.AV10Errors;
 		}

@@ -83,9 +83,10 @@
 			objgamgetuserdata.context.SetSubmitInitialConfig(context);
 			objgamgetuserdata.initialize();
 			Submit( executePrivateCatch,objgamgetuserdata);
-			// Outputs are read from this instance, not from the submitted one, so they do not
-			// reflect the background run's results.
-			aP3_User=this.AV9User;
+			// The user is read back from the submitted instance, so the caller keeps its own; the
+			// errors are read from this instance, so they do not reflect the background run's
+			// results.
+			aP3_User=objgamgetuserdata.AV9User;
 			aP4_Errors=this.AV8Errors;
 		}
 

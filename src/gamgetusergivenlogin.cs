@@ -111,7 +111,7 @@ public class gamgetusergivenlogin : GeneXus.Procedure.GXProcedure
       objgamgetusergivenlogin.context.SetSubmitInitialConfig(context);
       objgamgetusergivenlogin.initialize();
       Submit( executePrivateCatch,objgamgetusergivenlogin);
-      aP3_UserAutType=this.AV22UserAutType;
+      aP3_UserAutType=objgamgetusergivenlogin.AV22UserAutType;
       aP5_AuthenticationType=this.AV16AuthenticationType;
       aP6_User=this.AV25User;
       aP7_Errors=this.AV23Errors;

@@ -119,9 +119,10 @@ namespace GeneXus.Security.API
 			objgamgivenrepconngetconnectionconfig.context.SetSubmitInitialConfig(context);
 			objgamgivenrepconngetconnectionconfig.initialize();
 			Submit(executePrivateCatch,objgamgivenrepconngetconnectionconfig);
-			// As with the key procedure, the outputs come from this instance, not from the
-			// submitted one.
-			aP4_SysConnectionConfigSDTColl=this.AV18SysConnectionConfigSDTColl;
+			// The collection is read back from the submitted instance, so the caller keeps its own;
+			// as with the key procedure, the errors come from this instance, not from the submitted
+			// one.
+			aP4_SysConnectionConfigSDTColl=objgamgivenrepconngetconnectionconfig.AV18SysConnectionConfigSDTColl;
 			aP5_Errors=this.AV10Errors;
 		}
 

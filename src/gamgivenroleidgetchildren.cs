@@ -67,11 +67,11 @@ public class gamgivenroleidgetchildren : GeneXus.Procedure.GXProcedure
       objgamgivenroleidgetchildren.AV11Errors = aP3_Errors;
       objgamgivenroleidgetchildren.context.SetSubmitInitialConfig(context);
       objgamgivenroleidgetchildren.initialize();
-      // The submitted copy works on the same role collection reference, but the values copied back
-      // are this instance's fields.
+      // The submitted copy works on the same role collection reference, and the values copied back
+      // are that copy's fields.
       Submit( executePrivateCatch,objgamgivenroleidgetchildren);
-      aP2_Roles=this.AV17Roles;
-      aP3_Errors=this.AV11Errors;
+      aP2_Roles=objgamgivenroleidgetchildren.AV17Roles;
+      aP3_Errors=objgamgivenroleidgetchildren.AV11Errors;
    }
 
    void executePrivateCatch( object stateInfo )

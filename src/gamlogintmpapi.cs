@@ -83,11 +83,11 @@ namespace GeneXus.Security.API
 			objgamlogintmpapi.AV13Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security") ;
 			objgamlogintmpapi.context.SetSubmitInitialConfig(context);
 			objgamlogintmpapi.initialize();
-			// The copy-backs after Submit read this instance's fields, not the submitted object's,
-			// so callers get the values they passed in rather than the job's results.
+			// The by-reference values are read back from the submitted object, so callers keep the
+			// values they passed in; the errors are this instance's field, not the job's results.
 			Submit( executePrivateCatch,objgamlogintmpapi);
-			aP1_CacheRepository=this.AV16CacheRepository;
-			aP2_LoginTmpPar=this.AV24LoginTmpPar;
+			aP1_CacheRepository=objgamlogintmpapi.AV16CacheRepository;
+			aP2_LoginTmpPar=objgamlogintmpapi.AV24LoginTmpPar;
 			aP3_Errors=this.AV13Errors;
 		}
 

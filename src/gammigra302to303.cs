@@ -64,7 +64,7 @@ namespace GeneXus.Security.API
          objgammigra302to303.context.SetSubmitInitialConfig(context);
          objgammigra302to303.initialize();
          Submit( executePrivateCatch,objgammigra302to303);
-         aP0_RepositoryCreate=this.AV14RepositoryCreate;
+         aP0_RepositoryCreate=objgammigra302to303.AV14RepositoryCreate;
       }
 
       private void executePrivateCatch( object stateInfo )

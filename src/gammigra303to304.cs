@@ -67,9 +67,9 @@ namespace GeneXus.Security.API {
          objgammigra303to304.context.SetSubmitInitialConfig(context);
          objgammigra303to304.initialize();
          Submit( executePrivateCatch,objgammigra303to304);
-         // The result is read from this instance and not from the submitted copy, so anything the
-         // background run changes never reaches the caller.
-         aP0_RepositoryCreate=this.AV14RepositoryCreate;
+         // The repository is read back from the submitted copy, so the caller keeps the object it
+         // passed in.
+         aP0_RepositoryCreate=objgammigra303to304.AV14RepositoryCreate;
       }
 
       void executePrivateCatch( object stateInfo )

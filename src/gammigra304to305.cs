@@ -56,8 +56,8 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Runs the migration on a fresh instance through Submit. The value copied back is this
-      /// instance's field, not the submitted one.
+      /// Runs the migration on a fresh instance through Submit. The value copied back is the
+      /// submitted instance's field, the repository the caller passed in.
       /// </summary>
       public void executeSubmit( ref SdtRepositoryCreateSDT aP0_RepositoryCreate )
       {
@@ -67,7 +67,7 @@ namespace GeneXus.Security.API
          objgammigra304to305.context.SetSubmitInitialConfig(context);
          objgammigra304to305.initialize();
          Submit( executePrivateCatch,objgammigra304to305);
-         aP0_RepositoryCreate=this.AV14RepositoryCreate;
+         aP0_RepositoryCreate=objgammigra304to305.AV14RepositoryCreate;
       }
 
       /// <summary>

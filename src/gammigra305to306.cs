@@ -65,7 +65,7 @@ namespace GeneXus.Security.API
 			objgammigra305to306.context.SetSubmitInitialConfig(context);
 			objgammigra305to306.initialize();
 			Submit( executePrivateCatch,objgammigra305to306);
-			aP0_RepositoryCreate=this.AV14RepositoryCreate;
+			aP0_RepositoryCreate=objgammigra305to306.AV14RepositoryCreate;
 		}
 
 		void executePrivateCatch( object stateInfo )

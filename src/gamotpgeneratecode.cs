@@ -133,9 +133,9 @@ namespace GeneXus.Security.API
 			objgamotpgeneratecode.context.SetSubmitInitialConfig(context);
 			objgamotpgeneratecode.initialize();
 			Submit( executePrivateCatch,objgamotpgeneratecode);
-			aP4_User=this.AV22User;
+			aP4_User=objgamotpgeneratecode.AV22User;
 			aP5_ValidRequiredDataPar=this.AV23ValidRequiredDataPar;
-			aP6_OneTimePasswordSDT=this.AV19OneTimePasswordSDT;
+			aP6_OneTimePasswordSDT=objgamotpgeneratecode.AV19OneTimePasswordSDT;
 			aP7_Errors=this.AV12Errors;
 			aP8_isCodeOK=this.AV15isCodeOK;
 		}

@@ -95,10 +95,11 @@ namespace GeneXus.Security.API {
 			objgamotpvalidatecode.AV18isOTPOK = false ;
 			objgamotpvalidatecode.context.SetSubmitInitialConfig(context);
 			objgamotpvalidatecode.initialize();
-			// The submitted copy runs apart from this object, so the out values here come from
-			// this object and not from the submitted run.
+			// The submitted copy runs apart from this object. The one-time password is read back
+			// from it, so the caller keeps its own; the out values come from this object and not
+			// from the submitted run.
 			Submit( executePrivateCatch,objgamotpvalidatecode);
-			aP5_OneTimePasswordSDT=this.AV21OneTimePasswordSDT;
+			aP5_OneTimePasswordSDT=objgamotpvalidatecode.AV21OneTimePasswordSDT;
 			aP6_Errors=this.AV13Errors;
 			aP7_isOTPOK=this.AV18isOTPOK;
 		}

@@ -113,7 +113,7 @@ namespace GeneXus.Security.API
 			objgamotpvaliduserindb.context.SetSubmitInitialConfig(context);
 			objgamotpvaliduserindb.initialize();
 			Submit( executePrivateCatch,objgamotpvaliduserindb);
-			aP4_User=this.AV17User;
+			aP4_User=objgamotpvaliduserindb.AV17User;
 			aP5_Errors=this.AV12Errors;
 			aP6_isUserOK=this.AV13isUserOK;
 		}

@@ -221,8 +221,9 @@ namespace GeneXus.Security.API
 								   out SdtGAMExternalAuthenticationOutputSDT aP8_GAMExternalAuthenticationOutputSDT ,
 								   out GXBaseCollection<SdtErrorSDT> aP9_Errors )
 		{
-			// The work runs on a separate instance through Submit. The outputs assigned below are
-			// read from this instance's fields, not from the submitted object.
+			// The work runs on a separate instance through Submit. The by-reference values are read
+			// back from it, so the caller keeps its own; the out values assigned below are read
+			// from this instance's fields, not from the submitted object.
 			gamremotelogout objgamremotelogout;
 			objgamremotelogout = new gamremotelogout();
 			objgamremotelogout.AV15CacheRepository = aP0_CacheRepository;
@@ -238,11 +239,11 @@ namespace GeneXus.Security.API
 			objgamremotelogout.context.SetSubmitInitialConfig(context);
 			objgamremotelogout.initialize();
 			Submit( executePrivateCatch,objgamremotelogout);
-			aP2_WSGAMRemote=this.AV46WSGAMRemote;
-			aP3_LoginTmpPar=this.AV35LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV23GAMExternalAuthenticatinInputSDT;
-			aP5_User=this.AV45User;
-			aP6_Session=this.AV41Session;
+			aP2_WSGAMRemote=objgamremotelogout.AV46WSGAMRemote;
+			aP3_LoginTmpPar=objgamremotelogout.AV35LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamremotelogout.AV23GAMExternalAuthenticatinInputSDT;
+			aP5_User=objgamremotelogout.AV45User;
+			aP6_Session=objgamremotelogout.AV41Session;
 			aP7_RedirToURL=this.AV39RedirToURL;
 			aP8_GAMExternalAuthenticationOutputSDT=this.AV24GAMExternalAuthenticationOutputSDT;
 			aP9_Errors=this.AV18Errors;

@@ -63,9 +63,9 @@ namespace GeneXus.Security.API
       }
 
       /// <summary>
-      /// Runs on a new instance through Submit. The values copied back into the out and ref
-      /// parameters come from this instance, not the submitted one, so they do not reflect that
-      /// run's result.
+      /// Runs on a new instance through Submit. The ref value is read back from that instance, so
+      /// the caller keeps its own; the out values come from this instance, not the submitted one,
+      /// so they do not reflect that run's result.
       /// </summary>
       public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  SdtCacheConnectionSrv aP1_CacheConnectionSrv ,
@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
          objgamrepconn.context.SetSubmitInitialConfig(context);
          objgamrepconn.initialize();
          Submit( executePrivateCatch,objgamrepconn);
-         aP2_CacheConnectionCli=this.AV12CacheConnectionCli;
+         aP2_CacheConnectionCli=objgamrepconn.AV12CacheConnectionCli;
          aP3_Errors=this.AV37Errors;
       }
 

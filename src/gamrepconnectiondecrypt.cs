@@ -79,9 +79,9 @@ public class gamrepconnectiondecrypt : GXProcedure
 		objgamrepconnectiondecrypt.context.SetSubmitInitialConfig(context);
 		objgamrepconnectiondecrypt.initialize();
 		Submit( executePrivateCatch,objgamrepconnectiondecrypt);
-		// The work runs on a separate instance, so the value returned here is this instance's
-		// connection, not the decrypted one.
-		aP0_Connection=this.AV9Connection;
+		// The work runs on a separate instance; the connection is read back from it, so the caller
+		// keeps the one it passed in.
+		aP0_Connection=objgamrepconnectiondecrypt.AV9Connection;
 	}
 
 	void executePrivateCatch( object stateInfo )

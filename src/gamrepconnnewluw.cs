@@ -74,9 +74,10 @@ namespace GeneXus.Security.API {
          objgamrepconnnewluw.context.SetSubmitInitialConfig(context);
          objgamrepconnnewluw.initialize();
          Submit( executePrivateCatch,objgamrepconnnewluw);
-         // These read this instance's fields, not the submitted object's, so the caller never sees
-         // the background result. The connection it gets back is the one it passed in.
-         aP2_CacheConnectionCli=this.AV8CacheConnectionCli;
+         // The connection is read back from the submitted object, so the caller keeps the one it
+         // passed in; the errors are this instance's field, so the caller never sees the background
+         // result.
+         aP2_CacheConnectionCli=objgamrepconnnewluw.AV8CacheConnectionCli;
          aP3_Errors=this.AV11Errors;
       }
 

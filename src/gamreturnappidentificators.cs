@@ -78,7 +78,7 @@ namespace GeneXus.Security.API
 			objgamreturnappidentificators.context.SetSubmitInitialConfig(context);
 			objgamreturnappidentificators.initialize();
 			Submit( executePrivateCatch,objgamreturnappidentificators);
-			aP3_Now=this.AV12Now;
+			aP3_Now=objgamreturnappidentificators.AV12Now;
 			aP4_Id=this.AV8Id;
 		}
 

@@ -65,8 +65,9 @@ public class gamreturnappmenuoptionidentificators : GXProcedure
    }
 
    /// <summary>
-   /// Runs the work on a separate instance through Submit. The returned Now and Id come from this
-   /// instance, not from the submitted one.
+   /// Runs the work on a separate instance through Submit. Now is read back from that instance, so
+   /// the caller keeps its own; the returned Id comes from this instance, not from the submitted
+   /// one.
    /// </summary>
    public void executeSubmit( int aP0_RepId ,
                               long aP1_AppId ,
@@ -86,7 +87,7 @@ public class gamreturnappmenuoptionidentificators : GXProcedure
       objgamreturnappmenuoptionidentificators.context.SetSubmitInitialConfig(context);
       objgamreturnappmenuoptionidentificators.initialize();
       Submit( executePrivateCatch,objgamreturnappmenuoptionidentificators);
-      aP4_Now=this.AV12Now;
+      aP4_Now=objgamreturnappmenuoptionidentificators.AV12Now;
       aP5_Id=this.AV8Id;
    }
 

@@ -87,7 +87,7 @@ namespace GeneXus.Security.API {
          objgamreturnidentificator.context.SetSubmitInitialConfig(context);
          objgamreturnidentificator.initialize();
          Submit( executePrivateCatch,objgamreturnidentificator);
-         aP2_Now=this.AV12Now;
+         aP2_Now=objgamreturnidentificator.AV12Now;
          aP3_Id=this.AV10Id;
       }
 

@@ -47,9 +47,9 @@ namespace GeneXus.Security.API {
 			objgamsavesessiontodbnewluw.context.SetSubmitInitialConfig(context);
 			objgamsavesessiontodbnewluw.initialize();
 			Submit( executePrivateCatch,objgamsavesessiontodbnewluw);
-			// The submitted copy works on its own session field; the caller gets back this
-			// instance's session, not the result of the background save.
-			aP1_Session=this.AV11Session;
+			// The submitted copy works on the caller's session; the caller gets that session back,
+			// not the result of the background save.
+			aP1_Session=objgamsavesessiontodbnewluw.AV11Session;
 		}
 
 		void executePrivateCatch( object stateInfo)

@@ -130,8 +130,8 @@ namespace GeneXus.Security.API
          objgamsearchuserbygamremote.context.SetSubmitInitialConfig(context);
          objgamsearchuserbygamremote.initialize();
          Submit( executePrivateCatch,objgamsearchuserbygamremote);
-         aP1_User=this.AV14User;
-         aP5_AuthenticationTypeName=this.AV8AuthenticationTypeName;
+         aP1_User=objgamsearchuserbygamremote.AV14User;
+         aP5_AuthenticationTypeName=objgamsearchuserbygamremote.AV8AuthenticationTypeName;
          aP6_UserGUID=this.AV16UserGUID;
          aP7_UserExist=this.AV15UserExist;
          aP8_UserIsDlt=this.AV19UserIsDlt;

@@ -82,7 +82,7 @@ namespace GeneXus.Security.API {
          objgamsessionapi.context.SetSubmitInitialConfig(context);
          objgamsessionapi.initialize();
          Submit( executePrivateCatch,objgamsessionapi);
-         aP2_Session=this.AV39Session;
+         aP2_Session=objgamsessionapi.AV39Session;
          aP3_Errors=this.AV15Errors;
       }
 

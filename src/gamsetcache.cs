@@ -69,10 +69,10 @@ namespace GeneXus.Security.API
 			objgamsetcache.AV12GAMCacheValue = aP3_GAMCacheValue;
 			objgamsetcache.context.SetSubmitInitialConfig(context);
 			objgamsetcache.initialize();
-			// The copy runs on a separate thread, so aP1_Cache gets back this instance's AV8Cache,
-			// not the submitted copy's.
+			// The copy runs on a separate thread; aP1_Cache gets back the submitted copy's
+			// AV8Cache, the cache the caller passed in.
 			Submit( executePrivateCatch,objgamsetcache);
-			aP1_Cache=this.AV8Cache;
+			aP1_Cache=objgamsetcache.AV8Cache;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

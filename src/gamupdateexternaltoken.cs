@@ -55,9 +55,9 @@ namespace GeneXus.Security.API
          objgamupdateexternaltoken.context.SetSubmitInitialConfig(context);
          objgamupdateexternaltoken.initialize();
          Submit( executePrivateCatch,objgamupdateexternaltoken);
-         // This copies back the caller's own session field, not the submitted object's result,
-         // since the work runs asynchronously.
-         aP1_Session=this.AV12Session;
+         // This copies back the submitted object's session field, the caller's own session, since
+         // the work runs asynchronously.
+         aP1_Session=objgamupdateexternaltoken.AV12Session;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -66,9 +66,9 @@ namespace GeneXus.Security.API
 			objgamupdateexternaltokennewluw.context.SetSubmitInitialConfig(context);
 			objgamupdateexternaltokennewluw.initialize();
 			Submit( executePrivateCatch,objgamupdateexternaltokennewluw);
-			// Like the other submit paths, this returns this instance's session, not the one
-			// updated by the submitted run.
-			aP1_Session=this.AV9Session;
+			// Like the other submit paths, this returns the submitted instance's session, the one
+			// the caller passed in.
+			aP1_Session=objgamupdateexternaltokennewluw.AV9Session;
 		}
 
 		void executePrivateCatch( object stateInfo )

@@ -301,8 +301,9 @@ namespace GeneXus.Security.API
 								   out SdtGAMAuthenticationUserExecuteEventsSDT aP14_GAMAuthenticationUserExecuteEventsSDT ,
 								   out GXBaseCollection<SdtErrorSDT> aP15_Errors )
 		{
-			// The work runs on a new instance, but outputs are read from this instance, not from
-			// the submitted one.
+			// The work runs on a new instance. The by-reference values are read back from it, so
+			// the caller keeps its own; the out values are read from this instance, not from the
+			// submitted one.
 			gamupdateorcreateuseringam objgamupdateorcreateuseringam;
 			objgamupdateorcreateuseringam = new gamupdateorcreateuseringam();
 			objgamupdateorcreateuseringam.AV9CacheRepository = aP0_CacheRepository;
@@ -324,9 +325,9 @@ namespace GeneXus.Security.API
 			objgamupdateorcreateuseringam.context.SetSubmitInitialConfig(context);
 			objgamupdateorcreateuseringam.initialize();
 			Submit( executePrivateCatch,objgamupdateorcreateuseringam);
-			aP9_ValidRequiredDataPar=this.AV35ValidRequiredDataPar;
-			aP10_UserGUID=this.AV29UserGUID;
-			aP11_User=this.AV23User;
+			aP9_ValidRequiredDataPar=objgamupdateorcreateuseringam.AV35ValidRequiredDataPar;
+			aP10_UserGUID=objgamupdateorcreateuseringam.AV29UserGUID;
+			aP11_User=objgamupdateorcreateuseringam.AV23User;
 			aP12_isUserOK=this.AV38isUserOK;
 			aP13_UserDataReqComplete=this.AV25UserDataReqComplete;
 			aP14_GAMAuthenticationUserExecuteEventsSDT=this.AV39GAMAuthenticationUserExecuteEventsSDT;

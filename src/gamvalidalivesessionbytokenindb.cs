@@ -126,9 +126,9 @@ namespace GeneXus.Security.API
 			objgamvalidalivesessionbytokenindb.context.SetSubmitInitialConfig(context);
 			objgamvalidalivesessionbytokenindb.initialize();
 			Submit( executePrivateCatch,objgamvalidalivesessionbytokenindb);
-			aP0_CacheRepository=this.AV8CacheRepository;
-			aP5_doCommit=this.AV27doCommit;
-			aP6_Session=this.AV23Session;
+			aP0_CacheRepository=objgamvalidalivesessionbytokenindb.AV8CacheRepository;
+			aP5_doCommit=objgamvalidalivesessionbytokenindb.AV27doCommit;
+			aP6_Session=objgamvalidalivesessionbytokenindb.AV23Session;
 			aP7_Errors=this.AV11Errors;
 		}
 

@@ -56,9 +56,9 @@ namespace GeneXus.Security.API
 			objgamvalidemailsyntax.context.SetSubmitInitialConfig(context);
 			objgamvalidemailsyntax.initialize();
 			Submit( executePrivateCatch,objgamvalidemailsyntax);
-			// These read the caller's own fields, not the submitted object's, so the async result
-			// never reaches the caller here.
-			aP0_Email=this.AV8Email;
+			// The e-mail is read back from the submitted object, so the caller keeps its own; the
+			// errors are this instance's field, so the async result never reaches the caller here.
+			aP0_Email=objgamvalidemailsyntax.AV8Email;
 			aP1_Errors=this.AV10Errors;
 		}
 

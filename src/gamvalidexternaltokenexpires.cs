@@ -100,10 +100,10 @@ namespace GeneXus.Security.API
 			objgamvalidexternaltokenexpires.context.SetSubmitInitialConfig(context);
 			objgamvalidexternaltokenexpires.initialize();
 			Submit( executePrivateCatch, objgamvalidexternaltokenexpires);
-			// These values are read from this instance, not from the submitted object. The real
-			// work runs on the submitted object, so the outputs here keep what this instance
-			// already held.
-			aP4_Session=this.AV21Session;
+			// The session is read back from the submitted object, so the caller keeps its own. The
+			// other values are read from this instance: the real work runs on the submitted object,
+			// so they keep what this instance already held.
+			aP4_Session=objgamvalidexternaltokenexpires.AV21Session;
 			aP5_isExternalTokenExpired=this.AV14isExternalTokenExpired;
 			aP6_isExternalTokenUpdated=this.AV15isExternalTokenUpdated;
 			aP7_Errors=this.AV11Errors;

@@ -82,10 +82,11 @@ namespace GeneXus.Security.API
 			objgamvalidrepositoryauthenticationtype.context.SetSubmitInitialConfig(context);
 			objgamvalidrepositoryauthenticationtype.initialize();
 			Submit( executePrivateCatch,objgamvalidrepositoryauthenticationtype);
-			// These outputs are copied from this instance, not from the submitted one, so they
-			// carry only the initial values and never the asynchronous result.
+			// The type name is read back from the submitted one, so the caller keeps its own; the
+			// other outputs are copied from this instance, so they carry only the initial values
+			// and never the asynchronous result.
 			aP2_MasterAuthRepositoryGUID=this.AV17MasterAuthRepositoryGUID;
-			aP3_UserAuthTypeName=this.AV12UserAuthTypeName;
+			aP3_UserAuthTypeName=objgamvalidrepositoryauthenticationtype.AV12UserAuthTypeName;
 			aP4_AuthenticationType=this.AV9AuthenticationType;
 			aP5_isValidAuthType=this.AV8isValidAuthType;
 		}

@@ -74,8 +74,9 @@ namespace GeneXus.Security.API {
 		}
 
 		/// <summary>
-		/// The out values are read from this instance, not from the submitted copy, so they hold
-		/// whatever this instance already had rather than the background result.
+		/// The session is read back from the submitted copy, so the caller keeps its own; the out
+		/// values are read from this instance, so they hold whatever this instance already had
+		/// rather than the background result.
 		/// </summary>
 		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  bool aP1_DoNotUpdateStatus ,
@@ -101,7 +102,7 @@ namespace GeneXus.Security.API {
 			objgamvalidsessionexpired.context.SetSubmitInitialConfig(context);
 			objgamvalidsessionexpired.initialize();
 			Submit( executePrivateCatch,objgamvalidsessionexpired);
-			aP4_Session=this.AV9Session;
+			aP4_Session=objgamvalidsessionexpired.AV9Session;
 			aP5_isExternalTokenUpdated=this.AV12isExternalTokenUpdated;
 			aP6_isExpired=this.AV15isExpired;
 			aP7_isExpiredNow=this.AV17isExpiredNow;

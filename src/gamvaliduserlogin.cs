@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
 			objgamvaliduserlogin.context.SetSubmitInitialConfig(context);
 			objgamvaliduserlogin.initialize();
 			Submit( executePrivateCatch,objgamvaliduserlogin);
-			aP1_UserLogin=this.AV8UserLogin;
+			aP1_UserLogin=objgamvaliduserlogin.AV8UserLogin;
 			aP2_UserName=this.AV11UserName;
 			aP3_AuthenticationType=this.AV20AuthenticationType;
 			aP4_Errors=this.AV29Errors;

@@ -81,9 +81,9 @@ namespace GeneXus.Security.API
 			objgamvalidwebsessionsession.context.SetSubmitInitialConfig(context);
 			objgamvalidwebsessionsession.initialize();
 			Submit( executePrivateCatch,objgamvalidwebsessionsession);
-			// The submitted run works on its own copy, so what returns here is this instance's
-			// values, not what the submitted run will compute.
-			aP3_Session=this.AV15Session;
+			// The session is read back from the submitted run, so the caller keeps its own; the
+			// errors are this instance's values, not what the submitted run will compute.
+			aP3_Session=objgamvalidwebsessionsession.AV15Session;
 			aP4_Errors=this.AV14Errors;
 		}
 

@@ -61,7 +61,7 @@ namespace GeneXus.Security.API
          objgamwebsessiongamremoteapi.context.SetSubmitInitialConfig(context);
          objgamwebsessiongamremoteapi.initialize();
          Submit( executePrivateCatch,objgamwebsessiongamremoteapi);
-         aP1_WSGAMRemote=this.AV10WSGAMRemote;
+         aP1_WSGAMRemote=objgamwebsessiongamremoteapi.AV10WSGAMRemote;
       }
 
       private void executePrivateCatch( object stateInfo )

@@ -52,7 +52,7 @@ namespace GeneXus.Security.API
 			objgetgeneralsettingenabletracing.context.SetSubmitInitialConfig(context);
 			objgetgeneralsettingenabletracing.initialize();
 			Submit( executePrivateCatch,objgetgeneralsettingenabletracing);
-			aP0_GAMGeneralSettingSDT=this.AV13GAMGeneralSettingSDT;
+			aP0_GAMGeneralSettingSDT=objgetgeneralsettingenabletracing.AV13GAMGeneralSettingSDT;
 		}
 
 		void executePrivateCatch( object stateInfo )

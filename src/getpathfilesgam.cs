@@ -64,7 +64,7 @@ public class getpathfilesgam : GXProcedure
 		objgetpathfilesgam.context.SetSubmitInitialConfig(context);
 		objgetpathfilesgam.initialize();
 		Submit( executePrivateCatch,objgetpathfilesgam);
-		aP0_GAMGeneralSettingSDT=this.AV10GAMGeneralSettingSDT;
+		aP0_GAMGeneralSettingSDT=objgetpathfilesgam.AV10GAMGeneralSettingSDT;
 		// The work runs on a separate instance, so the path returned here is this instance's
 		// value, not the one computed there.
 		aP1_FilePath=this.AV9FilePath;

@@ -55,10 +55,10 @@ namespace GeneXus.Security.API
          objgetscriptpathtocookie.AV8ScriptPath = aP1_ScriptPath;
          objgetscriptpathtocookie.context.SetSubmitInitialConfig(context);
          objgetscriptpathtocookie.initialize();
-         // Runs the copy in the background. aP1_ScriptPath is set from this instance, not from the
-         // submitted copy's result.
+         // Runs the copy in the background. aP1_ScriptPath is read back from the submitted copy, so
+         // the caller keeps the path it passed in.
          Submit( executePrivateCatch,objgetscriptpathtocookie);
-         aP1_ScriptPath=this.AV8ScriptPath;
+         aP1_ScriptPath=objgetscriptpathtocookie.AV8ScriptPath;
       }
 
       void executePrivateCatch( object stateInfo )

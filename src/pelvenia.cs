@@ -202,7 +202,7 @@ namespace GeneXus.Security.API
 			objgamdetectlogindeviceandautoregister.context.SetSubmitInitialConfig(context);
 			objgamdetectlogindeviceandautoregister.initialize();
 			Submit( executePrivateCatch,objgamdetectlogindeviceandautoregister);
-			aP2_User=this.AV12User;
+			aP2_User=objgamdetectlogindeviceandautoregister.AV12User;
 			aP3_UserGUID=this.AV13UserGUID;
 			aP4_UserExist=this.AV11UserExist;
 		}

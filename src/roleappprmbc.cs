@@ -72,9 +72,9 @@ namespace GeneXus.Security.API {
          objroleappprmbc.context.SetSubmitInitialConfig(context);
          objroleappprmbc.initialize();
          Submit( executePrivateCatch,objroleappprmbc);
-         aP0_RoleAppPrmBC=this.AV12RoleAppPrmBC;
-         aP1_APIMode=this.AV9APIMode;
-         aP2_Messages=this.AV11Messages;
+         aP0_RoleAppPrmBC=objroleappprmbc.AV12RoleAppPrmBC;
+         aP1_APIMode=objroleappprmbc.AV9APIMode;
+         aP2_Messages=objroleappprmbc.AV11Messages;
          aP3_Return=this.AV8Return;
       }
 

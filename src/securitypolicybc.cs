@@ -66,8 +66,8 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// The out values are copied from this instance, not from the submitted one, so they hold
-		/// what was passed in, not the result of the asynchronous run.
+		/// The by-reference values are read back from the submitted one, so they hold what was
+		/// passed in; Return is this instance's field, not the result of the asynchronous run.
 		/// </summary>
 		public void executeSubmit( ref SdtSecurityPolicy aP0_SecurityPolicyBC ,
 								   ref string aP1_APIMode ,
@@ -83,9 +83,9 @@ namespace GeneXus.Security.API
 			objsecuritypolicybc.context.SetSubmitInitialConfig(context);
 			objsecuritypolicybc.initialize();
 			Submit( executePrivateCatch,objsecuritypolicybc);
-			aP0_SecurityPolicyBC=this.AV12SecurityPolicyBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
+			aP0_SecurityPolicyBC=objsecuritypolicybc.AV12SecurityPolicyBC;
+			aP1_APIMode=objsecuritypolicybc.AV9APIMode;
+			aP2_Messages=objsecuritypolicybc.AV11Messages;
 			aP3_Return=this.AV8Return;
 		}
 

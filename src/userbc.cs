@@ -80,11 +80,11 @@ namespace GeneXus.Security.API {
 			objuserbc.context.SetSubmitInitialConfig(context);
 			objuserbc.initialize();
 			Submit( new Action<object>(objuserbc.executePrivateCatch),objuserbc);
-			// Results are copied from this instance, not from the submitted one, so the caller
-			// gets its own inputs back with Return false.
-			aP0_UserBC=this.AV12UserBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
+			// The by-reference values are read back from the submitted one, so the caller gets its
+			// own inputs back; Return is this instance's false, not the result of the work.
+			aP0_UserBC=objuserbc.AV12UserBC;
+			aP1_APIMode=objuserbc.AV9APIMode;
+			aP2_Messages=objuserbc.AV11Messages;
 			aP3_Return=this.AV8Return;
 		}
 

@@ -77,9 +77,9 @@ namespace GeneXus.Security.API
 			objuserrepositorybc.context.SetSubmitInitialConfig(context);
 			objuserrepositorybc.initialize();
 			Submit( executePrivateCatch,objuserrepositorybc);
-			aP0_UserRepositoryBC=this.AV12UserRepositoryBC;
-			aP1_APIMode=this.AV9APIMode;
-			aP2_Messages=this.AV11Messages;
+			aP0_UserRepositoryBC=objuserrepositorybc.AV12UserRepositoryBC;
+			aP1_APIMode=objuserrepositorybc.AV9APIMode;
+			aP2_Messages=objuserrepositorybc.AV11Messages;
 			aP3_Return=this.AV8Return;
 		}
 

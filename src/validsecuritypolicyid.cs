@@ -53,7 +53,7 @@ namespace GeneXus.Security.API {
 			objvalidsecuritypolicyid.context.SetSubmitInitialConfig(context);
 			objvalidsecuritypolicyid.initialize();
 			Submit( executePrivateCatch,objvalidsecuritypolicyid);
-			aP1_SecurityPolicyId=this.AV9SecurityPolicyId;
+			aP1_SecurityPolicyId=objvalidsecuritypolicyid.AV9SecurityPolicyId;
 		}
 
 		void executePrivateCatch( object stateInfo )
