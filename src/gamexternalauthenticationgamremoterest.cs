@@ -169,8 +169,8 @@ namespace GeneXus.Security.API
       /// </summary>
       void executePrivate( )
       {
-         // Tracing dumps every parameter as JSON, including the input SDT that holds the username
-         // and password. Only the later AddVariable traces mask values.
+         // Tracing dumps every parameter as JSON. The input SDT is written with its password
+         // blanked, and the later AddVariable traces mask values.
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGAMRemoteRest ====== START ---");
@@ -178,7 +178,10 @@ namespace GeneXus.Security.API
             context.StatusMessage( "GAMTrace-Parm2:" + AV10CacheRepository.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm3:" + AV9AuthenticationType.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm4:" + AV24LoginTmpPar.ToJSonString(false, true));
+            string tracedPassword = AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
+            AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = "";
             context.StatusMessage( "GAMTrace-Parm5:" + AV16GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
+            AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = tracedPassword;
             context.StatusMessage( "GAMTrace-Parm6:" + AV36ValidRequiredDataPar.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm7:" + AV35User.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm8:" + AV30Session.ToJSonString(false, true));
