@@ -67,6 +67,7 @@ namespace GeneXus.Security.API
 											 string aP2_ApplicationGUID ,
 											 string aP3_ApplicationClientId )
 		{
+			aP4_Application = new SdtApplicationSDT(context);
 			execute(aP0_CacheRepository, aP1_ApplicationId, aP2_ApplicationGUID, aP3_ApplicationClientId, ref aP4_Application);
 			return AV8Application ;
 		}
