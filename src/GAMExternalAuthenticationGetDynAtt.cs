@@ -54,8 +54,7 @@ namespace GeneXus.Security.API
                                       string aP2_jsonIn ,
                                       SdtPropertySimpleSDT aP3_PropertySimpleSDT )
 		{
-			// aP4_User is a field that is never assigned before this call, so it is passed as
-			// null. That null then replaces AV15User, and executePrivate reads AV15User directly.
+			aP4_User = new SdtUserSDT(context);
 			execute(aP0_CacheRepository, aP1_TraceTXT, aP2_jsonIn, aP3_PropertySimpleSDT, ref aP4_User);
 			return AV15User ;
 		}
