@@ -51,6 +51,7 @@ namespace GeneXus.Security.API
 
 		public GXBaseCollection<SdtErrorSDT> executeUdp( string aP0_WSMode )
 		{
+			aP1_Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
 			execute(aP0_WSMode, ref aP1_Errors);
 			return AV14Errors;
 		}
