@@ -141,11 +141,11 @@ namespace GeneXus.Security.API
          // Trim leaves the backslash in place.
          AV13SplitString = "\\!";
          AV9aSpecialTokenSplit = GeneXus.Utils.GxRegex.Split( AV12SpecialToken, StringUtil.Trim( AV13SplitString));
-         // Exactly three pieces are required, so "a!SSORT!b" matches while "a!SSORT" or
-         // "a!SSORT!b!c" leave isOK false and the returned collection empty.
+         // Exactly three pieces are required, so "SSORT!a!b" matches while "SSORT!a" or
+         // "SSORT!a!b!c" leave isOK false and the returned collection empty.
          if ( AV9aSpecialTokenSplit.Count == 3 )
          {
-            // Item(1) here is the middle piece of the three, the token type marker.
+            // Item(1) here is the first piece of the three, the token type marker.
             AV14TokenType = (string)(AV9aSpecialTokenSplit.Item(1));
             // The comparison is case-sensitive; only surrounding blanks are ignored.
             if ( StringUtil.StrCmp(StringUtil.Trim( AV14TokenType), "SSORT") == 0 )
