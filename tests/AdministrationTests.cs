@@ -195,6 +195,59 @@ namespace Security.Tests
          Assert.Equal( 0, Count( "SELECT COUNT(*) FROM UserMemRole WHERE UserGUID = @p0", user.gxTpr_Guid));
       }
 
+      [Fact]
+      public void HierarchyOfRolesThatAreMembersOfEachOtherHoldsEachRoleOnce( )
+      {
+         foreach (long[] pair in new[] { new long[] { 2, 1 }, new long[] { 1, 2 } })
+         {
+            SdtRoleMemRole member = new SdtRoleMemRole( context);
+            member.gxTpr_Repid = RepId;
+            member.gxTpr_Rolememroleparent = pair[0];
+            member.gxTpr_Rolememrolechild = pair[1];
+            member.Save();
+            Assert.True( member.Success(), member.GetMessages().ToJSonString( false));
+         }
+         context.CommitDataStores( "test", null);
+         GxSimpleCollection<long> hierarchy;
+         new dp_getlistofrolehierarchy( context).execute( RepId, 1, out hierarchy);
+         Assert.Equal( new long[] { 1, 2 }, hierarchy.ToArray());
+      }
+
+      [Fact]
+      public void UpdateToANewDefaultRoleMakesTheUserAMemberOfIt( )
+      {
+         SdtUserSDT user = InsertUser( "Fay", "Fay12345");
+         Assert.Equal( 0, Count( "SELECT COUNT(*) FROM UserMemRole WHERE UserGUID = @p0 AND UserMemRoleRoleId = 2", user.gxTpr_Guid));
+         user.gxTpr_Defaultroleid = 2;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new userapi( context).execute( "Update", user, out errors);
+         Assert.Equal( "[]", Json( errors));
+         context.CommitDataStores( "test", null);
+         Assert.Equal( 1, Count( "SELECT COUNT(*) FROM UserRepository WHERE UserGUID = @p0 AND UserRepMainRoleId = 2", user.gxTpr_Guid));
+         Assert.Equal( 1, Count( "SELECT COUNT(*) FROM UserMemRole WHERE UserGUID = @p0 AND UserMemRoleRoleId = 2", user.gxTpr_Guid));
+      }
+
+      [Fact]
+      public void TracingAUserInsertLeavesThePasswordOut( )
+      {
+         Count( "INSERT OR REPLACE INTO gam.RepositoryProp (RepId, RepPropId, RepPropToken, RepPropVal) VALUES (@p0, 'EnableTracing', '*', '1')", RepId);
+         new clearconnectioncache( context).execute();
+         TextWriter console = Console.Out;
+         StringWriter trace = new StringWriter();
+         Console.SetOut( trace);
+         try
+         {
+            InsertUser( "Gil", "Gil98765");
+         }
+         finally
+         {
+            Console.SetOut( console);
+         }
+         // The user as the API traces it; the event input that it hands on is traced escaped.
+         Assert.Contains( "\"Name\":\"Gil\"", trace.ToString());
+         Assert.DoesNotContain( "\"Password\":\"Gil98765\"", trace.ToString());
+      }
+
       // Applications
 
       [Fact]
@@ -218,6 +271,26 @@ namespace Security.Tests
          context.CommitDataStores( "test", null);
          foreach (string table in new[] { "AppPermission", "AppMenu", "AppMenuOption", "RoleAppPrm" })
             Assert.Equal( 0, Count( "SELECT COUNT(*) FROM " + table + " WHERE AppId = 1"));
+      }
+
+      [Fact]
+      public void ApplicationMissingItsLocalLoginUrlIsRefusedAlsoWhenItsTokenUserIsFound( )
+      {
+         SdtGAMApplicationInsertParSDT par = new SdtGAMApplicationInsertParSDT( context);
+         par.gxTpr_Repositoryid = RepId;
+         SdtApplicationSDT application = new SdtApplicationSDT( context);
+         application.gxTpr_Name = "Remote";
+         application.gxTpr_Isbaseapplication = true;
+         application.gxTpr_Clientallowremoteauthentication = true;
+         application.gxTpr_Clientcallbackurl = "http://localhost/callback";
+         application.gxTpr_Stsprotocolenable = true;
+         application.gxTpr_Stsmode = "server";
+         application.gxTpr_Stsauthorizationuserguid = InsertUser( "Tokens", "Tokens123").gxTpr_Guid;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamapplicationinsert( context).execute( Repository(), par, ref application, out errors);
+         Assert.Contains( "\"Code\":220", Json( errors));
+         context.CommitDataStores( "test", null);
+         Assert.Equal( 0, Count( "SELECT COUNT(*) FROM Application WHERE AppName = 'Remote'"));
       }
 
       [Fact]

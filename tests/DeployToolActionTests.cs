@@ -124,6 +124,17 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void UpdateConnectionFileReportsATargetFolderThatCannotBeWritten( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            string output = Run( repository, "-updateconnectionfile " + Admin + " -target " + Path.Combine( repository.Folder, "missing") + " -connections " + TestRepository.RepositoryGuid + ",GAM-Manager");
+            Assert.Contains( "\"Code\":31", output);
+            Assert.EndsWith( ">>> Error", output.Trim());
+         }
+      }
+
+      [Fact]
       public void XmlConfigFileRunsTheActionsOfTheEditedParametersFile( )
       {
          using (TestRepository repository = new TestRepository())

@@ -69,5 +69,16 @@ namespace Security.Tests
          Assert.Equal( "4.0.7", repository.Sql( "SELECT SysParVal FROM SysPar WHERE SysParId = 'GAMVersion'"));
          Assert.EndsWith( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123").Trim());
       }
+
+      [Fact]
+      public void UpgradeGamFrom404GivesNoSettingsOptionToAnApplicationWithoutASettingsMenu( )
+      {
+         Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123");
+         repository.Sql( "UPDATE SysPar SET SysParVal = '4.0.4' WHERE SysParId = 'GAMVersion'");
+         repository.Sql( "INSERT INTO Application (RepId, AppId, AppGUID, AppName) VALUES (1, 99, '8d9934db-05db-4d64-adba-5e0466c3appU', 'No menus')");
+         Assert.EndsWith( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123").Trim());
+         Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM AppPermission WHERE RepId = 1 AND AppId = 99"));
+         Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM AppMenuOption WHERE RepId = 1 AND AppId = 99"));
+      }
    }
 }

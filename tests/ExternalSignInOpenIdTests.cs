@@ -72,6 +72,39 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void OAuth20PasswordGrantWithTheTokenCallOverGetTracesNoPassword( )
+      {
+         SdtCacheRepository cache = Configure( "mypwd", "Oauth20", OAuth20Properties( "RedirectToAuthenticate", "*", "false").Select( p => p == "POST" ? "GET" : p).ToArray());
+         cache.gxTpr_Enabletracing = 1;
+         string typeName = "mypwd", masterGuid, redirect;
+         bool valid;
+         SdtCacheRepository_Authentication authType;
+         new gamvalidrepositoryauthenticationtype( context).execute( cache, false, out masterGuid, ref typeName, out authType, out valid);
+         SdtLoginTmpParSDT loginTmpPar = new SdtLoginTmpParSDT( context);
+         SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT( context);
+         input.gxTpr_Parm_username = "kim";
+         input.gxTpr_Parm_password = "kim-pw-1";
+         SdtValidRequiredDataParSDT validRequiredData = new SdtValidRequiredDataParSDT( context);
+         SdtUserSDT user = new SdtUserSDT( context);
+         SdtSessionSDT session = new SdtSessionSDT( context);
+         SdtGAMExternalAuthenticationOutputSDT output;
+         GXBaseCollection<SdtErrorSDT> errors;
+         TextWriter console = Console.Out;
+         StringWriter trace = new StringWriter();
+         Console.SetOut( trace);
+         try
+         {
+            new gamexternalauthenticationoauth20( context).execute( 2, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors);
+         }
+         finally
+         {
+            Console.SetOut( console);
+         }
+         Assert.Contains( "username=kim&password=******", trace.ToString());
+         Assert.DoesNotContain( "kim-pw-1", trace.ToString());
+      }
+
+      [Fact]
       public void OpenIdConnectSignInTakesTheUserFromTheSignedIdToken( )
       {
          SdtCacheRepository cache = Configure( "myoidc", "Oauth20", OAuth20Properties(

@@ -137,6 +137,53 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void WebServiceSignInOfAKnownUserKeepsTheTypesVersion( )
+      {
+         using (LoginWebServiceStandIn service = new LoginWebServiceStandIn( "/ws/auth.gamwslogin.svc"))
+         {
+            Config.SetValue( "HttpHostMap", service.HostMap( "wslogin.example.com"));
+            service.AddUser( "frank", "frank-pw", "frank@ws.example.com", "Frank", "Service", "sales");
+            SdtCacheRepository cache = ConfigureAnyToken( "ws20", "ExternalWebService", "Server.Name", "wslogin.example.com", "Server.Port", "8080", "Server.BaseURL", "ws", "Package", "auth", "Name", "gamwslogin", "Extension", "svc", "Version", "GAM20");
+            GXBaseCollection<SdtErrorSDT> errors;
+            for (int i = 0; i < 3; i++)
+            {
+               SignIn( cache, "ws20", "frank", "frank-pw", out errors);
+               Assert.Equal( "", Messages( errors));
+               Assert.Contains( "\"Login\":\"frank\"", Uri.UnescapeDataString( service.Requests.Last()), StringComparison.OrdinalIgnoreCase);
+            }
+         }
+      }
+
+      /// <summary>A login service that answers no code: the user is looked up by the name, as
+      /// gamauthenticationlogin does it, among the users that the type signed in.</summary>
+      [Fact]
+      public void WebServiceUserWithoutACodeIsFoundByItsOwnNameOrEmailOnly( )
+      {
+         using (LoginWebServiceStandIn service = new LoginWebServiceStandIn( "/ws/auth.gamwslogin.svc"))
+         {
+            Config.SetValue( "HttpHostMap", service.HostMap( "wslogin.example.com"));
+            service.AddUser( "mary", "mary-pw", "mary.ann@ws.example.com", "Mary", "Ann");
+            SdtCacheRepository cache = ConfigureAnyToken( "ws20", "ExternalWebService", "Server.Name", "wslogin.example.com", "Server.Port", "8080", "Server.BaseURL", "ws", "Package", "auth", "Name", "gamwslogin", "Extension", "svc", "Version", "GAM20");
+            GXBaseCollection<SdtErrorSDT> errors;
+            SdtSessionSDT session = SignIn( cache, "ws20", "mary", "mary-pw", out errors);
+            Assert.Equal( "", Messages( errors));
+            string typeName = "ws20", guid;
+            bool exists;
+            SdtUserSDT user = new SdtUserSDT( context);
+            user.gxTpr_Name = "mary.ann@ws.example.com";
+            new gamsearchuserbyexternalidemail( context).execute( cache, ref user, "ExternalWebService", "ws20", false, ref typeName, out guid, out exists, out errors);
+            Assert.True( exists);
+            Assert.Equal( session.gxTpr_User.gxTpr_Guid, guid.Trim());
+
+            user = new SdtUserSDT( context);
+            user.gxTpr_Name = "mary_ann@ws.example.com";
+            new gamsearchuserbyexternalidemail( context).execute( cache, ref user, "ExternalWebService", "ws20", false, ref typeName, out guid, out exists, out errors);
+            Assert.Equal( "", Messages( errors));
+            Assert.False( exists);
+         }
+      }
+
+      [Fact]
       public void RemoteRestTypeGetsTheTokenAndUserFromTheRemoteServer( )
       {
          using (RemoteServerStandIn remote = new RemoteServerStandIn( "client-9", "secret-9"))

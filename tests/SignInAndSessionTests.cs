@@ -146,6 +146,20 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void AWebSessionFromTheSameAddressStaysLiveWhenAnIpChangeEndsSessions( )
+      {
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         cache.gxTpr_Sessionexpiresonipchange = true;
+         SdtSessionSDT session = SignedIn( cache);
+         SdtSessionSDT read;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamsessionapiread( context).execute( cache, new SdtAPISessionParSDT( context) { gxTpr_Mode = "READ" }, out read, out errors);
+         Assert.Equal( "", Codes( errors));
+         Assert.Equal( session.gxTpr_Token, read.gxTpr_Token);
+         Assert.Equal( "A", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
+      }
+
+      [Fact]
       public void AnIdleSessionExpiresAndItsTokenIsRefused( )
       {
          SdtCacheRepository cache = TestRepository.LoadCache( context);
@@ -207,6 +221,20 @@ namespace Security.Tests
          Assert.False( session.gxTpr_Isended);
          SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
          Assert.Equal( "", Codes( errors));
+      }
+
+      [Fact]
+      public void AClonedSessionKeepsAnAppTokenLifetimeOfTenHours( )
+      {
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         SdtSessionSDT session = SignedIn( cache);
+         DateTime login = DateTime.Now.AddMinutes( -1);
+         Query( "UPDATE [Session] SET [SesLogDate] = @p0, [SesAppTokenExp] = @p1 WHERE [SesToken] = @p2", login.ToString( "yyyy-MM-dd HH:mm:ss.fff"), login.AddHours( 10).ToString( "yyyy-MM-dd HH:mm:ss.fff"), session.gxTpr_Token);
+         string clone;
+         new gamclonesessiontodb( context).execute( cache, session.gxTpr_Token, out clone);
+         Assert.NotEqual( "", clone);
+         DateTime expires = Convert.ToDateTime( Query( "SELECT [SesAppTokenExp] FROM [Session] WHERE [SesToken] = @p0", clone));
+         Assert.InRange( expires, DateTime.Now.AddHours( 9.9), DateTime.Now.AddHours( 10.1));
       }
    }
 }
