@@ -1334,7 +1334,7 @@ namespace GeneXus.Security.API
 		private SdtUserSDT AV41User ;
 	}
 
-	// gamapplicationinsert__gam stands again, whole, in gamdeploytool_noncloud.cs; that copy is built.
+	// gamapplicationinsert__gam stands again, whole, in gamendsessionsbyuser.cs; that copy is built.
 #if GAMAPPLICATIONINSERT_GAM_REPEAT
 	/// <summary>
 	/// This data store has no cursors. It is built only so the provider exists.
