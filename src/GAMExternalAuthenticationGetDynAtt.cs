@@ -54,8 +54,7 @@ namespace GeneXus.Security.API
                                       string aP2_jsonIn ,
                                       SdtPropertySimpleSDT aP3_PropertySimpleSDT )
 		{
-			// aP4_User is a field that is never assigned before this call, so it is passed as
-			// null. That null then replaces AV15User, and executePrivate reads AV15User directly.
+			aP4_User = new SdtUserSDT(context);
 			execute(aP0_CacheRepository, aP1_TraceTXT, aP2_jsonIn, aP3_PropertySimpleSDT, ref aP4_User);
 			return AV15User ;
 		}
@@ -73,12 +72,12 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationgetdynatt.AV12jsonIn = aP2_jsonIn;
 			objgamexternalauthenticationgetdynatt.AV8PropertySimpleSDT = aP3_PropertySimpleSDT;
 			objgamexternalauthenticationgetdynatt.AV15User = aP4_User;
-			// The copy runs asynchronously. aP4_User receives this instance's AV15User, not the
-			// copy's result.
+			// The copy runs asynchronously. aP4_User receives the copy's AV15User, the user the
+			// caller passed in.
 			objgamexternalauthenticationgetdynatt.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationgetdynatt.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationgetdynatt);
-			aP4_User=this.AV15User;
+			aP4_User=objgamexternalauthenticationgetdynatt.AV15User;
 		}
 
 		void executePrivateCatch( object stateInfo )
@@ -151,8 +150,9 @@ namespace GeneXus.Security.API
 					if ( StringUtil.StrCmp(StringUtil.Trim( StringUtil.Lower( AV17Value)), context.GetMessage( "true", "")) == 0 )
 					{
 						AV15User.gxTpr_Isblocked = true;
-						// AV13Now is initialized to DateTime.MinValue and never reassigned, so
-						// this stores the same value as the unblocked branch.
+						// AV13Now takes the current time here, so the block date records when the
+						// user was blocked.
+						AV13Now = DateTimeUtil.Now( context);
 						AV15User.gxTpr_Lastblockeddate = AV13Now;
 						// Error code 10 is added to AV11Errors. That collection is local and is
 						// never returned to the caller.

@@ -63,8 +63,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// The work runs on a separate instance through Submit. The value copied back to the caller
-		/// comes from this instance, not from the submitted one, so it does not reflect the
-		/// migration's result.
+		/// is read from that instance, so the caller keeps its own repository object; it does not
+		/// wait for the migration's result.
 		/// </summary>
 		public void executeSubmit( ref SdtRepositoryCreateSDT aP0_RepositoryCreate )
 		{
@@ -74,7 +74,7 @@ namespace GeneXus.Security.API
 			objgammigra306to400.context.SetSubmitInitialConfig(context);
 			objgammigra306to400.initialize();
 			Submit( executePrivateCatch,objgammigra306to400);
-			aP0_RepositoryCreate=this.AV14RepositoryCreate;
+			aP0_RepositoryCreate=objgammigra306to400.AV14RepositoryCreate;
 		}
 
 		/// <summary>
@@ -168,6 +168,10 @@ namespace GeneXus.Security.API
 				// The same AV36Application object is passed by ref for each repository in turn.
 				// Errors come back in AV38ErrorsAppGAM, which is replaced on every pass.
 				new createappgam(context ).execute(  ref AV36Application, AV24RepId, AV37UserGUIDLoged, out  AV38ErrorsAppGAM) ;
+				if ( AV38ErrorsAppGAM.Count > 0 )
+				{
+					AV9IsOk = false;
+				}
 				AV43GXV1 = (int)(AV43GXV1+1);
 			}
 			/* Using cursor P00FQ4 */

@@ -96,7 +96,8 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// A new instance is filled with the inputs and handed to Submit, which runs
-		/// executePrivateCatch with it. The outputs here are copied from this instance's fields.
+		/// executePrivateCatch with it. The by-reference values are read back from that instance,
+		/// so the caller keeps its own; the out values are copied from this instance's fields.
 		/// </summary>
 		public void executeSubmit( SdtCacheRepository aP0_CacheRepository ,
                                  ref SdtUserSDT aP1_User ,
@@ -124,8 +125,8 @@ namespace GeneXus.Security.API
 			objgamsearchuserbyexternalidemail.context.SetSubmitInitialConfig(context);
 			objgamsearchuserbyexternalidemail.initialize();
 			Submit( executePrivateCatch,objgamsearchuserbyexternalidemail);
-			aP1_User=this.AV15User;
-			aP5_AuthenticationTypeName=this.AV8AuthenticationTypeName;
+			aP1_User=objgamsearchuserbyexternalidemail.AV15User;
+			aP5_AuthenticationTypeName=objgamsearchuserbyexternalidemail.AV8AuthenticationTypeName;
 			aP6_UserGUID=this.AV17UserGUID;
 			aP7_UserExist=this.AV16UserExist;
 			aP8_Errors=this.AV12Errors;
@@ -378,7 +379,7 @@ namespace GeneXus.Security.API
 				});
 				/* Using cursor P00N97 */
 				pr_default.execute(5, new Object[] {AV28Userlogin_2_auttypename, AV27Userlogin_1_cacherepository.gxTpr_Anonymoususerguid, AV27Userlogin_1_cacherepository.gxTpr_Namespace, AV29Userlogin_3_username, AV29Userlogin_3_username, AV29Userlogin_3_username, AV29Userlogin_3_username});
-				// One query matches the name against the user name, the e-mail (with LIKE), the
+				// One query matches the name against the user name, the e-mail, the
 				// external ID, or the namespace/identification expression. The first row in
 				// namespace, login type and name order wins.
 				while ( (pr_default.getStatus(5) != 101) )
@@ -874,8 +875,8 @@ namespace GeneXus.Security.API
 					,new CursorDef("P00N94", "SELECT UserName, UserIsDevice, UserIsDlt, UserEMail, UserAutTypeName, UserNameSpace, UserGUID, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE UserNameSpace = @AV10CacheRepositoryN and UserAutTypeName = ( @AV8AuthenticationTypeName) and UserEMail = ( @AV15UserEMail) ORDER BY UserNameSpace, UserAutTypeName, UserEMail ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N94,100, GxCacheFrequency.OFF ,true,false )
 					,new CursorDef("P00N95", "SELECT UserName, UserIsDevice, UserIsDlt, UserEMail, UserAutTypeName, UserNameSpace, UserGUID, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE UserNameSpace = @AV10CacheRepositoryN and UserAutTypeName = ( @AV14OriginalAuthenticationTypeName) and UserEMail = ( @AV15UserEMail) ORDER BY UserNameSpace, UserAutTypeName, UserEMail ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N95,100, GxCacheFrequency.OFF ,true,false )
 					,new CursorDef("P00N96", "SELECT UserIsDevice, UserIsDlt, UserName, UserAutTypeName, UserNameSpace, UserGUID FROM GAMUser WHERE UserNameSpace = @AV10CacheRepositoryN and UserAutTypeName = ( @AV8AuthenticationTypeName) and UserName = ( @AV15UserName) ORDER BY UserNameSpace, UserAutTypeName, UserName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N96,100, GxCacheFrequency.OFF ,true,false )
-					,new CursorDef("P00N97", "SELECT UserGUID, UserIsDlt, UserIsDevice, UserEMail, UserName, UserAutTypeName, UserNameSpace, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE (UserAutTypeName = ( @AV28Userlogin_2_auttypename) or @AV28Userlogin_2_auttypename = ( '')) AND (UserGUID <> ( @AV27Userlogin_1_cacherepository__Anonymoususerguid) or @AV27Userlogin_1_cacherepository__Anonymoususerguid = ( '')) AND UserNameSpace = ( @AV27Userlogin_1_cacherepository__Namespace) AND ((UserName = ( @AV29Userlogin_3_username)) or UserEMail like ( @AV29Userlogin_3_username) or UserExtId = ( @AV29Userlogin_3_username) or (( @AV27Userlogin_1_cacherepository__Namespace + ':' + @AV27Userlogin_1_cacherepository__Useridentification = @AV30Udparg4))) ORDER BY UserNameSpace, UserAutTypeName, UserName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N97,100, GxCacheFrequency.OFF ,true,false )
-					,new CursorDef("P00N98", "SELECT UserGUID, UserIsDlt, UserIsDevice, UserEMail, UserName, UserAutTypeName, UserNameSpace, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE (UserAutTypeName = ( @AV28Userlogin_2_auttypename) or @AV28Userlogin_2_auttypename = ( '')) AND (UserGUID <> ( @AV27Userlogin_1_cacherepository__Anonymoususerguid) or @AV27Userlogin_1_cacherepository__Anonymoususerguid = ( '')) AND UserNameSpace = ( @AV27Userlogin_1_cacherepository__Namespace) AND ((UserName = ( @AV29Userlogin_3_username)) or UserEMail like ( @AV29Userlogin_3_username) or UserExtId = ( @AV29Userlogin_3_username) or (( @AV27Userlogin_1_cacherepository__Namespace + ':' + @AV27Userlogin_1_cacherepository__Useridentification = @AV32Udparg5))) ORDER BY UserNameSpace, UserAutTypeName, UserName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N98,100, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P00N97", "SELECT UserGUID, UserIsDlt, UserIsDevice, UserEMail, UserName, UserAutTypeName, UserNameSpace, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE (UserAutTypeName = ( @AV28Userlogin_2_auttypename) or @AV28Userlogin_2_auttypename = ( '')) AND (UserGUID <> ( @AV27Userlogin_1_cacherepository__Anonymoususerguid) or @AV27Userlogin_1_cacherepository__Anonymoususerguid = ( '')) AND UserNameSpace = ( @AV27Userlogin_1_cacherepository__Namespace) AND ((UserName = ( @AV29Userlogin_3_username)) or UserEMail = ( @AV29Userlogin_3_username) or UserExtId = ( @AV29Userlogin_3_username) or (( @AV27Userlogin_1_cacherepository__Namespace + ':' + @AV27Userlogin_1_cacherepository__Useridentification = @AV30Udparg4))) ORDER BY UserNameSpace, UserAutTypeName, UserName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N97,100, GxCacheFrequency.OFF ,true,false )
+					,new CursorDef("P00N98", "SELECT UserGUID, UserIsDlt, UserIsDevice, UserEMail, UserName, UserAutTypeName, UserNameSpace, UserEnableTwoFactorAuth, UserTOTPEnable FROM GAMUser WHERE (UserAutTypeName = ( @AV28Userlogin_2_auttypename) or @AV28Userlogin_2_auttypename = ( '')) AND (UserGUID <> ( @AV27Userlogin_1_cacherepository__Anonymoususerguid) or @AV27Userlogin_1_cacherepository__Anonymoususerguid = ( '')) AND UserNameSpace = ( @AV27Userlogin_1_cacherepository__Namespace) AND ((UserName = ( @AV29Userlogin_3_username)) or UserEMail = ( @AV29Userlogin_3_username) or UserExtId = ( @AV29Userlogin_3_username) or (( @AV27Userlogin_1_cacherepository__Namespace + ':' + @AV27Userlogin_1_cacherepository__Useridentification = @AV32Udparg5))) ORDER BY UserNameSpace, UserAutTypeName, UserName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00N98,100, GxCacheFrequency.OFF ,true,false )
 				};
 			 }
 		}

@@ -132,13 +132,14 @@ namespace GeneXus.Security.API
          objgamexternalauthenticationgamremoterest.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationgamremoterest.initialize();
          Submit( executePrivateCatch,objgamexternalauthenticationgamremoterest);
-         // The values copied back here come from this instance, not the submitted one. The outputs
-         // therefore reflect this object's state, not the result of the submitted run.
-         aP3_LoginTmpPar=this.AV24LoginTmpPar;
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV16GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV36ValidRequiredDataPar;
-         aP6_User=this.AV35User;
-         aP7_Session=this.AV30Session;
+         // The by-reference values are read back from the submitted instance, so the caller keeps
+         // its own; the out values come from this instance and reflect this object's state, not the
+         // result of the submitted run.
+         aP3_LoginTmpPar=objgamexternalauthenticationgamremoterest.AV24LoginTmpPar;
+         aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationgamremoterest.AV16GAMExternalAuthenticatinInputSDT;
+         aP5_ValidRequiredDataPar=objgamexternalauthenticationgamremoterest.AV36ValidRequiredDataPar;
+         aP6_User=objgamexternalauthenticationgamremoterest.AV35User;
+         aP7_Session=objgamexternalauthenticationgamremoterest.AV30Session;
          aP8_RedirToURL=this.AV27RedirToURL;
          aP9_GAMExternalAuthenticationOutputSDT=this.AV17GAMExternalAuthenticationOutputSDT;
          aP10_Errors=this.AV13Errors;
@@ -168,8 +169,8 @@ namespace GeneXus.Security.API
       /// </summary>
       void executePrivate( )
       {
-         // Tracing dumps every parameter as JSON, including the input SDT that holds the username
-         // and password. Only the later AddVariable traces mask values.
+         // Tracing dumps every parameter as JSON. The input SDT is written with its password
+         // blanked, and the later AddVariable traces mask values.
          if ( AV10CacheRepository.gxTpr_Enabletracing > 0 )
          {
             context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationGAMRemoteRest ====== START ---");
@@ -177,7 +178,10 @@ namespace GeneXus.Security.API
             context.StatusMessage( "GAMTrace-Parm2:" + AV10CacheRepository.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm3:" + AV9AuthenticationType.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm4:" + AV24LoginTmpPar.ToJSonString(false, true));
+            string tracedPassword = AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password;
+            AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = "";
             context.StatusMessage( "GAMTrace-Parm5:" + AV16GAMExternalAuthenticatinInputSDT.ToJSonString(false, true));
+            AV16GAMExternalAuthenticatinInputSDT.gxTpr_Parm_password = tracedPassword;
             context.StatusMessage( "GAMTrace-Parm6:" + AV36ValidRequiredDataPar.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm7:" + AV35User.ToJSonString(false, true));
             context.StatusMessage( "GAMTrace-Parm8:" + AV30Session.ToJSonString(false, true));
@@ -857,14 +861,13 @@ namespace GeneXus.Security.API
          returnInSub = false;
          if ( StringUtil.StrCmp(AV9AuthenticationType.gxTpr_Gamremoterest.gxTpr_Versionpath, "v1.0") == 0 )
          {
-            // On first entry AV11Error is usually the empty instance from initialize, so its zero
-            // code sends the flow into the fallback parse below even after a successful
-            // ErrorRestSDT parse.
+            // A zero code in the parsed ErrorRestSDT error sends the flow into the fallback parse
+            // below.
             if ( AV12ErrorRestSDT.FromJSonString(AV28ResultHttpC, null) )
             {
                AV13Errors.Add(AV12ErrorRestSDT.gxTpr_Error, 0);
             }
-            if ( AV11Error.gxTpr_Code == 0 )
+            if ( AV12ErrorRestSDT.gxTpr_Error.gxTpr_Code == 0 )
             {
                // The list is cleared before the fallback attempt, which discards anything added
                // just above as well as any earlier errors from this call.

@@ -123,11 +123,11 @@ namespace GeneXus.Security.API
          objgamexternalauthenticationsaml20.context.SetSubmitInitialConfig(context);
          objgamexternalauthenticationsaml20.initialize();
          Submit( executePrivateCatch,objgamexternalauthenticationsaml20);
-         aP3_LoginTmpPar=this.AV21LoginTmpPar;
-         aP4_GAMExternalAuthenticatinInputSDT=this.AV14GAMExternalAuthenticatinInputSDT;
-         aP5_ValidRequiredDataPar=this.AV29ValidRequiredDataPar;
-         aP6_User=this.AV27User;
-         aP7_Session=this.AV25Session;
+         aP3_LoginTmpPar=objgamexternalauthenticationsaml20.AV21LoginTmpPar;
+         aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationsaml20.AV14GAMExternalAuthenticatinInputSDT;
+         aP5_ValidRequiredDataPar=objgamexternalauthenticationsaml20.AV29ValidRequiredDataPar;
+         aP6_User=objgamexternalauthenticationsaml20.AV27User;
+         aP7_Session=objgamexternalauthenticationsaml20.AV25Session;
          aP8_RedirToURL=this.AV23RedirToURL;
          aP9_GAMExternalAuthenticationOutputSDT=this.AV15GAMExternalAuthenticationOutputSDT;
          aP10_Errors=this.AV13Errors;
@@ -377,10 +377,9 @@ namespace GeneXus.Security.API
             while ( AV36GXV2 <= AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Count )
             {
                AV8PropertySimpleSDT = ((SdtPropertySimpleSDT)AV10AuthenticationType.gxTpr_Saml.gxTpr_Userinfo.gxTpr_Responseuserproperties.Item(AV36GXV2));
-               // Unlike the standard fields, this comparison lower-cases only the key, not the
-               // configured property value. A configured value with capital letters therefore
-               // never matches.
-               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( AV8PropertySimpleSDT.gxTpr_Value)) == 0 )
+               // Like the standard fields, this comparison lower-cases both the key and the
+               // configured property value, so the match is case-insensitive.
+               if ( StringUtil.StrCmp(AV20Key, StringUtil.Trim( StringUtil.Lower( AV8PropertySimpleSDT.gxTpr_Value))) == 0 )
                {
                   if ( AV11CacheRepository.gxTpr_Enabletracing > 0 )
                   {

@@ -106,13 +106,14 @@ namespace GeneXus.Security.API
 			objgamexternalauthenticationtwitter.context.SetSubmitInitialConfig(context);
 			objgamexternalauthenticationtwitter.initialize();
 			Submit( executePrivateCatch,objgamexternalauthenticationtwitter);
-			// These values are copied from this instance, not from the submitted one, so they do
-			// not carry the results of the background run.
-			aP3_LoginTmpPar=this.AV20LoginTmpPar;
-			aP4_GAMExternalAuthenticatinInputSDT=this.AV15GAMExternalAuthenticatinInputSDT;
-			aP5_ValidRequiredDataPar=this.AV36ValidRequiredDataPar;
-			aP6_User=this.AV35User;
-			aP7_Session=this.AV28Session;
+			// The by-reference values are read back from the submitted instance, so the caller
+			// keeps its own; the out values are copied from this instance, so they do not carry the
+			// results of the background run.
+			aP3_LoginTmpPar=objgamexternalauthenticationtwitter.AV20LoginTmpPar;
+			aP4_GAMExternalAuthenticatinInputSDT=objgamexternalauthenticationtwitter.AV15GAMExternalAuthenticatinInputSDT;
+			aP5_ValidRequiredDataPar=objgamexternalauthenticationtwitter.AV36ValidRequiredDataPar;
+			aP6_User=objgamexternalauthenticationtwitter.AV35User;
+			aP7_Session=objgamexternalauthenticationtwitter.AV28Session;
 			aP8_RedirToURL=this.AV24RedirToURL;
 			aP9_GAMExternalAuthenticationOutputSDT=this.AV37GAMExternalAuthenticationOutputSDT;
 			aP10_Errors=this.AV12Errors;
@@ -345,7 +346,10 @@ namespace GeneXus.Security.API
 						// Only the first error in the provider's list is shown, with its code
 						// formatted to four digits. An empty or non-JSON body skips this and
 						// leaves the message built from the HTTP error fields.
-						AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+						{
+							AV32String = StringUtil.Format( context.GetMessage( "%1 - Code:%2", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+						}
 					}
 					AV11Error = new SdtErrorSDT(context);
 					AV11Error.gxTpr_Code = 97;
@@ -444,7 +448,10 @@ namespace GeneXus.Security.API
 					AV33twitterError.FromJSonString(AV26ResultHttpC, null);
 					// Unlike step 3, the provider's message becomes the error text directly and is
 					// not wrapped in the domain message for code 97.
-					AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+					if ( AV33twitterError.gxTpr_Errors.Count > 0 )
+					{
+						AV32String = StringUtil.Format( context.GetMessage( "%1 (Twitter:%2)", ""), StringUtil.Trim( ((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Message), StringUtil.Trim( StringUtil.Str( (decimal)(((SdtGAMtwitterErrorSDT)AV33twitterError.gxTpr_Errors.Item(1)).gxTpr_Code), 4, 0)), "", "", "", "", "", "", "");
+					}
 				}
 				AV11Error = new SdtErrorSDT(context);
 				AV11Error.gxTpr_Code = 97;

@@ -301,8 +301,9 @@ namespace GeneXus.Security.API
 								   out SdtGAMAuthenticationUserExecuteEventsSDT aP14_GAMAuthenticationUserExecuteEventsSDT ,
 								   out GXBaseCollection<SdtErrorSDT> aP15_Errors )
 		{
-			// The work runs on a new instance, but outputs are read from this instance, not from
-			// the submitted one.
+			// The work runs on a new instance. The by-reference values are read back from it, so
+			// the caller keeps its own; the out values are read from this instance, not from the
+			// submitted one.
 			gamupdateorcreateuseringam objgamupdateorcreateuseringam;
 			objgamupdateorcreateuseringam = new gamupdateorcreateuseringam();
 			objgamupdateorcreateuseringam.AV9CacheRepository = aP0_CacheRepository;
@@ -324,9 +325,9 @@ namespace GeneXus.Security.API
 			objgamupdateorcreateuseringam.context.SetSubmitInitialConfig(context);
 			objgamupdateorcreateuseringam.initialize();
 			Submit( executePrivateCatch,objgamupdateorcreateuseringam);
-			aP9_ValidRequiredDataPar=this.AV35ValidRequiredDataPar;
-			aP10_UserGUID=this.AV29UserGUID;
-			aP11_User=this.AV23User;
+			aP9_ValidRequiredDataPar=objgamupdateorcreateuseringam.AV35ValidRequiredDataPar;
+			aP10_UserGUID=objgamupdateorcreateuseringam.AV29UserGUID;
+			aP11_User=objgamupdateorcreateuseringam.AV23User;
 			aP12_isUserOK=this.AV38isUserOK;
 			aP13_UserDataReqComplete=this.AV25UserDataReqComplete;
 			aP14_GAMAuthenticationUserExecuteEventsSDT=this.AV39GAMAuthenticationUserExecuteEventsSDT;
@@ -469,8 +470,9 @@ namespace GeneXus.Security.API
 					{
 						if ( ! AV15GAMExternalAuthenticationOutput.gxTpr_Userupdateisblocked )
 						{
-							// The web service version is forced on the shared authentication-type
-							// object, so the caller sees this change as well.
+							// The web service version is set on the shared authentication-type
+							// object during the block check and put back afterwards.
+							var previousVersion = AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version;
 							AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version = "GAM10";
 							AV30UserIsBlk = A59UserIsBlk;
 							new gamcheckuserisblocked(context ).execute( AV9CacheRepository, A546UserBlkLastDate, ref  AV30UserIsBlk, out  AV12Errors2) ;
@@ -482,6 +484,7 @@ namespace GeneXus.Security.API
 							}
 							new gamconcaterrors(context ).execute( ref  AV11Errors,  AV12Errors2) ;
 							A59UserIsBlk = AV30UserIsBlk;
+							AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version = previousVersion;
 						}
 					}
 					// All field updates below are skipped when errors exist. The row is still

@@ -81,7 +81,7 @@ namespace GeneXus.Security.API
 			objgamvaliduserlogin.context.SetSubmitInitialConfig(context);
 			objgamvaliduserlogin.initialize();
 			Submit( executePrivateCatch,objgamvaliduserlogin);
-			aP1_UserLogin=this.AV8UserLogin;
+			aP1_UserLogin=objgamvaliduserlogin.AV8UserLogin;
 			aP2_UserName=this.AV11UserName;
 			aP3_AuthenticationType=this.AV20AuthenticationType;
 			aP4_Errors=this.AV29Errors;
@@ -185,7 +185,7 @@ namespace GeneXus.Security.API
 					AV15Error.gxTpr_Message = gxdomaingamerrormessages.getDescription(context,AV15Error.gxTpr_Code);
 					AV29Errors.Add(AV15Error, 0);
 				}
-				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV8UserLogin)) )
+				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV11UserName)) )
 				{
 					AV15Error = new SdtErrorSDT(context);
 					AV15Error.gxTpr_Code = (long)(6);

@@ -81,9 +81,9 @@ namespace GeneXus.Security.API
 			objgamvalidwebsessionsession.context.SetSubmitInitialConfig(context);
 			objgamvalidwebsessionsession.initialize();
 			Submit( executePrivateCatch,objgamvalidwebsessionsession);
-			// The submitted run works on its own copy, so what returns here is this instance's
-			// values, not what the submitted run will compute.
-			aP3_Session=this.AV15Session;
+			// The session is read back from the submitted run, so the caller keeps its own; the
+			// errors are this instance's values, not what the submitted run will compute.
+			aP3_Session=objgamvalidwebsessionsession.AV15Session;
 			aP4_Errors=this.AV14Errors;
 		}
 
@@ -128,8 +128,9 @@ namespace GeneXus.Security.API
 				{
 					if ( AV8CacheRepository.gxTpr_Sessionexpiresonipchange )
 					{
-						// AV9IPAddress is only ever set to an empty string in this class, so any
-						// session with a non-empty initial IP fails this comparison.
+						// AV9IPAddress holds the address of the current request, read the same way as
+						// the session's initial IP, and compared with it.
+						AV9IPAddress = new gamreturncurrentipaddress(context ).executeUdp( );
 						if ( StringUtil.StrCmp(AV15Session.gxTpr_Initialipaddress, AV9IPAddress) != 0 )
 						{
 							AV13Error = new SdtErrorSDT(context);

@@ -67,10 +67,11 @@ namespace GeneXus.Security.API
          objgamapplicationsaveauthremotepermissions.AV11Errors = new GXBaseCollection<SdtErrorSDT>( context, "ErrorSDT", "genexus.security");
          objgamapplicationsaveauthremotepermissions.context.SetSubmitInitialConfig(context);
          objgamapplicationsaveauthremotepermissions.initialize();
-         // Runs asynchronously, so the out values here are this instance's fields and not the
-         // results of the submitted copy.
+         // Runs asynchronously. The application is read back from the submitted copy, so the caller
+         // keeps its own; the errors are this instance's field and not the results of the submitted
+         // copy.
          Submit( executePrivateCatch,objgamapplicationsaveauthremotepermissions);
-         aP1_Application=this.AV8Application;
+         aP1_Application=objgamapplicationsaveauthremotepermissions.AV8Application;
          aP2_Errors=this.AV11Errors;
       }
 
@@ -113,8 +114,7 @@ namespace GeneXus.Security.API
          pr_default.close(0);
          if ( AV14GXLvl4 == 0 )
          {
-            // Each insert replaces AV11Errors, so errors from the first insert are lost if the
-            // second insert also runs.
+            // The first insert sets AV11Errors; errors from the second insert are appended to it.
             new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  AV11Errors) ;
          }
          // A new object is created so that fields set on the first permission do not carry over
@@ -136,7 +136,12 @@ namespace GeneXus.Security.API
          pr_default.close(1);
          if ( AV15GXLvl15 == 0 )
          {
-            new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  AV11Errors) ;
+            GXBaseCollection<SdtErrorSDT> GXt_Errors;
+            new applicationpermissionapi(context ).execute(  "Insert",  AV8Application.gxTpr_Id,  AV9ApplicationPermissionSDT, out  GXt_Errors) ;
+            for ( int GXt_Idx = 1 ; GXt_Idx <= GXt_Errors.Count ; GXt_Idx++ )
+            {
+               AV11Errors.Add((SdtErrorSDT)GXt_Errors.Item(GXt_Idx), 0);
+            }
          }
          // cleanup calls ExitApp, so nothing after this point in the flow runs.
          cleanup();
