@@ -470,10 +470,6 @@ namespace GeneXus.Security.API
 					{
 						if ( ! AV15GAMExternalAuthenticationOutput.gxTpr_Userupdateisblocked )
 						{
-							// The web service version is set on the shared authentication-type
-							// object during the block check and put back afterwards.
-							var previousVersion = AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version;
-							AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version = "GAM10";
 							AV30UserIsBlk = A59UserIsBlk;
 							new gamcheckuserisblocked(context ).execute( AV9CacheRepository, A546UserBlkLastDate, ref  AV30UserIsBlk, out  AV12Errors2) ;
 							// Errors from the block check on this path permit a commit at the end,
@@ -484,7 +480,6 @@ namespace GeneXus.Security.API
 							}
 							new gamconcaterrors(context ).execute( ref  AV11Errors,  AV12Errors2) ;
 							A59UserIsBlk = AV30UserIsBlk;
-							AV8AuthenticationType.gxTpr_Externalwebservice.gxTpr_Version = previousVersion;
 						}
 					}
 					// All field updates below are skipped when errors exist. The row is still
