@@ -156,8 +156,8 @@ namespace GeneXus.Security.API {
          {
             context.StatusMessage( "GAMTrace-==+++GAMExternalAuthenticationFacebook ====== START ---") ;
             context.StatusMessage( "GAMTrace-Parm1:"+StringUtil.Str( (decimal)(AV35GAMAuthenticationStep), 4, 0)) ;
-            context.StatusMessage( "GAMTrace-Parm2:"+AV9CacheRepository.ToJSonString(false, true)) ;
-            context.StatusMessage( "GAMTrace-Parm3:"+AV8AuthenticationType.ToJSonString(false, true)) ;
+            context.StatusMessage( "GAMTrace-Parm2:"+StringUtil.StrReplace( AV9CacheRepository.ToJSonString(false, true), StringUtil.Trim( AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret), "***")) ;
+            context.StatusMessage( "GAMTrace-Parm3:"+StringUtil.StrReplace( AV8AuthenticationType.ToJSonString(false, true), StringUtil.Trim( AV8AuthenticationType.gxTpr_Facebook.gxTpr_Clientsecret), "***")) ;
             context.StatusMessage( "GAMTrace-Parm4:"+AV21LoginTmpPar.ToJSonString(false, true)) ;
             context.StatusMessage( "GAMTrace-Parm5:"+AV17GAMExternalAuthenticatinInputSDT.ToJSonString(false, true)) ;
             context.StatusMessage( "GAMTrace-Parm6:"+AV33ValidRequiredDataPar.ToJSonString(false, true)) ;
