@@ -317,7 +317,9 @@ namespace GeneXus.Security.API
 			}
 			AV18httpClient = new GeneXus.Http.Client.GxHttpClient( context);
 			AV17Host = "www.googleapis.com";
-			AV29StrCall = "oauth2/"+AV8AuthenticationType.gxTpr_Google.gxTpr_Versionpath+"/userinfo?access_token="+AV35ExternalToken;
+			GXt_char1 = "";
+			new gamurlencode(context ).execute(  AV35ExternalToken, out  GXt_char1) ;
+			AV29StrCall = "oauth2/"+AV8AuthenticationType.gxTpr_Google.gxTpr_Versionpath+"/userinfo?access_token="+GXt_char1;
 			AV18httpClient.Secure = 1;
 			AV18httpClient.Port = 443;
 			AV18httpClient.Host = AV17Host;
