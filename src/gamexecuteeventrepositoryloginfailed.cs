@@ -176,6 +176,12 @@ namespace GeneXus.Security.API
 					AV14FailedSession.gxTpr_Loginretrycount = 0;
 					AV14FailedSession.gxTpr_Status = "R";
 					AV14FailedSession.gxTpr_Type = AV19LoginTmpPar.gxTpr_Sessiontype;
+					GXt_char1 = AV19LoginTmpPar.gxTpr_Authenticationtypename;
+					// The authentication type name is passed by ref and written back into the
+					// login parameters. This means composeuserlogin below sees the value returned
+					// here.
+					new GeneXus.Security.API.gamvalidrepositoryauthenticationtype(context ).execute(  AV10CacheRepository,  false, out  AV31MasterAuthRepositoryGUID, ref  GXt_char1, out  AV8AuthenticationType, out  AV17isValidAuthType) ;
+					AV19LoginTmpPar.gxTpr_Authenticationtypename = GXt_char1;
 					if ( StringUtil.Len( StringUtil.RTrim( AV19LoginTmpPar.gxTpr_Authenticationimpersonate)) > 0 )
 					{
 						AV16isImpersonate = true;
@@ -186,12 +192,6 @@ namespace GeneXus.Security.API
 						AV9AuthenticationTypeName = AV8AuthenticationType.gxTpr_Name;
 					}
 					AV14FailedSession.gxTpr_Authenticationtypename = AV9AuthenticationTypeName;
-					GXt_char1 = AV19LoginTmpPar.gxTpr_Authenticationtypename;
-					// The authentication type name is passed by ref and written back into the
-					// login parameters. This means composeuserlogin below sees the value returned
-					// here.
-					new GeneXus.Security.API.gamvalidrepositoryauthenticationtype(context ).execute(  AV10CacheRepository,  false, out  AV31MasterAuthRepositoryGUID, ref  GXt_char1, out  AV8AuthenticationType, out  AV17isValidAuthType) ;
-					AV19LoginTmpPar.gxTpr_Authenticationtypename = GXt_char1;
 					AV14FailedSession.gxTpr_Authenticationtype = AV8AuthenticationType.gxTpr_Type;
 					GXt_char1 = "";
 					new GeneXus.Security.API.composeuserlogin(context ).execute(  AV10CacheRepository.gxTpr_Namespace,  AV19LoginTmpPar.gxTpr_Authenticationtypename,  AV25UserName, out  GXt_char1) ;
