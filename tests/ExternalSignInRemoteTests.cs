@@ -41,6 +41,20 @@ namespace Security.Tests
       }
    }
 
+   /// <summary>The handler that a subscription to the login-failed event names: it keeps the
+   /// failed session that the event gives.</summary>
+   public static class LoginFailedRecorder
+   {
+      public static string Input;
+
+      public static bool Handle( string eventName, string input, out string output)
+      {
+         Input = input;
+         output = "";
+         return true;
+      }
+   }
+
    // [J5] Sign-in through the custom, web-service and remote-server types.
    [Collection( "database")]
    public class ExternalSignInRemoteTests : SignInSteps
@@ -133,6 +147,38 @@ namespace Security.Tests
 
             Assert.Null( SignIn( cache, "ws20", "frank", "wrong", out errors));
             Assert.Equal( "11 The user name or password is not valid.", Messages( errors));
+         }
+      }
+
+      [Fact]
+      public void WebServiceSignInRefusedGivesTheLoginFailedEventItsType( )
+      {
+         using (LoginWebServiceStandIn service = new LoginWebServiceStandIn( "/ws/auth.gamwslogin.svc"))
+         {
+            Config.SetValue( "HttpHostMap", service.HostMap( "wslogin.example.com"));
+            service.AddUser( "frank", "frank-pw", "frank@ws.example.com", "Frank", "Service", "sales");
+            SdtCacheRepository cache = ConfigureAnyToken( "ws20", "ExternalWebService", "Server.Name", "wslogin.example.com", "Server.Port", "8080", "Server.BaseURL", "ws", "Package", "auth", "Name", "gamwslogin", "Extension", "svc", "Version", "GAM20");
+            SdtEventSuscription subscription = new SdtEventSuscription( context);
+            subscription.gxTpr_Repid = cache.gxTpr_Id;
+            subscription.gxTpr_Evesusid = "on-loginfailed";
+            subscription.gxTpr_Evesusentity = "repository-loginfailed";
+            subscription.gxTpr_Evesusclassname = typeof( LoginFailedRecorder).FullName;
+            subscription.gxTpr_Evesusmethodname = "Handle";
+            subscription.gxTpr_Evesusfilename = "Security.Tests.dll";
+            subscription.Save();
+            context.CommitDataStores( "test", null);
+            // A new subscription is stored unsubscribed; subscribing is a change of status.
+            subscription = new SdtEventSuscription( context);
+            subscription.Load( cache.gxTpr_Id, "on-loginfailed");
+            subscription.gxTpr_Evesusstatus = "s";
+            subscription.Save();
+            Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
+            context.CommitDataStores( "test", null);
+            new gamremovecache( context).execute( cache, "com.genexus.gam.eventsubs", "", "");
+            GXBaseCollection<SdtErrorSDT> errors;
+            Assert.Null( SignIn( cache, "ws20", "frank", "wrong", out errors));
+            Assert.Equal( "11 The user name or password is not valid.", Messages( errors));
+            Assert.Equal( "ws20", (string)JObject.Parse( LoginFailedRecorder.Input)["Authenticationtypename"]);
          }
       }
 

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -50,6 +51,17 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void GoogleSignInWithATokenHoldingAPlusSignsTheUserIn( )
+      {
+         SdtCacheRepository cache = ConfigureAnyToken( "google", "Google", "ClientId", ClientId, "ClientSecret", ClientSecret, "SiteURL", SiteUrl, "VersionPath", "v2");
+         SdtUserSDT user;
+         GXBaseCollection<SdtErrorSDT> errors;
+         SdtSessionSDT session = CallBack( SignInUrl( cache, "google"), "ann+lee", new gamexternalauthenticationgoogle( context).execute, out user, out errors);
+         Assert.Equal( "", Messages( errors));
+         AssertSignedIn( session, "ann+lee@example.com", "id-ann+lee", "google");
+      }
+
+      [Fact]
       public void FacebookSignInGivesTheUrlThenTheCodeSignsTheUserIn( )
       {
          SdtCacheRepository cache = ConfigureAnyToken( "facebook", "Facebook", "ClientId", ClientId, "ClientSecret", ClientSecret, "SiteURL", SiteUrl, "VersionPath", "v11.0");
@@ -65,6 +77,39 @@ namespace Security.Tests
          Assert.Equal( "", Messages( errors));
          AssertSignedIn( session, "id-bob", "id-bob", "facebook");
          Assert.Equal( "bob@example.com", user.gxTpr_Email);
+      }
+
+      [Fact]
+      public void FacebookSignInWithATokenAndTracingTracesNoClientSecret( )
+      {
+         SdtCacheRepository cache = ConfigureAnyToken( "facebook", "Facebook", "ClientId", ClientId, "ClientSecret", ClientSecret, "SiteURL", SiteUrl, "VersionPath", "v11.0");
+         SdtUserSDT user;
+         GXBaseCollection<SdtErrorSDT> errors;
+         CallBack( SignInUrl( cache, "facebook"), "bob", new gamexternalauthenticationfacebook( context).execute, out user, out errors);
+         SdtLoginTmpParSDT loginTmpPar;
+         SdtCacheRepository_Authentication authType = LoginState( Query( SignInUrl( cache, "facebook"), "state"), out cache, out loginTmpPar);
+         cache.gxTpr_Enabletracing = 1;
+         SdtGAMExternalAuthenticatinInputSDT input = new SdtGAMExternalAuthenticatinInputSDT( context);
+         input.gxTpr_Parm_oauthtoken = "at-bob";
+         SdtValidRequiredDataParSDT validRequiredData = new SdtValidRequiredDataParSDT( context);
+         user = new SdtUserSDT( context);
+         SdtSessionSDT session = new SdtSessionSDT( context);
+         string redirect;
+         SdtGAMExternalAuthenticationOutputSDT output;
+         TextWriter console = Console.Out;
+         StringWriter trace = new StringWriter();
+         Console.SetOut( trace);
+         try
+         {
+            new gamexternalauthenticationfacebook( context).execute( 4, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors);
+         }
+         finally
+         {
+            Console.SetOut( console);
+         }
+         Assert.Equal( "", Messages( errors));
+         Assert.Equal( "id-bob", user.gxTpr_Externalid);
+         Assert.DoesNotContain( ClientSecret, trace.ToString());
       }
 
       [Fact]
