@@ -659,7 +659,7 @@ namespace GeneXus.Security.API {
                // Expired sessions are rejected and roles are reloaded. The session is looked up by
                // the token held in the one-time-password data.
                AV149GAMGetSessionFromDBValid_SDT.gxTpr_Sessionstatus = false;
-               AV149GAMGetSessionFromDBValid_SDT.gxTpr_Sessionexpired = false;
+               AV149GAMGetSessionFromDBValid_SDT.gxTpr_Sessionexpired = true;
                AV149GAMGetSessionFromDBValid_SDT.gxTpr_Updatesession = false;
                AV149GAMGetSessionFromDBValid_SDT.gxTpr_Savewebsession = true;
                AV149GAMGetSessionFromDBValid_SDT.gxTpr_Uservalid = true;
