@@ -235,7 +235,7 @@ namespace GeneXus.Security.API
 							AV9Session.gxTpr_Lastaccessdb = AV15Now;
 							AV9Session.gxTpr_Lastaccess = AV15Now;
 							AV35Sessions_1_repositoryid = AV8CacheRepository.gxTpr_Id;
-							AV36Sessions_2_token = AV11Token;
+							AV36Sessions_2_token = AV9Session.gxTpr_Token;
 							/* Using cursor P00IC2 */
 							pr_default.execute(0, new Object[] {AV15Now, AV35Sessions_1_repositoryid, AV36Sessions_2_token});
 							pr_default.close(0);
