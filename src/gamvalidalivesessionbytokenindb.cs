@@ -270,7 +270,7 @@ namespace GeneXus.Security.API
 				}
 				else if ( AV23Session.gxTpr_Type == 1 )
 				{
-					if ( AV8CacheRepository.gxTpr_Sessionexpiresonipchange && ( StringUtil.StrCmp(A84SesIPAdd, AV16IPAddress) != 0 ) )
+					if ( AV8CacheRepository.gxTpr_Sessionexpiresonipchange && ( StringUtil.StrCmp(AV23Session.gxTpr_Initialipaddress, AV16IPAddress) != 0 ) )
 					{
 						AV10Error = new SdtErrorSDT(context);
 						AV10Error.gxTpr_Code = 119;
