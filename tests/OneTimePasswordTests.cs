@@ -226,6 +226,24 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void Otp_TheRightCodeForASessionThatHasExpired_DoesNotSignTheUserIn( )
+      {
+         SdtCacheRepository cache = ConfigureOtp( 3, 300);
+         repository.Sql( "UPDATE [SecurityPolicy] SET [SecPolSesTimeOut] = 20");
+         SdtUserSDT user;
+         string code = RequestCode( cache, out user);
+         SdtOneTimePasswordSDT otp;
+         Assert.Equal( "[]", SignIn( cache, 2, code, out user, out otp).ToJSonString( false));
+         // The temporary session has been idle past the policy's 20-minute web-session timeout.
+         repository.Sql( "UPDATE [Session] SET [SesLastAcc] = @p0 WHERE [SesToken] = @p1", DateTime.Now.AddHours( -1).ToString( "yyyy-MM-dd HH:mm:ss.fff"), otp.gxTpr_Sessiontoken);
+
+         SdtSessionSDT session = new SdtSessionSDT( context);
+         GXBaseCollection<SdtErrorSDT> errors = Session( cache, "OTPVALID", user, otp, ref session);
+         Assert.Equal( 13, Assert.Single( errors).gxTpr_Code);
+         Assert.Equal( "E", repository.Sql( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", otp.gxTpr_Sessiontoken));
+      }
+
+      [Fact]
       public void Otp_WrongCodes_AreCountedAndPastTheLimitLockTheUsersCodes( )
       {
          SdtCacheRepository cache = ConfigureOtp( 2, 300);

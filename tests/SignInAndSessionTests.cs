@@ -160,6 +160,19 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void AStoredWebSessionFromTheSameAddressPassesTheIpChangeCheck( )
+      {
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         cache.gxTpr_Sessionexpiresonipchange = true;
+         SdtSessionSDT session = SignedIn( cache);
+         GXBaseCollection<SdtErrorSDT> errors;
+         SdtSessionSDT read = SessionApi( cache, "GET", null, "", out errors);
+         Assert.Equal( "", Codes( errors));
+         Assert.Equal( session.gxTpr_Token, read.gxTpr_Token);
+         Assert.Equal( "A", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
+      }
+
+      [Fact]
       public void AnIdleSessionExpiresAndItsTokenIsRefused( )
       {
          SdtCacheRepository cache = TestRepository.LoadCache( context);
@@ -175,6 +188,26 @@ namespace Security.Tests
          Assert.Equal( "E", Query( "SELECT [SesSts] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
          SessionApi( cache, "CHKGIVTOKEN", null, session.gxTpr_Token, out errors);
          Assert.Equal( "13", Codes( errors));
+      }
+
+      [Fact]
+      public void ALiveSessionReadWithUpdateStoresItsLastAccessAndClearsTheReloadFlag( )
+      {
+         SdtCacheRepository cache = TestRepository.LoadCache( context);
+         SdtSessionSDT session = SignedIn( cache);
+         string before = DateTime.Now.AddMinutes( -5).ToString( "yyyy-MM-dd HH:mm:ss.fff");
+         Query( "UPDATE [Session] SET [SesReload] = 1, [SesLastAcc] = @p0 WHERE [SesToken] = @p1", before, session.gxTpr_Token);
+         SdtGAMGetSessionFromDBForeach_SDT foreachSdt = new SdtGAMGetSessionFromDBForeach_SDT( context) { gxTpr_Sessionfromdbmode = 1, gxTpr_Token = session.gxTpr_Token, gxTpr_Usecurrentrepository = true };
+         SdtGAMGetSessionFromDBValid_SDT valid = new SdtGAMGetSessionFromDBValid_SDT( context) { gxTpr_Sessionstatus = true, gxTpr_Sessionexpired = true, gxTpr_Updatesession = true, gxTpr_Uservalid = true };
+         SdtUserSDT user = new SdtUserSDT( context);
+         SdtSessionSDT read = new SdtSessionSDT( context);
+         SdtGAMGetSessionFromDBOutput_SDT output;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamgetsessionfromdbandcompletews( context).execute( cache, foreachSdt, valid, ref user, ref read, out output, out errors);
+         Assert.Equal( "", Codes( errors));
+         context.CommitDataStores( "test", null);
+         Assert.Equal( 0L, Query( "SELECT [SesReload] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token));
+         Assert.True( Convert.ToDateTime( Query( "SELECT [SesLastAcc] FROM [Session] WHERE [SesToken] = @p0", session.gxTpr_Token)) > DateTime.Now.AddMinutes( -1));
       }
 
       [Fact]
