@@ -191,14 +191,14 @@ namespace GeneXus.Security.API
 			}
 			else
 			{
+				// The work before the deletion is committed here; the deletion itself is committed
+				// only with the save below, so a failed lookup or save leaves the old rows.
+				context.CommitDataStores("gamrepositoriesconnectionfile", pr_default);
 				/* Using cursor P00CM3 */
 				pr_default.execute(1, new Object[] {AV41SysConnCfgKey});
 				pr_default.close(1);
 				// Marks the table as changed so cached query results for it are not reused.
 				pr_default.SmartCacheProvider.SetUpdated("SysConnectionConfig") ;
-				// The deletion is committed here on its own, so it stays in effect even if the
-				// later save fails.
-				context.CommitDataStores("gamrepositoriesconnectionfile", pr_default);
 			}
 			AV47GXV1 = 1;
 			// Collects settings for every requested connection into one collection under the
