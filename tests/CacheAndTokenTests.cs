@@ -316,6 +316,25 @@ namespace Security.Tests
          Assert.Equal( stored.gxTpr_Userpassword, ((SdtConnection)connections.Item( 1)).gxTpr_Userpassword);
       }
 
+      [Fact]
+      public void ConnectionSettingsStayWhenANewOneNamesAnUnknownConnection( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            GXBaseCollection<SdtRepositoryConnectionFileFilterSDT> filters = new GXBaseCollection<SdtRepositoryConnectionFileFilterSDT>();
+            filters.Add( new SdtRepositoryConnectionFileFilterSDT() { gxTpr_Guid = TestRepository.RepositoryGuid, gxTpr_Name = "GAM-Manager" }, 0);
+            string xml;
+            bool ok;
+            GXBaseCollection<SdtErrorSDT> errors;
+            new gamrepositoriesconnectionfile().execute( "admin", "secret123", filters, out xml, out ok, out errors);
+            Assert.True( ok);
+            ((SdtRepositoryConnectionFileFilterSDT)filters.Item( 1)).gxTpr_Name = "Nope";
+            new gamrepositoriesconnectionfile().execute( "admin", "secret123", filters, out xml, out ok, out errors);
+            Assert.False( ok);
+            Assert.Equal( "GAM-Manager", repository.Sql( "SELECT SysConnCfgName FROM SysConnectionConfig"));
+         }
+      }
+
       // Tokens
 
       [Fact]
