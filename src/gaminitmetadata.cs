@@ -248,7 +248,7 @@ namespace GeneXus.Security.API {
       AV54RepositoryNewIn.gxTpr_Administratorusername = StringUtil.Trim( AV65RepositoryCreate.gxTpr_Administratorusername);
       AV54RepositoryNewIn.gxTpr_Administratoruserpassword = StringUtil.Trim( AV65RepositoryCreate.gxTpr_Administratoruserpassword);
       AV54RepositoryNewIn.gxTpr_Connectionusername = "gam";
-      AV54RepositoryNewIn.gxTpr_Connectionuserpassword = "gam123";
+      AV54RepositoryNewIn.gxTpr_Connectionuserpassword = GeneXus.Encryption.Crypto.GetEncryptionKey( );
       AV54RepositoryNewIn.gxTpr_Creategamapplication = true;
       AV54RepositoryNewIn.gxTpr_Application = AV65RepositoryCreate.gxTpr_Application;
       context.StatusMessage( "Creating GAM Administrator Repository ...");
