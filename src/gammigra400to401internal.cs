@@ -784,9 +784,9 @@ namespace GeneXus.Security.API
 				 def = new CursorDef[] {
 					 new CursorDef("P00GZ2", "SELECT UserPwdEncryption, UserPwd, UserIsDevice, UserName, UserGUID FROM [User] WITH (UPDLOCK) ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(0) )
 					,new CursorDef("P00GZ3", "UPDATE [User] SET UserPwdEncryption=?, UserPwd=?  WHERE UserGUID = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,GxCacheFrequency.OFF,this.UpdateBufferingAllowed(1) )
-					,new CursorDef("P00GZ4", "SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WITH (UPDLOCK) ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(2) )
+					,new CursorDef("P00GZ4", "SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WITH (UPDLOCK) WHERE AppMnuName = 'GAMBackendMainMenu' ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(2) )
 					,new CursorDef("P00GZ5", "UPDATE AppMenu SET AppMnuGUID=?  WHERE RepId = ? and AppId = ? and AppMnuId = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,GxCacheFrequency.OFF,this.UpdateBufferingAllowed(3) )
-					,new CursorDef("P00GZ6", "SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WITH (UPDLOCK) ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(4) )
+					,new CursorDef("P00GZ6", "SELECT AppMnuName, AppMnuGUID, RepId, AppId, AppMnuId FROM AppMenu WITH (UPDLOCK) WHERE AppMnuName = 'GAMBackendSettingsMenu' ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(4) )
 					,new CursorDef("P00GZ7", "UPDATE AppMenu SET AppMnuGUID=?  WHERE RepId = ? and AppId = ? and AppMnuId = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,GxCacheFrequency.OFF,this.UpdateBufferingAllowed(5) )
 					,new CursorDef("P00GZ8", "SELECT AppEnvGUID, RepId, AppId, AppEnvId FROM AppEnvironment WITH (UPDLOCK) ",true, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this.UpdateBufferingAllowed(6) )
 					,new CursorDef("P00GZ9", "UPDATE AppEnvironment SET AppEnvGUID=?  WHERE RepId = ? and AppId = ? and AppEnvId = ?", GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK,GxCacheFrequency.OFF,this.UpdateBufferingAllowed(7) )
