@@ -1,4 +1,6 @@
 using System;
+using GeneXus.Encryption;
+using GeneXus.Security.API;
 using Xunit;
 
 namespace Security.Tests
@@ -79,6 +81,32 @@ namespace Security.Tests
          Assert.EndsWith( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123").Trim());
          Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM AppPermission WHERE RepId = 1 AND AppId = 99"));
          Assert.Equal( 0L, repository.Sql( "SELECT COUNT(*) FROM AppMenuOption WHERE RepId = 1 AND AppId = 99"));
+      }
+
+      [Fact]
+      public void UpgradeGamFrom400KeepsTheGuidOfAnotherApplicationsMenu( )
+      {
+         Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123");
+         repository.Sql( "UPDATE SysPar SET SysParVal = '4.0.0' WHERE SysParId = 'GAMVersion'");
+         repository.Sql( "INSERT INTO Application (RepId, AppId, AppGUID, AppName) VALUES (1, 99, '8d9934db-05db-4d64-adba-5e0466c3appU', 'Own menu')");
+         repository.Sql( "INSERT INTO AppMenu (RepId, AppId, AppMnuId, AppMnuName, AppMnuGUID) VALUES (1, 99, 1, 'Main', 'f1e2d3c4-0000-4000-8000-00000000menu')");
+         Assert.EndsWith( ">>> Success", Run( "-upgradegam", "-admin_name", "admin", "-admin_pass", "Secret123").Trim());
+         Assert.Equal( "f1e2d3c4-0000-4000-8000-00000000menu", repository.Sql( "SELECT AppMnuGUID FROM AppMenu WHERE RepId = 1 AND AppId = 99"));
+      }
+
+      static string ConnectionPassword( TestRepository repository)
+      {
+         string key = new gamreturnrepositorykey().executeUdp( "", (string)repository.Sql( "SELECT RepVer FROM Repository WHERE RepId = 1"), "", (string)repository.Sql( "SELECT RepUpg FROM Repository WHERE RepId = 1"));
+         return Crypto.Decrypt64( (string)repository.Sql( "SELECT RepConPwd FROM RepositoryConnection WHERE RepId = 1"), key);
+      }
+
+      [Fact]
+      public void InitializeGivesEachInstallationItsOwnConnectionPassword( )
+      {
+         Run( "-initialize", "-admin_name", "admin", "-admin_pass", "Secret123");
+         string first = ConnectionPassword( repository);
+         using (TestRepository other = TestRepository.Initialized())
+            Assert.NotEqual( first, ConnectionPassword( other));
       }
    }
 }
