@@ -182,10 +182,9 @@ namespace GeneXus.Security.API {
 					Gxm1application.gxTpr_Prop.Add(Gxm3application_prop, 0);
 					Gxm3application_prop.gxTpr_Apppropid = A345AppPropId;
 					Gxm3application_prop.gxTpr_Appproptoken = A699AppPropToken;
-					// Property values get the same "Copy of %1" wrapping as language names, so a
-					// value "abc" comes out as "Copy of abc". The property id and token are copied
-					// unchanged.
-					Gxm3application_prop.gxTpr_Apppropvalue = StringUtil.Format( context.GetMessage( "Copy of %1", ""), A347AppPropValue, "", "", "", "", "", "", "", "");
+					// Property values are settings that the copy keeps as stored, like the property
+					// id and token; only the language names carry the "Copy of" label.
+					Gxm3application_prop.gxTpr_Apppropvalue = A347AppPropValue;
 					pr_default.readNext(2);
 				}
 				pr_default.close(2);
