@@ -1529,8 +1529,8 @@ namespace GeneXus.Security.API
       public void Load( )
       {
          AnyError = 0;
-         // This clears the list that is current on entry, before the local list is swapped in.
-         context.GX_msglist.removeAllItems();
+         // This clears the local list of the last call's messages; the caller's list is kept.
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          RowToVars3( bcRoleMemRole, 0) ;
