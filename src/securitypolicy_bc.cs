@@ -2754,10 +2754,9 @@ namespace GeneXus.Security.API {
       /// </summary>
       public void Load( )
       {
-         // The context message list is emptied before the swap, so this clears the caller's
-         // messages, not the local list. Keep this order in mind before reusing it.
+         // The local list is emptied of the last call's messages; the caller's list is kept.
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist= LclMsgLst;
          RowToVars86( bcSecurityPolicy, 0) ;
