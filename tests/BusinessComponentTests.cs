@@ -4,6 +4,7 @@ using GeneXus.Application;
 using GeneXus.Configuration;
 using GeneXus.Programs.genexussecuritycommon;
 using GeneXus.Security.API;
+using GeneXus.Utils;
 using Xunit;
 
 namespace Security.Tests
@@ -159,6 +160,39 @@ namespace Security.Tests
             context.CloseConnections();
             Assert.Equal( 0L, repository.Sql( row));
          }
+      }
+
+      [Fact]
+      public void LoaderGivesApplicationPropertyValuesAsStored( )
+      {
+         using (TestRepository repository = TestRepository.Initialized())
+         {
+            SdtApplication application;
+            new applicationloader().execute( 1, 1, out application);
+            SdtApplication_Property property = application.gxTpr_Prop.Item( 1);
+            Assert.Equal( repository.Sql( "SELECT AppPropValue FROM ApplicationProp WHERE AppId = 1 AND AppPropId = @p0", property.gxTpr_Apppropid), property.gxTpr_Apppropvalue);
+         }
+      }
+
+      [Fact]
+      public void LoadKeepsTheCallersMessagesAndGivesOnlyItsOwn( )
+      {
+         IGxContext context = new GxContext();
+         SdtRoleMemRole membership = new SdtRoleMemRole( context);
+         SdtSecurityPolicy policy = new SdtSecurityPolicy( context);
+         SdtSysConnectionConfig config = new SdtSysConnectionConfig( context);
+         // Each key is missing, so each first load leaves its messages in the component.
+         membership.Load( 1, 1, 2);
+         policy.Load( 1, 1);
+         config.Load( "key", "repository", "none");
+         int[] counts = { membership.GetMessages().Count, policy.GetMessages().Count, config.GetMessages().Count };
+         context.GX_msglist.addItem( "pending");
+
+         ((rolememrole_bc)membership.getTransaction()).Load();
+         ((securitypolicy_bc)policy.getTransaction()).Load();
+         ((sysconnectionconfig_bc)config.getTransaction()).Load();
+         Assert.Equal( counts, new[] { membership.GetMessages().Count, policy.GetMessages().Count, config.GetMessages().Count });
+         Assert.Equal( 1, context.GX_msglist.ItemCount);
       }
    }
 }
