@@ -1794,7 +1794,7 @@ namespace GeneXus.Security.API
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars105( bcAppEnvironment, 0) ;

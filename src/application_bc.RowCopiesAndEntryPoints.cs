@@ -391,9 +391,8 @@ namespace GeneXus.Security.API {
       public void Load( )
       {
          AnyError = 0;
-         // The messages are cleared before the swap, so this clears the caller's list, not the
-         // local one as the other entry points do.
-         context.GX_msglist.removeAllItems();
+         // This clears the local list of the last call's messages; the caller's list is kept.
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          RowToVars120( bcApplication, 0) ;

@@ -2419,10 +2419,10 @@ namespace GeneXus.Security.API
       public void Load( )
       {
          AnyError = 0;
-         // Unlike LoadKey, this clears the caller's current list before swapping in the local one.
+         // This clears the local list of the last call's messages; the caller's list is kept.
          // The key comes from the object, read with forceLoad 0, so the stored menu id and the
          // audit fields are not taken from it.
-         context.GX_msglist.removeAllItems();
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          // With forceLoad 0, the menu id is not copied from the object. The scan then uses

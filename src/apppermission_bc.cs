@@ -2762,7 +2762,7 @@ namespace GeneXus.Security.API {
 		public void Load()
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			// Only the key and editable fields from the SDT are used to locate the row. The audit

@@ -924,13 +924,12 @@ namespace GeneXus.Security.API
 
       /// <summary>
       /// Same as LoadKey, but the key comes from the SDT, and forceLoad 0 leaves the audit fields
-      /// in the variables untouched. Note that this clears the caller's message list before
-      /// swapping it out.
+      /// in the variables untouched. The caller's message list is kept.
       /// </summary>
       public void Load( )
       {
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          RowToVars122( bcAppPrmMemPrm, 0) ;

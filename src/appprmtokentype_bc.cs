@@ -2474,9 +2474,8 @@ namespace GeneXus.Security.API
       public void Load( )
       {
          AnyError = 0;
-         // Unlike LoadKey, this clears the caller's current list before switching to the local
-         // one.
-         context.GX_msglist.removeAllItems();
+         // This clears the local list of the last call's messages; the caller's list is kept.
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          RowToVars159( bcAppPrmTokenType, 0) ;

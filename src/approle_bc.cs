@@ -1705,9 +1705,8 @@ namespace GeneXus.Security.API {
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			// The current list is cleared before the swap, so here the caller's list is emptied,
-			// not the local one.
+			LclMsgLst.removeAllItems();
+			// Only the local list is cleared of the last call's messages; the caller's list is kept.
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			// Keys come from the object; stamps are kept because forceLoad is 0.

@@ -1598,7 +1598,7 @@ namespace GeneXus.Security.API
 		public void Load()
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars149( bcCountry, 0) ;

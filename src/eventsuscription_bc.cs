@@ -1733,10 +1733,9 @@ namespace GeneXus.Security.API
 
 		public void Load( )
 		{
-			// Here the messages are cleared before the list is swapped, so the clear affects the
-			// caller's list, not the local one.
+			// The local list is emptied of the last call's messages; the caller's list is kept.
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			// Unlike LoadKey, Load takes the key from the current SDT. forceLoad 0 leaves status

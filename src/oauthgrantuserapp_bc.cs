@@ -1295,7 +1295,7 @@ namespace GeneXus.Security.API
 		public void Load()
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			// Load uses forceLoad 0, so only the key and non-audit fields come from the SDT before

@@ -843,13 +843,13 @@ namespace GeneXus.Security.API
 		}
 
 		/// <summary>
-		/// The caller's message list is cleared before it is swapped out, unlike the other entry
-		/// points, which clear only the local list.
+		/// Like the other entry points, this clears only the local message list; the caller's list
+		/// is kept.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			// With forceLoad 0 the stamp fields are not taken from the entity, so values supplied

@@ -516,9 +516,8 @@ namespace GeneXus.Security.API
 		public void Load()
 		{
 			AnyError = 0;
-			// The list cleared here is the caller's, before the local list takes its place, so
-			// messages already in it are lost.
-			context.GX_msglist.removeAllItems();
+			// This clears the local list of the last call's messages; the caller's list is kept.
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars30(bcRepository, 0);

@@ -1718,10 +1718,8 @@ namespace GeneXus.Security.API {
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
-			// The shared message list is cleared before it is swapped out for the local list,
-			// unlike LoadKey, which clears the local list after the swap. Load therefore empties
-			// the caller's list.
+			LclMsgLst.removeAllItems();
+			// Only the local list is cleared of the last call's messages; the caller's list is kept.
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars182( bcRepositoryConnection, 0) ;

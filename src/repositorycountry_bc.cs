@@ -865,9 +865,8 @@ namespace GeneXus.Security.API {
       public void Load( )
       {
          AnyError = 0;
-         // The caller's list is cleared before being swapped out, unlike the other entry points,
-         // which clear the local list.
-         context.GX_msglist.removeAllItems();
+         // This clears the local list of the last call's messages; the caller's list is kept.
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          // forceLoad 0 leaves the audit fields alone; they come from the database read below.

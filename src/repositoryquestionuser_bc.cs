@@ -1779,7 +1779,7 @@ public class repositoryquestionuser_bc : GxSilentTrn, GeneXus.Utils.IGxSilentTrn
 	public void Load( )
 	{
 		AnyError = 0;
-		context.GX_msglist.removeAllItems();
+		LclMsgLst.removeAllItems();
 		BackMsgLst = context.GX_msglist;
 		context.GX_msglist = LclMsgLst;
 		RowToVars153( bcRepositoryQuestionUser, 0) ;

@@ -2558,12 +2558,12 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// Same as LoadKey, except the keys come from the bound row. The caller's message list is
-		/// cleared before being swapped out.
+		/// kept.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars1( bcRole, 0) ;

@@ -2199,12 +2199,12 @@ namespace GeneXus.Security.API
 
 		/// <summary>
 		/// Same as LoadKey, but the key comes from the bound SDT. The caller's message list is
-		/// cleared before it is swapped out.
+		/// kept.
 		/// </summary>
 		public void Load( )
 		{
 			AnyError = 0;
-			context.GX_msglist.removeAllItems();
+			LclMsgLst.removeAllItems();
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			RowToVars168( bcRoleAppPrm, 0) ;

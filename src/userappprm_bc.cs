@@ -1826,9 +1826,8 @@ namespace GeneXus.Security.API {
       public void Load( )
       {
          AnyError = 0;
-         // Here messages are cleared before the local list is swapped in. This clears the caller's
-         // list, unlike LoadKey, which clears the local one.
-         context.GX_msglist.removeAllItems();
+         // This clears the local list of the last call's messages; the caller's list is kept.
+         LclMsgLst.removeAllItems();
          BackMsgLst = context.GX_msglist;
          context.GX_msglist = LclMsgLst;
          // The key is taken from the SDT without overwriting the audit fields (forceLoad 0).

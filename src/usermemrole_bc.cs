@@ -1826,9 +1826,9 @@ namespace GeneXus.Security.API
 
       public void Load( )
       {
-         // Here the list in use before the swap is cleared, and the local list is not.
+         // The local list is emptied of the last call's messages; the caller's list is kept.
          AnyError = 0;
-         context.GX_msglist.removeAllItems();
+         LclMsgLst.removeAllItems();
          BackMsgLst = this.context.GX_msglist;
          this.context.GX_msglist = LclMsgLst;
          RowToVars148( bcUserMemRole, 0) ;
