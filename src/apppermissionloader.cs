@@ -11,7 +11,7 @@ using GeneXus.Data.NTier;
 namespace GeneXus.Security.API {
    /// <summary>
    /// Loads one application permission by repository, application and GUID, and returns it with its
-   /// language descriptions and properties, each prefixed as a copy.
+   /// language descriptions, each prefixed as a copy, and its properties as stored.
    /// </summary>
    public class apppermissionloader : GXProcedure
    {
@@ -165,9 +165,9 @@ namespace GeneXus.Security.API {
                Gxm1apppermission.gxTpr_Prop.Add(Gxm3apppermission_prop, 0);
                Gxm3apppermission_prop.gxTpr_Appprmpropid = A708AppPrmPropId;
                Gxm3apppermission_prop.gxTpr_Appprmproptoken = A709AppPrmPropToken;
-               // Property values get the same "Copy of" prefix as descriptions; property ids and
-               // tokens are copied unchanged.
-               Gxm3apppermission_prop.gxTpr_Appprmpropvalue = StringUtil.Format( context.GetMessage( "Copy of %1", ""), A710AppPrmPropValue, "", "", "", "", "", "", "", "");
+               // Property values are settings that the copy keeps as stored, like the property
+               // ids and tokens; only the language descriptions carry the "Copy of" label.
+               Gxm3apppermission_prop.gxTpr_Appprmpropvalue = A710AppPrmPropValue;
                pr_default.readNext(2);
             }
             pr_default.close(2);
