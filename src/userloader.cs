@@ -232,10 +232,9 @@ namespace GeneXus.Security.API {
           Gxm1user.gxTpr_Attribute.Add(Gxm2user_attribute, 0);
           Gxm2user_attribute.gxTpr_Userattid = A68UserAttId;
           Gxm2user_attribute.gxTpr_Userattismv = A70UserAttIsMV;
-          // Each stored attribute value is passed through the localized "Copy of %1" message, so
-          // the value handed back is a labelled copy of the stored value. Any code that compares
-          // these values with the store has to allow for that label.
-          Gxm2user_attribute.gxTpr_Userattval = StringUtil.Format( context.GetMessage( "Copy of %1", ""), A71UserAttVal, "", "", "", "", "", "", "", "");
+          // Each attribute value is handed back as stored, like the attribute id and the
+          // multi-value flag.
+          Gxm2user_attribute.gxTpr_Userattval = A71UserAttVal;
           pr_default.readNext(1);
         }
         pr_default.close(1);
