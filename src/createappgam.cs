@@ -663,9 +663,9 @@ namespace GeneXus.Security.API
          A131AppId = AV13AppIdAppGAM;
          A345AppPropId = "MainMenuId";
          A699AppPropToken = "*";
-         // The main menu id is stored as text padded to 12 characters. For example, 57 becomes ten
-         // spaces followed by "57".
-         A347AppPropValue = StringUtil.Str( (decimal)(AV14MainMenuId), 12, 0);
+         // The main menu id is stored as trimmed text, as gamapplicationsaveattinproperties writes
+         // it. For example, 57 becomes "57".
+         A347AppPropValue = StringUtil.Trim( StringUtil.Str( (decimal)(AV14MainMenuId), 12, 0));
          n347AppPropValue = false;
          // The MainMenuId property is written directly rather than through AV9ApplicationBC. This
          // is because the menu id only exists after the application was saved.
