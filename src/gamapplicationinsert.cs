@@ -925,9 +925,12 @@ namespace GeneXus.Security.API
 				AV32AppMenuOption.Load(A1RepId, A131AppId, A604AppMnuId, A614AppMnuOptId);
 				AV32AppMenuOption.gxTpr_Repid = AV25GAMApplicationInsertParSDT.gxTpr_Repositoryid;
 				AV32AppMenuOption.gxTpr_Appid = AV39AppId;
-				// The related application of each option is pointed at the new application too.
-				// Options that related to another application are redirected to the new one.
-				AV32AppMenuOption.gxTpr_Appmnuoptrelappid = AV39AppId;
+				// An option that relates to the copied application itself is pointed at the new
+				// application; one that relates to another application keeps that relation.
+				if ( AV32AppMenuOption.gxTpr_Appmnuoptrelappid == A131AppId )
+				{
+					AV32AppMenuOption.gxTpr_Appmnuoptrelappid = AV39AppId;
+				}
 				Gx_msg = AV32AppMenuOption.ToJSonString(true, true);
 				AV32AppMenuOption.Save();
 				if ( AV32AppMenuOption.Fail() )
