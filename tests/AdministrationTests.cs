@@ -312,6 +312,12 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void GamApplicationStoresItsMainMenuIdAsTheMenusNumber( )
+      {
+         Assert.Equal( 1, Count( "SELECT COUNT(*) FROM ApplicationProp p JOIN AppMenu m ON m.RepId = p.RepId AND m.AppId = p.AppId WHERE p.AppId = 1 AND p.AppPropId = 'MainMenuId' AND m.AppMnuName = 'GAMBackendMainMenu' AND p.AppPropValue = CAST(m.AppMnuId AS TEXT)"));
+      }
+
+      [Fact]
       public void PermissionIsAddedChangedAndRemovedWithItsCache( )
       {
          SdtCacheRepository cache = Repository();
