@@ -11,7 +11,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-   public class GXBCCollection<T> : GXBaseCollection<T>, IGxItems where T : GxSilentTrnSdt, new()
+   public class GXBCCollection<T> : GXBaseCollection<T>, IGxItems, IGxBCLevel where T : GxSilentTrnSdt, new()
    {
       static readonly PropertyInfo mode = typeof( T).GetProperty( "gxTpr_Mode");
       public GXBCCollection( )
@@ -68,6 +68,17 @@ namespace GeneXus.Utils
             mode.SetValue( row, "DLT", null);
       }
 
+      /// <summary>What a new key of the row that holds the level does: its rows are new rows too,
+      /// and those marked for deletion go at once, as they were never stored under that key.</summary>
+      void IGxBCLevel.MarkInsert( )
+      {
+         for ( int i = Count; i >= 1; i--)
+            if ( Mode( Item( i)) == "DLT")
+               RemoveElement( i);
+            else
+               Item( i).MarkInsert( );
+      }
+
       // JSON and XML leave out the rows marked for deletion.
       IEnumerable<object> IGxItems.Objects
       {
@@ -78,5 +89,11 @@ namespace GeneXus.Utils
       {
          get { return this.Count( row => Mode( row) != "DLT"); }
       }
+   }
+
+   /// <summary>A level of a business component, as the row that holds it sees it.</summary>
+   internal interface IGxBCLevel
+   {
+      void MarkInsert( );
    }
 }

@@ -2,7 +2,8 @@
 // the row of a business component as a structured type. It
 // reaches its component class (the type's name less "Sdt", lower case, plus "_bc", in the same
 // namespace and assembly), binds itself to it and hands it the operations; it remembers the
-// values it had after the last load or save, so that UpdateDirties applies only what changed.
+// values it had after the last load or save, so that UpdateDirties applies only what changed and
+// a stored row whose key changed is saved as a new one.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -56,6 +57,7 @@ namespace GeneXus.Utils
       public void Save( )
       {
          MarkSetValues( );
+         MarkNewKey( );
          getTransaction( ).Save( );
          MarkClean( );
       }
@@ -177,6 +179,36 @@ namespace GeneXus.Utils
             if ( modified != null)
                modified.SetValue( this, Convert.ChangeType( 1, modified.PropertyType), null);
          }
+      }
+
+      /// <summary>What setting a key value does: a stored row whose key (the values that the type's
+      /// Load takes) changed since the last load or save, trailing blanks aside, is a new row, to be
+      /// inserted with the rows of its levels.</summary>
+      void MarkNewKey( )
+      {
+         MethodInfo load = GetType( ).GetMethod( "Load");
+         if ( load == null || (string)GetType( ).GetProperty( "gxTpr_Mode").GetValue( this, null) != "UPD")
+            return;
+         foreach ( ParameterInfo key in load.GetParameters( ))
+         {
+            PropertyInfo p = GetType( ).GetProperty( "gxTpr_" + key.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if ( Convert.ToString( p.GetValue( this, null)).TrimEnd( ) != Convert.ToString( clean[p.Name]).TrimEnd( ))
+            {
+               MarkInsert( );
+               return;
+            }
+         }
+      }
+
+      /// <summary>Marks this row, and the rows of its levels, new and modified.</summary>
+      internal void MarkInsert( )
+      {
+         GetType( ).GetProperty( "gxTpr_Mode").SetValue( this, "INS", null);
+         PropertyInfo modified = GetType( ).GetProperty( "gxTpr_Modified");
+         if ( modified != null)
+            modified.SetValue( this, Convert.ChangeType( 1, modified.PropertyType), null);
+         foreach ( PropertyInfo p in Properties( GetType( )))
+            ( p.GetValue( this, null) as IGxBCLevel)?.MarkInsert( );
       }
 
       bool HasChanged( )
