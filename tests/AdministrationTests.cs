@@ -318,6 +318,44 @@ namespace Security.Tests
       }
 
       [Fact]
+      public void CopiedApplicationKeepsTheRelationOfAnOptionThatRelatesToAnotherApplication( )
+      {
+         SdtGAMApplicationInsertParSDT par = new SdtGAMApplicationInsertParSDT( context);
+         par.gxTpr_Repositoryid = RepId;
+         SdtApplicationSDT shop = new SdtApplicationSDT( context);
+         shop.gxTpr_Name = "Shop";
+         shop.gxTpr_Isbaseapplication = true;
+         GXBaseCollection<SdtErrorSDT> errors;
+         new gamapplicationinsert( context).execute( Repository(), par, ref shop, out errors);
+         Assert.Equal( "[]", Json( errors));
+         SdtAppMenuOption option = new SdtAppMenuOption( context);
+         option.Load( RepId, 1, 1, 1);
+         option.gxTpr_Appmnuoptrelappid = shop.gxTpr_Id;
+         option.gxTpr_Appmnuoptrelprmguid = "";
+         option.Save();
+         Assert.True( option.Success());
+         context.CommitDataStores( "test", null);
+
+         SdtRepositoryCreateSDT create = new SdtRepositoryCreateSDT( context);
+         create.gxTpr_Namespace = "Copy";
+         create.gxTpr_Name = "Copy";
+         create.gxTpr_Administratorusername = "copyadmin";
+         create.gxTpr_Administratoruserpassword = "Copy12345";
+         create.gxTpr_Copyfromrepositoryid = RepId;
+         create.gxTpr_Copyapplication = true;
+         create.gxTpr_Copyfromapplicationid = 1;
+         SdtRepositoryCreateNewSDT created;
+         bool ok;
+         new gamrepositorynewinternal( context).execute( create, 0, true, true, out created, out ok, out errors);
+         Assert.Equal( "[]", Json( errors));
+         Assert.True( ok);
+         long copy = Count( "SELECT AppId FROM Application WHERE RepId = @p0 AND AppName = 'GAM Backend'", created.gxTpr_Id);
+         Assert.Equal( Count( "SELECT COUNT(*) FROM AppMenuOption WHERE RepId = @p0 AND AppId = 1", RepId), Count( "SELECT COUNT(*) FROM AppMenuOption WHERE RepId = @p0 AND AppId = @p1", created.gxTpr_Id, copy));
+         Assert.Equal( shop.gxTpr_Id, Count( "SELECT AppMnuOptRelAppId FROM AppMenuOption WHERE RepId = @p0 AND AppId = @p1 AND AppMnuId = 1 AND AppMnuOptId = 1", created.gxTpr_Id, copy));
+         Assert.Equal( copy, Count( "SELECT AppMnuOptRelAppId FROM AppMenuOption WHERE RepId = @p0 AND AppId = @p1 AND AppMnuId = 1 AND AppMnuOptId = 2", created.gxTpr_Id, copy));
+      }
+
+      [Fact]
       public void PermissionIsAddedChangedAndRemovedWithItsCache( )
       {
          SdtCacheRepository cache = Repository();
