@@ -232,36 +232,33 @@ namespace Security.Tests
       {
          Count( "INSERT OR REPLACE INTO gam.RepositoryProp (RepId, RepPropId, RepPropToken, RepPropVal) VALUES (@p0, 'EnableTracing', '*', '1')", RepId);
          new clearconnectioncache( context).execute();
-         TextWriter console = Console.Out;
-         StringWriter trace = new StringWriter();
-         Console.SetOut( trace);
-         try
-         {
-            InsertUser( "Gil", "Gil98765");
-         }
-         finally
-         {
-            Console.SetOut( console);
-         }
+         string trace = TestRepository.Printed( () => InsertUser( "Gil", "Gil98765"));
          // The user as the API traces it; the event input that it hands on is traced escaped.
-         Assert.Contains( "\"Name\":\"Gil\"", trace.ToString());
-         Assert.DoesNotContain( "\"Password\":\"Gil98765\"", trace.ToString());
+         Assert.Contains( "\"Name\":\"Gil\"", trace);
+         Assert.DoesNotContain( "\"Password\":\"Gil98765\"", trace);
       }
 
       // Applications
 
-      [Fact]
-      public void InsertedApplicationGetsItsDefaultEnvironmentAndDeleteAllClearsAnApplication( )
+      /// <summary>A base application of this name, inserted and committed; no errors.</summary>
+      SdtApplicationSDT InsertBaseApplication( string name)
       {
          SdtGAMApplicationInsertParSDT par = new SdtGAMApplicationInsertParSDT( context);
          par.gxTpr_Repositoryid = RepId;
          SdtApplicationSDT application = new SdtApplicationSDT( context);
-         application.gxTpr_Name = "Shop";
+         application.gxTpr_Name = name;
          application.gxTpr_Isbaseapplication = true;
          GXBaseCollection<SdtErrorSDT> errors;
          new gamapplicationinsert( context).execute( Repository(), par, ref application, out errors);
          Assert.Equal( "[]", Json( errors));
          context.CommitDataStores( "test", null);
+         return application;
+      }
+
+      [Fact]
+      public void InsertedApplicationGetsItsDefaultEnvironmentAndDeleteAllClearsAnApplication( )
+      {
+         SdtApplicationSDT application = InsertBaseApplication( "Shop");
          Assert.Equal( 1, Count( "SELECT COUNT(*) FROM Application WHERE AppId = @p0 AND AppName = 'Shop' AND AppCurEnvId = 1", application.gxTpr_Id));
          Assert.Equal( 1, Count( "SELECT COUNT(*) FROM AppEnvironment WHERE AppId = @p0 AND AppEnvId = 1", application.gxTpr_Id));
 
@@ -320,14 +317,7 @@ namespace Security.Tests
       [Fact]
       public void CopiedApplicationKeepsTheRelationOfAnOptionThatRelatesToAnotherApplication( )
       {
-         SdtGAMApplicationInsertParSDT par = new SdtGAMApplicationInsertParSDT( context);
-         par.gxTpr_Repositoryid = RepId;
-         SdtApplicationSDT shop = new SdtApplicationSDT( context);
-         shop.gxTpr_Name = "Shop";
-         shop.gxTpr_Isbaseapplication = true;
-         GXBaseCollection<SdtErrorSDT> errors;
-         new gamapplicationinsert( context).execute( Repository(), par, ref shop, out errors);
-         Assert.Equal( "[]", Json( errors));
+         SdtApplicationSDT shop = InsertBaseApplication( "Shop");
          SdtAppMenuOption option = new SdtAppMenuOption( context);
          option.Load( RepId, 1, 1, 1);
          option.gxTpr_Appmnuoptrelappid = shop.gxTpr_Id;
@@ -346,6 +336,7 @@ namespace Security.Tests
          create.gxTpr_Copyfromapplicationid = 1;
          SdtRepositoryCreateNewSDT created;
          bool ok;
+         GXBaseCollection<SdtErrorSDT> errors;
          new gamrepositorynewinternal( context).execute( create, 0, true, true, out created, out ok, out errors);
          Assert.Equal( "[]", Json( errors));
          Assert.True( ok);
@@ -433,34 +424,11 @@ namespace Security.Tests
 
       // Event subscriptions
 
-      SdtEventSuscription Subscribe( string id, string entity, string className)
-      {
-         SdtEventSuscription subscription = new SdtEventSuscription( context);
-         subscription.gxTpr_Repid = RepId;
-         subscription.gxTpr_Evesusid = id;
-         subscription.gxTpr_Evesusentity = entity;
-         subscription.gxTpr_Evesusdsc = id;
-         subscription.gxTpr_Evesusclassname = className;
-         subscription.gxTpr_Evesusmethodname = "Handle";
-         subscription.gxTpr_Evesusfilename = "Security.Tests.dll";
-         subscription.Save();
-         Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
-         context.CommitDataStores( "test", null);
-         // A new subscription is stored unsubscribed ("u"); subscribing is a change of status.
-         subscription = new SdtEventSuscription( context);
-         subscription.Load( RepId, id);
-         subscription.gxTpr_Evesusstatus = "s";
-         subscription.Save();
-         Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
-         context.CommitDataStores( "test", null);
-         return subscription;
-      }
-
       [Fact]
       public void SubscribedClassIsCalledWithTheEventDataAndAnUnknownOneIsReported( )
       {
          EventRecorder.Calls.Clear();
-         Subscribe( "on-insert", "user-insert", typeof( EventRecorder).FullName);
+         TestRepository.Subscribe( context, RepId, "on-insert", "user-insert", typeof( EventRecorder).FullName);
          // The subscriptions of an event are cached by the repository's name, which every test
          // repository shares.
          new gamremovecache( context).execute( Repository(), "com.genexus.gam.eventsubs", "", "");
@@ -469,28 +437,18 @@ namespace Security.Tests
          Assert.StartsWith( "user-insert ", EventRecorder.Calls[0]);
          Assert.Contains( "\"Name\":\"Eve\"", EventRecorder.Calls[0]);
 
-         Subscribe( "on-guid", "user-update", "Security.Tests.NoSuchHandler");
+         TestRepository.Subscribe( context, RepId, "on-guid", "user-update", "Security.Tests.NoSuchHandler");
          SdtCacheRepository cache = Repository();
          cache.gxTpr_Enabletracing = 1;
          SdtExecuteEventSubscriptions_IN input = new SdtExecuteEventSubscriptions_IN( context);
          input.gxTpr_Guid = "on-guid";
          input.gxTpr_Event = "user-update";
          input.gxTpr_Input_json = "{}";
-         string output;
+         string output = null;
          bool ok;
-         TextWriter console = Console.Out;
-         StringWriter trace = new StringWriter();
-         Console.SetOut( trace);
-         try
-         {
-            new executeeventsubscriptionguid( context).execute( cache, input, out output, out ok);
-         }
-         finally
-         {
-            Console.SetOut( console);
-         }
+         string trace = TestRepository.Printed( () => new executeeventsubscriptionguid( context).execute( cache, input, out output, out ok));
          Assert.Equal( "", output);
-         Assert.Contains( "Execute EO:false", trace.ToString());
+         Assert.Contains( "Execute EO:false", trace);
          Assert.Single( EventRecorder.Calls);
       }
    }

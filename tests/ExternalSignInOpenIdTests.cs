@@ -89,19 +89,9 @@ namespace Security.Tests
          SdtSessionSDT session = new SdtSessionSDT( context);
          SdtGAMExternalAuthenticationOutputSDT output;
          GXBaseCollection<SdtErrorSDT> errors;
-         TextWriter console = Console.Out;
-         StringWriter trace = new StringWriter();
-         Console.SetOut( trace);
-         try
-         {
-            new gamexternalauthenticationoauth20( context).execute( 2, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors);
-         }
-         finally
-         {
-            Console.SetOut( console);
-         }
-         Assert.Contains( "username=kim&password=******", trace.ToString());
-         Assert.DoesNotContain( "kim-pw-1", trace.ToString());
+         string trace = TestRepository.Printed( () => new gamexternalauthenticationoauth20( context).execute( 2, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors));
+         Assert.Contains( "username=kim&password=******", trace);
+         Assert.DoesNotContain( "kim-pw-1", trace);
       }
 
       [Fact]

@@ -158,22 +158,7 @@ namespace Security.Tests
             Config.SetValue( "HttpHostMap", service.HostMap( "wslogin.example.com"));
             service.AddUser( "frank", "frank-pw", "frank@ws.example.com", "Frank", "Service", "sales");
             SdtCacheRepository cache = ConfigureAnyToken( "ws20", "ExternalWebService", "Server.Name", "wslogin.example.com", "Server.Port", "8080", "Server.BaseURL", "ws", "Package", "auth", "Name", "gamwslogin", "Extension", "svc", "Version", "GAM20");
-            SdtEventSuscription subscription = new SdtEventSuscription( context);
-            subscription.gxTpr_Repid = cache.gxTpr_Id;
-            subscription.gxTpr_Evesusid = "on-loginfailed";
-            subscription.gxTpr_Evesusentity = "repository-loginfailed";
-            subscription.gxTpr_Evesusclassname = typeof( LoginFailedRecorder).FullName;
-            subscription.gxTpr_Evesusmethodname = "Handle";
-            subscription.gxTpr_Evesusfilename = "Security.Tests.dll";
-            subscription.Save();
-            context.CommitDataStores( "test", null);
-            // A new subscription is stored unsubscribed; subscribing is a change of status.
-            subscription = new SdtEventSuscription( context);
-            subscription.Load( cache.gxTpr_Id, "on-loginfailed");
-            subscription.gxTpr_Evesusstatus = "s";
-            subscription.Save();
-            Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
-            context.CommitDataStores( "test", null);
+            TestRepository.Subscribe( context, cache.gxTpr_Id, "on-loginfailed", "repository-loginfailed", typeof( LoginFailedRecorder).FullName);
             new gamremovecache( context).execute( cache, "com.genexus.gam.eventsubs", "", "");
             GXBaseCollection<SdtErrorSDT> errors;
             Assert.Null( SignIn( cache, "ws20", "frank", "wrong", out errors));

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using GeneXus.Security.API;
 using GeneXus.Utils;
@@ -96,20 +95,10 @@ namespace Security.Tests
          SdtSessionSDT session = new SdtSessionSDT( context);
          string redirect;
          SdtGAMExternalAuthenticationOutputSDT output;
-         TextWriter console = Console.Out;
-         StringWriter trace = new StringWriter();
-         Console.SetOut( trace);
-         try
-         {
-            new gamexternalauthenticationfacebook( context).execute( 4, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors);
-         }
-         finally
-         {
-            Console.SetOut( console);
-         }
+         string trace = TestRepository.Printed( () => new gamexternalauthenticationfacebook( context).execute( 4, cache, authType, ref loginTmpPar, ref input, ref validRequiredData, ref user, ref session, out redirect, out output, out errors));
          Assert.Equal( "", Messages( errors));
          Assert.Equal( "id-bob", user.gxTpr_Externalid);
-         Assert.DoesNotContain( ClientSecret, trace.ToString());
+         Assert.DoesNotContain( ClientSecret, trace);
       }
 
       [Fact]

@@ -42,12 +42,18 @@ namespace Security.Tests
       /// <summary>Runs the deploy tool with these arguments and gives what it printed.</summary>
       public string Run( params string[] args)
       {
+         return Printed( () => new pelvenia().executeCmdLine( args));
+      }
+
+      /// <summary>Runs this and gives what it printed (the program's traces among it).</summary>
+      public static string Printed( Action run)
+      {
          TextWriter console = Console.Out;
          StringWriter output = new StringWriter();
          Console.SetOut( output);
          try
          {
-            new pelvenia().executeCmdLine( args);
+            run();
          }
          finally
          {
@@ -100,6 +106,31 @@ namespace Security.Tests
          new gamloadrepositorycache( context).execute( RepositoryGuid, false, out cache, out errors);
          Assert.Equal( 0, errors.Count);
          return cache;
+      }
+
+      /// <summary>A subscription of the class's Handle to the entity's event, saved and then
+      /// subscribed.</summary>
+      public static SdtEventSuscription Subscribe( IGxContext context, int repId, string id, string entity, string className)
+      {
+         SdtEventSuscription subscription = new SdtEventSuscription( context);
+         subscription.gxTpr_Repid = repId;
+         subscription.gxTpr_Evesusid = id;
+         subscription.gxTpr_Evesusentity = entity;
+         subscription.gxTpr_Evesusdsc = id;
+         subscription.gxTpr_Evesusclassname = className;
+         subscription.gxTpr_Evesusmethodname = "Handle";
+         subscription.gxTpr_Evesusfilename = "Security.Tests.dll";
+         subscription.Save();
+         Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
+         context.CommitDataStores( "test", null);
+         // A new subscription is stored unsubscribed ("u"); subscribing is a change of status.
+         subscription = new SdtEventSuscription( context);
+         subscription.Load( repId, id);
+         subscription.gxTpr_Evesusstatus = "s";
+         subscription.Save();
+         Assert.True( subscription.Success(), subscription.GetMessages().ToJSonString( false));
+         context.CommitDataStores( "test", null);
+         return subscription;
       }
 
       /// <summary>A database file opened with SQL, beside the program's own connections, through the
